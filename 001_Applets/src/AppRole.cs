@@ -1,0 +1,14 @@
+namespace Applets
+{
+    /// <summary>
+    /// Role an application takes relative to the others.
+    /// </summary>
+    public enum AppRole
+    {
+        Master,
+        Slave,
+        MainApp,
+        Applet,
+        Secondary
+    }
+}

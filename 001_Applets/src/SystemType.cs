@@ -1,0 +1,21 @@
+namespace Applets
+{
+	/// <summary>
+	/// Undefined is zero, so an unassigned SystemType field reads as Undefined.
+	/// </summary>
+	public enum SystemType
+	{
+		Undefined,
+		AppletsOnly,
+		Fwd,
+		Lwd,
+		Rsp,
+		Survey,
+		Rpt,
+		Mfv,
+		Ttt,
+		Pft,
+		Rft
+	}
+
+}
