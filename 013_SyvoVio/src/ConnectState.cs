@@ -1,0 +1,9 @@
+namespace SyvoVio
+{
+    public enum ConnectState
+    {
+        Disconnected,
+        Connected,
+        Either
+    }
+}

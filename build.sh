@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# Builds every project into install/ and, with "test", runs all xunit tests under Mono.
+# Usage: ./build.sh [test]
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build RoadSurvey.sln -nologo -v quiet -clp:ErrorsOnly
+[ "${1:-}" = "test" ] || exit 0
+export MONO_IOMAP=all
+export EVREDOR_ROOT="${EVREDOR_ROOT:-$(mktemp -d)}"
+runner=$(ls "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+dlls=$(ls tests/bin/*/*Tests.dll)
+log=$(mktemp)
+status=0
+if [ -z "${DISPLAY:-}" ]; then x="xvfb-run -a"; else x=""; fi
+$x mono "$runner" $dlls -noshadow -parallel none 2>&1 | tee "$log" || status=$?
+awk '/Total:/ { gsub(",", ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t += $(i+1); if ($i == "Errors:") e += $(i+1); if ($i == "Failed:") f += $(i+1); if ($i == "Skipped:") s += $(i+1) } }
+     END { printf "%d passed, %d failed, %d skipped\n", t - f - s, f + e, s }' "$log" | tail -1
+exit $status
