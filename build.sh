@@ -4,6 +4,11 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build RoadSurvey.sln -nologo -v quiet -clp:ErrorsOnly
+# Native stand-ins: stubs/<Name>/lib<X>.c becomes install/lib<X>.so, found by DllImport("<X>.dll").
+for c in stubs/*/lib*.c; do
+    [ -e "$c" ] || continue
+    gcc -shared -fPIC -O2 -o "install/$(basename "${c%.c}").so" "$c" -lm
+done
 [ "${1:-}" = "test" ] || exit 0
 export MONO_IOMAP=all
 export EVREDOR_ROOT="${EVREDOR_ROOT:-$(mktemp -d)}"
