@@ -1,5 +1,4 @@
 using System;
-using ch.norlavik.edi.sio.comm;
 
 namespace ch.norlavik.edi.dsa.v40 {
 	/// <summary>

@@ -237,7 +237,7 @@ namespace ch.norlavik.edi.dsa.v40
         private void getErrorDoutMask(int pulseGenerator, int kind, Dsa.UintHandler handler, object param)
         {
             int num = this.dsaPin.pin(handler, param);
-            Dsa.checkError(DsaCIface.dsa_get_error_dout_mask_a(this.handle, kind, handler, num));
+            Dsa.checkError(DsaCIface.dsa_get_error_dout_mask_a(this.handle, kind, this.dsaPin.localDsaUintHandler, num));
         }
 
         private void getErrorDoutMask(int pulseGenerator, int kind, Dsa.UintHandler handler)
@@ -274,7 +274,7 @@ namespace ch.norlavik.edi.dsa.v40
         private void getErrorFdoutMask(int pulseGenerator, int kind, Dsa.UintHandler handler, object param)
         {
             int num = this.dsaPin.pin(handler, param);
-            Dsa.checkError(DsaCIface.dsa_get_error_fdout_mask_a(this.handle, kind, handler, num));
+            Dsa.checkError(DsaCIface.dsa_get_error_fdout_mask_a(this.handle, kind, this.dsaPin.localDsaUintHandler, num));
         }
 
         private void getErrorFdoutMask(int pulseGenerator, int kind, Dsa.UintHandler handler)
@@ -311,7 +311,7 @@ namespace ch.norlavik.edi.dsa.v40
         private void getTrigger2dBoxTolerance(int kind, Dsa.DoubleHandler handler, object param)
         {
             int num = this.dsaPin.pin(handler, param);
-            Dsa.checkError(DsaCIface.dsa_trigger2d_get_box_tolerance_a(this.handle, kind, handler, num));
+            Dsa.checkError(DsaCIface.dsa_trigger2d_get_box_tolerance_a(this.handle, kind, this.dsaPin.localDsaDoubleHandler, num));
         }
 
         private void getTrigger2dBoxTolerance(int kind, Dsa.DoubleHandler handler)
@@ -348,7 +348,7 @@ namespace ch.norlavik.edi.dsa.v40
         private void getTrigger2dBoxToleranceIncrement(int kind, Dsa.IntHandler handler, object param)
         {
             int num = this.dsaPin.pin(handler, param);
-            Dsa.checkError(DsaCIface.dsa_trigger2d_get_box_tolerance_increment_a(this.handle, kind, handler, num));
+            Dsa.checkError(DsaCIface.dsa_trigger2d_get_box_tolerance_increment_a(this.handle, kind, this.dsaPin.localDsaIntHandler, num));
         }
 
         private void getTrigger2dBoxToleranceIncrement(int kind, Dsa.IntHandler handler)
@@ -385,7 +385,7 @@ namespace ch.norlavik.edi.dsa.v40
         private void getTriggerMissedEventDetectionTimeout(int kind, Dsa.DoubleHandler handler, object param)
         {
             int num = this.dsaPin.pin(handler, param);
-            Dsa.checkError(DsaCIface.dsa_trigger_get_missed_event_detection_timeout_a(this.handle, kind, handler, num));
+            Dsa.checkError(DsaCIface.dsa_trigger_get_missed_event_detection_timeout_a(this.handle, kind, this.dsaPin.localDsaDoubleHandler, num));
         }
 
         private void getTriggerMissedEventDetectionTimeout(int kind, Dsa.DoubleHandler handler)
@@ -421,7 +421,7 @@ namespace ch.norlavik.edi.dsa.v40
         private void getTriggerMissedEventDetectionTolerance(int kind, Dsa.DoubleHandler handler, object param)
         {
             int num = this.dsaPin.pin(handler, param);
-            Dsa.checkError(DsaCIface.dsa_trigger_get_missed_event_detection_tolerance_a(this.handle, kind, handler, num));
+            Dsa.checkError(DsaCIface.dsa_trigger_get_missed_event_detection_tolerance_a(this.handle, kind, this.dsaPin.localDsaDoubleHandler, num));
         }
 
         private void getTriggerMissedEventDetectionTolerance(int kind, Dsa.DoubleHandler handler)
@@ -458,7 +458,7 @@ namespace ch.norlavik.edi.dsa.v40
         private void getTriggerMissedEventDetectionToleranceIncrement(int kind, Dsa.IntHandler handler, object param)
         {
             int num = this.dsaPin.pin(handler, param);
-            Dsa.checkError(DsaCIface.dsa_trigger_get_missed_event_detection_tolerance_increment_a(this.handle, kind, handler, num));
+            Dsa.checkError(DsaCIface.dsa_trigger_get_missed_event_detection_tolerance_increment_a(this.handle, kind, this.dsaPin.localDsaIntHandler, num));
         }
 
         private void getTriggerMissedEventDetectionToleranceIncrement(int kind, Dsa.IntHandler handler)
@@ -495,7 +495,7 @@ namespace ch.norlavik.edi.dsa.v40
         private void getTriggerMissedEventDetectionAction(int kind, Dsa.IntHandler handler, object param)
         {
             int num = this.dsaPin.pin(handler, param);
-            Dsa.checkError(DsaCIface.dsa_trigger_get_missed_event_detection_action_a(this.handle, kind, handler, num));
+            Dsa.checkError(DsaCIface.dsa_trigger_get_missed_event_detection_action_a(this.handle, kind, this.dsaPin.localDsaIntHandler, num));
         }
 
         private void getTriggerMissedEventDetectionAction(int kind, Dsa.IntHandler handler)
@@ -531,7 +531,7 @@ namespace ch.norlavik.edi.dsa.v40
         private void getTriggerPositionMeanFilter(int kind, Dsa.IntHandler handler, object param)
         {
             int num = this.dsaPin.pin(handler, param);
-            Dsa.checkError(DsaCIface.dsa_trigger_get_position_mean_filter_a(this.handle, kind, handler, num));
+            Dsa.checkError(DsaCIface.dsa_trigger_get_position_mean_filter_a(this.handle, kind, this.dsaPin.localDsaIntHandler, num));
         }
 
         private void getTriggerPositionMeanFilter(int kind, Dsa.IntHandler handler)
@@ -568,7 +568,7 @@ namespace ch.norlavik.edi.dsa.v40
         private void getTriggerPositionCompensation(int kind, Dsa.IntHandler handler, object param)
         {
             int num = this.dsaPin.pin(handler, param);
-            Dsa.checkError(DsaCIface.dsa_trigger_get_position_compensation_a(this.handle, kind, handler, num));
+            Dsa.checkError(DsaCIface.dsa_trigger_get_position_compensation_a(this.handle, kind, this.dsaPin.localDsaIntHandler, num));
         }
 
         private void getTriggerPositionCompensation(int kind, Dsa.IntHandler handler)
@@ -604,7 +604,7 @@ namespace ch.norlavik.edi.dsa.v40
         private void getTriggerTimeCompensation(int kind, Dsa.DoubleHandler handler, object param)
         {
             int num = this.dsaPin.pin(handler, param);
-            Dsa.checkError(DsaCIface.dsa_trigger_get_time_compensation_a(this.handle, kind, handler, num));
+            Dsa.checkError(DsaCIface.dsa_trigger_get_time_compensation_a(this.handle, kind, this.dsaPin.localDsaDoubleHandler, num));
         }
 
         private void getTriggerTimeCompensation(int kind, Dsa.DoubleHandler handler)

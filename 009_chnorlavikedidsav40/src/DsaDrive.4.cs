@@ -484,12 +484,9 @@ public partial class DsaDrive :
   //===========================================================================
   public void setUserPosition(Double position, Dsa.Handler handler, object param)
   {
-    // Unlike the other asynchronous methods, this call hands the caller's handler directly to the
-    // native function instead of dsaPin.localDsaHandler, while still passing the pinned token.
-    // Keep this pairing in mind before making it match the other async methods.
     Int32 paramNotifier = dsaPin.pin(handler, param);
 
-    Dsa.checkError(DsaCIface.dsa_set_user_position_a(handle, position, handler, paramNotifier));
+    Dsa.checkError(DsaCIface.dsa_set_user_position_a(handle, position, dsaPin.localDsaHandler, paramNotifier));
   }
 
   //===========================================================================
@@ -497,7 +494,7 @@ public partial class DsaDrive :
   {
     Int32 paramNotifier = dsaPin.pin(handler, null);
 
-    Dsa.checkError(DsaCIface.dsa_set_user_position_a(handle, position, handler, paramNotifier));
+    Dsa.checkError(DsaCIface.dsa_set_user_position_a(handle, position, dsaPin.localDsaHandler, paramNotifier));
   }
 
   //===========================================================================

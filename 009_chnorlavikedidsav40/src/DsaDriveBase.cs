@@ -1,6 +1,5 @@
 namespace ch.norlavik.edi.dsa.v40
 {
-	using ch.norlavik.core;
 
 
 	// @cond hideFromDoxygen

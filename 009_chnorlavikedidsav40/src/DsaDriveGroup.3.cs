@@ -820,9 +820,7 @@ namespace ch.norlavik.edi.dsa.v40
             // other than 0 has drastic consequences, so call it only in the intended
             // pulse-and-direction setup.
             int pin = dsaPin.pin(handler, param);
-            // Unlike the other asynchronous commands in this class, this call passes the caller's
-            // handler itself instead of localDsaHandler, while still passing the registered pin.
-            Dsa.checkError( DsaCIface.dsa_set_user_position_a(handle, position, handler, pin) );
+            Dsa.checkError( DsaCIface.dsa_set_user_position_a(handle, position, dsaPin.localDsaHandler, pin) );
         }
         //! UNIQUE FOR "PULSE AND DIR" APPS: Set the current position, for mode !=0 will have drastic consequences...
         /*!
@@ -831,7 +829,7 @@ namespace ch.norlavik.edi.dsa.v40
         public void setUserPosition(double position, Dsa.Handler handler)
         {
             int pin = dsaPin.pin(handler, null);
-            Dsa.checkError( DsaCIface.dsa_set_user_position_a(handle, position, handler, pin) );
+            Dsa.checkError( DsaCIface.dsa_set_user_position_a(handle, position, dsaPin.localDsaHandler, pin) );
         }
         //! UNIQUE FOR "PULSE AND DIR" APPS: Set the current position, for mode !=0 will have drastic consequences...
         /*!

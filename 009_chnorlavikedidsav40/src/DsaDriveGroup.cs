@@ -10,7 +10,7 @@ namespace ch.norlavik.edi.dsa.v40
 	/// <remarks>At the time a <see cref="DsaDriveGroup"/> is created, references to the supplied devices are stored.
 	/// Deleting a drive group does not invalidate the individual drive instances, only their presence in the drive group instance.
 	/// In order to deactivate the access on certain devices, use the disable-functions of the drive group class.</remarks>
-	public class DsaDriveGroup : DsaDriveBase ,DsaDeviceBase
+	public partial class DsaDriveGroup : DsaDriveBase ,DsaDeviceBase
 	{
 		/// <summary>
 		/// ctrl-dsa-handle

@@ -13,7 +13,7 @@ namespace ch.norlavik.edi.dsa.v40
 	/// handler and a user parameter, and one asynchronous form with a handler only, which pins a
 	/// null parameter.
 	/// </summary>
-	public class DsaMaster : DsaMasterBase
+	public class DsaMaster : DsaMasterBase, DsaDevice
 	{
 		/// <summary>
 		/// Native handle that every call on this instance uses. It is released by the finalizer
