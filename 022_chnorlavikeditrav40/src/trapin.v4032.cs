@@ -201,9 +201,7 @@ namespace ch.norlavik.edi.tra.v40
 
 		internal int localEtbIsoConverterFct (UIntPtr handle, EtbEtcomIncrement incr, ref double iso, int incrType, int conv, int axis, bool to_iso, int idx)
 		{
-			// The idx argument is ignored; the call always goes to the most recently pinned
-			// converter, and fails if none is pinned.
-			return pinned[etbIsoConverterIdx].callEtbIsoConverter(handle, incr, ref iso, incrType, conv, axis, to_iso);
+			return pinned[idx].callEtbIsoConverter(handle, incr, ref iso, incrType, conv, axis, to_iso);
 		}
 	}
 }
