@@ -9,9 +9,9 @@ namespace WeldaRel.Formats
         public bool Descending;
         public override void Read(IUnitConverter convert, string[] values)
         {
-            if (values.Length < 2)
+            if (values.Length < 3)
             {
-                throw new ArgumentException("5023 needs 2 fields");
+                throw new ArgumentException("5023 needs 3 fields");
             }
 
             CalibrationFigure = ToI(values[1]);

@@ -21,10 +21,8 @@ namespace WeldaRel.Formats
 
 		public override void Read(IUnitConverter convert, string[] values)
 		{
-			if (values.Length < 8)
-			  throw new ArgumentException("5280 needs 8 fields");
-			// Indexes 8 through 11 are read unconditionally, so a line with only 8 to 11 fields
-			// passes the length check and then throws IndexOutOfRangeException.
+			if (values.Length < 12)
+			  throw new ArgumentException("5280 needs 12 fields");
 			From = convert.Station(values[1]);
 			To = convert.Station(values[2]);
 			Flag = int.Parse(values[3]);

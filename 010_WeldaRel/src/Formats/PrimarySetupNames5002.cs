@@ -12,10 +12,8 @@ namespace WeldaRel.Formats
 
         public void Read(IUnitConverter convert, string[] values)
         {
-            // Index 3 is read as well, so a line of exactly three fields throws
-            // IndexOutOfRangeException rather than this message.
-            if (values.Length < 3)
-                throw new ArgumentException("5002 needs 3 fields");
+            if (values.Length < 4)
+                throw new ArgumentException("5002 needs 4 fields");
             Text1 = values[1];
             Text2 = values[2];
             Text3 = values[3];

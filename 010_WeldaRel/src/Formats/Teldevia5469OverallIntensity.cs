@@ -17,10 +17,8 @@ namespace WeldaRel.Formats
 
 		public override void Read(IUnitConverter convert, string[] values)
 		{
-			// The check allows 6 fields, but indexes up to 8 are read, so a line with 6 to 8
-			// fields throws IndexOutOfRangeException.
-			if (values.Length < 6)
-			  throw new ArgumentException("5462 needs 6 fields");
+			if (values.Length < 9)
+			  throw new ArgumentException("5469 needs 9 fields");
 
 			From = convert.Station(values[1]);
 			To = convert.Station(values[2]);

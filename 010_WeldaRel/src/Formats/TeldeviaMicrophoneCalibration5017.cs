@@ -14,8 +14,8 @@ namespace WeldaRel.Formats
         public string Status;
         public override void Read(IUnitConverter convert, string[] values)
         {
-            if (values.Length < 9)
-                throw new ArgumentException("5017 needs 9 fields");
+            if (values.Length < 12)
+                throw new ArgumentException("5017 needs 12 fields");
 
             try
             {
@@ -31,11 +31,9 @@ namespace WeldaRel.Formats
             HoursSinceLast = ToI(values[6]);
             Mic1Sensitivity = ToDouble(values[7]);
             Mic2Sensitivity = ToDouble(values[8]);
-            // Indexes 9 and 10 are read though the length check allows 9 fields, so a 9- or
-            // 10-field line throws here.
             Mic3Sensitivity = ToDouble(values[9]);
             Mic4Sensitivity = ToDouble(values[10]);
-            Status = values[7];
+            Status = values[11];
         }
 
 
