@@ -95,7 +95,7 @@ namespace DraleTra
                 {
                     // Same big-endian 24-bit length as in GetMessageLength.
                     var newLength = (buffer[2] << 16) + (buffer[3] << 8) + buffer[4];
-                    if (newLength >= length)
+                    if (length >= newLength)
                     {
                         messageLength = newLength;
                         protocol = 2;

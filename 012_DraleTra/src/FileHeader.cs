@@ -82,9 +82,9 @@ namespace DraleTra
         private long InternalWrite(Stream stream)
         {
             var p = stream.Position;
-            // Seven ASCII bytes; the zero terminator that fills the 8-byte field is expected from
-            // WriteUInt32 writing flags at offset 8 only if ByteUtil writes exactly that layout.
-            var headerString = Encoding.ASCII.GetBytes("EVREDOR");
+            // Seven ASCII bytes and the zero terminator fill the 8-byte field; flags follow at
+            // offset 8.
+            var headerString = Encoding.ASCII.GetBytes("EVREDOR\0");
             stream.Write(headerString, 0, headerString.Length);
             ByteUtil.WriteUInt32(stream, (UInt32)SetFlags);
             ByteUtil.WriteInt32(stream, TimeZoneOffset);
