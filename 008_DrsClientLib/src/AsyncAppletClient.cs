@@ -88,13 +88,13 @@ namespace DrsClientLib
 			CoreProtocol protocol;
 			CoreMessageUtil.GetMessageLength(buffer, beginIndex, beginIndex + length, out protocol);
 
-			if (protocol == CoreProtocol.Drs)
+			if (protocol == CoreProtocol.DrsMessage)
 			{
 				// A copy of the message bytes is handed on, so the handler may keep it after the
 				// receive buffer is reused.
 				ProcessDrsMessageFunc(Util.SubArray(buffer, beginIndex, length));
 			}
-			else if (protocol == CoreProtocol.DccLine)
+			else if (protocol == CoreProtocol.DccLineBased)
 			{
 				// cut of line-end chars
 				while (length > 0 && (buffer[beginIndex + length - 1] == '\n' || buffer[beginIndex + length - 1] == '\r')) length--;

@@ -24,6 +24,9 @@ namespace DraleTra
         [ProtoMember(5)]
         public string StationZero { get; set; }
 
+        [ProtoMember(6)]
+        public string City { get; set; }
+
         public override string ToString()
         {
             return Util.ObjectToString(this);
