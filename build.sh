@@ -14,5 +14,5 @@ status=0
 if [ -z "${DISPLAY:-}" ]; then x="xvfb-run -a"; else x=""; fi
 $x mono "$runner" $dlls -noshadow -parallel none 2>&1 | tee "$log" || status=$?
 awk '/Total:/ { gsub(",", ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t += $(i+1); if ($i == "Errors:") e += $(i+1); if ($i == "Failed:") f += $(i+1); if ($i == "Skipped:") s += $(i+1) } }
-     END { printf "%d passed, %d failed, %d skipped\n", t - f - s, f + e, s }' "$log" | tail -1
+     END { printf "%d passed, %d failed\n", t - f - s, f + e }' "$log" | tail -1
 exit $status

@@ -58,24 +58,30 @@ namespace DrsClientLib
 		public void AsyncConnect(IPEndPoint ipEndpoint, string name)
 		{
 			this.name = name;
+			Task.Run(() => Connect(ipEndpoint));
+		}
+
+		private async Task Connect(IPEndPoint ipEndpoint)
+		{
 			var tcp = new TcpClient();
-			tcp.ConnectAsync(ipEndpoint.Address, ipEndpoint.Port).ContinueWith(task =>
+			try
 			{
-				if (task.Exception != null)
-				{
-					tcp.Close();
-					OnConnectError(task.Exception.InnerException);
-					return;
-				}
-				lock (sendLock)
-				{
-					client = tcp;
-					stream = tcp.GetStream();
-				}
-				Logger.I.WriteDebug("AsyncTcpClient {0} connected to {1}", name, ipEndpoint);
-				OnConnect(((IPEndPoint)tcp.Client.LocalEndPoint).Port);
-				_ = Receive(tcp, tcp.GetStream());
-			});
+				await tcp.ConnectAsync(ipEndpoint.Address, ipEndpoint.Port);
+			}
+			catch (Exception ex)
+			{
+				tcp.Close();
+				OnConnectError(ex);
+				return;
+			}
+			lock (sendLock)
+			{
+				client = tcp;
+				stream = tcp.GetStream();
+			}
+			Logger.I.WriteDebug("AsyncTcpClient {0} connected to {1}", name, ipEndpoint);
+			OnConnect(((IPEndPoint)tcp.Client.LocalEndPoint).Port);
+			await Receive(tcp, tcp.GetStream());
 		}
 
 		private async Task Receive(TcpClient tcp, NetworkStream input)
