@@ -1,5 +1,4 @@
 using SyvoVio;
-using SyvoVio.Module;
 using System;
 using System.Data.OleDb;
 using System.Linq;
@@ -157,8 +156,8 @@ namespace TalmeTo
                 catch (Exception x)
                 {
                     string msg = string.Format("Cannot insert in Stations and Drops at {0}m: ", r.Station)
-                        + Util.ObjectToString(r, 3) + "\r\nReason: " + x.Message;
-                    Logger.I.WriteException(exception: x, l: Logger.Level.Error, format: msg);
+                        + SyvoVio.Util.ObjectToString(r, 3) + "\r\nReason: " + x.Message;
+                    Logger.I.WriteException(exception: x, l: LogLevel.Error, format: msg);
                     // Any failure ends the whole export after logging the station and its values;
                     // later stations are not written.
                     throw new Exception(msg, x);

@@ -4,13 +4,13 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 
-namespace TalmeTo.TalmeTo
+namespace TalmeTo
 {
     /// <summary>
     /// One measurement row. The column order in the header, Write and FromCsvLine must stay
     /// identical, or files written by one cannot be read by the other.
     /// </summary>
-    public class EuclidCsvData : SyvoVio.ICsvData<EuclidCsvData>
+    public class EuclidCsvData : ICsvData<EuclidCsvData>
     {
         public Int64 Timestamp { get; set; }
         public Int32 SensorID { get; set; }
@@ -49,7 +49,7 @@ namespace TalmeTo.TalmeTo
 
         public string ToCsvString()
         {
-            return string.Format(@"{0},{1},{2,10},{3,10},{4,10:F2},{5,12},{6,12},{7,12},{8,6},{9,6},{10},{11},{12,8}",
+            return string.Format(@"{0},{1,10},{2,10},{3,10:F2},{4,12},{5,12},{6,12},{7,6},{8,6},{9},{10},{11,8}",
                                  SensorID, AlignX, AlignY, Temperature, AccelX, AccelY, AccelZ, Count, Status, SyncBit ? 1 : 0, SyncValue, Timestamp);
         }
 

@@ -1,0 +1,6 @@
+namespace TalmeTo
+{
+    public class Load
+    {
+    }
+}

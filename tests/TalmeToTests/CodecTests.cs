@@ -1,0 +1,34 @@
+using System;
+using System.Linq;
+using TalmeTo;
+using TalmeTo.Codecs;
+using Xunit;
+
+namespace TalmeToTests
+{
+    public class CodecTests
+    {
+        public static TheoryData<IShortCodec> Codecs => new TheoryData<IShortCodec>
+        {
+            new Codec00(), new Codec01(), new Codec03(), new Codec04(), new Codec05(), new Codec06(), new Codec07(),
+        };
+
+        [Theory]
+        [MemberData(nameof(Codecs))]
+        public void CompressesAndDecompressesAProfile(IShortCodec codec)
+        {
+            // A road profile: a slow wave with texture, a kerb step, a gap of missing points
+            // (Int16.MinValue) and a few negative heights.
+            var profile = Enumerable.Range(0, 1000).Select(i =>
+                i >= 600 && i < 620 ? short.MinValue :
+                (short)(3000 * Math.Sin(i / 80.0) + (i * 7919 % 23) - 11 + (i > 800 ? 2500 : 0))).ToArray();
+            var packed = new byte[4 * profile.Length + 16];
+            int bytes = codec.Compress(profile, packed);
+            var unpacked = new short[profile.Length + 16];
+            int count = codec.Decompress(packed, bytes, unpacked);
+
+            Assert.True(bytes > 0);
+            Assert.Equal(profile, unpacked.Take(count).ToArray());
+        }
+    }
+}
