@@ -9,6 +9,11 @@ namespace Applets
         Slave,
         MainApp,
         Applet,
-        Secondary
+        Secondary,
+        DmiApplet,
+        SecondApplet,
+        Client,
+        Acquisition,
+        AnalysisAndAcquisition
     }
 }

@@ -8,6 +8,8 @@ namespace Applets
 		NotConnected = 0,
 		Connecting = 1,
 		Connected = 2,
-		Error = 3
+		Error = 3,
+		Disconnected = NotConnected,
+		Reconnecting = 4
 	}
 }

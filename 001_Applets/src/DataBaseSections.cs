@@ -71,8 +71,8 @@ namespace Applets
             {
                 // These conversions only check that the first row reads as a date and text. Any
                 // failure logs and returns false.
-                dt = System.Convert.ToDateTime(obj[(int)SectionColumns.BeginDateTime]);
-                s = System.Convert.ToString(obj[(int)SectionColumns.BeginStationM]);
+                dt = System.Convert.ToDateTime(obj[(int)SectionColumns.Datum]);
+                s = System.Convert.ToString(obj[(int)SectionColumns.StartStation]);
             }
             catch
             {
@@ -100,11 +100,11 @@ namespace Applets
             object[] obj = new object[NumberOfSectionColumns];
             for (int i = 0; i < obj.GetLength(0); i++)
             {
-                // Every column is pre-filled with placeholder text, and only BeginDateTime gets a
+                // Every column is pre-filled with placeholder text, and only Datum gets a
                 // real value.
                 obj[i] = "TextObject";
             }
-            obj[(int)SectionColumns.BeginDateTime] = System.DateTime.Now;
+            obj[(int)SectionColumns.Datum] = System.DateTime.Now;
 
             if (!this.WriteObjects("Sections", obj))
             {
@@ -118,8 +118,8 @@ namespace Applets
         public bool WriteSection(object[] obj)
         {
             // The caller's array is changed in place. It must be at least as long as
-            // BeginDateTime's index plus one.
-            obj[(int)SectionColumns.BeginDateTime] = System.DateTime.Now;
+            // Datum's index plus one.
+            obj[(int)SectionColumns.Datum] = System.DateTime.Now;
 
             if (!this.WriteObjects("Sections", obj))
             {

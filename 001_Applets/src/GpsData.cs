@@ -34,7 +34,7 @@ namespace Applets
             // rejected below.
             base.Update(fake); 
 			// A rejected fix leaves GpsMoveMinimum unchanged and adds nothing to the GPS buffer.
-			if (Flag != GpsFlags.GpsOk) return;
+			if (Flag != GpsFlags.Ok) return;
             if (Status == GpsStatus.NoNavigation) return;
             if (HDOP > 4.0) return;
             // GpsMoveMinimum scales with HDOP. For example, HDOP 1.0 gives 0.0005 and HDOP 4.0

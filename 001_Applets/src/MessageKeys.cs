@@ -43,6 +43,23 @@ namespace Applets
 		Array,
 		FdaqError,
 		FdaqData,
-		FdaqStatus
+		FdaqStatus,
+		DMI = Dmi,
+		GPS = Gps,
+		TRIGGER = Trigger,
+		DMIPause = PauseDmi,
+		System = SetSystem,
+		Identity = SetSystem,
+		PHOTO = PhotoStart,
+		FILE = FileOpen,
+		DisplaySelection = SetUnits,
+		SENSOR = 35,
+		EVENT,
+		RESET,
+		ReplyLimits,
+		StopParameters,
+		ADMcommand,
+		EVTtcp,
+		EVTprCP15
 	}
 }

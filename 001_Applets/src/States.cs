@@ -13,6 +13,18 @@ namespace Applets
 		Started,
 		Suspended,
 		Stopped,
-		Exit
+		Exit,
+		Run = Started,
+		Planning = 9,
+		Evaluating,
+		Cold,
+		AC,
+		DC,
+		Diagnostic,
+		Maintenance,
+		Virtual,
+		Simulate,
+		Local,
+		Tracking
 	}
 }

@@ -13,6 +13,15 @@ namespace Applets
 		feet = 5,
 		yards = 6,
 		stationfeet = 8,
-		stationmeters = 1
+		stationmeters = 1,
+		Meter = meters,
+		Kilometer = kilometers,
+		Mile = miles,
+		MilesAndFeet = milesfeet,
+		Inch = inches,
+		Feet = feet,
+		Yard = yards,
+		StationFeet = stationfeet,
+		StationMeter = stationmeters
 	}
 }

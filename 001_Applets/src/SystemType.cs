@@ -15,7 +15,25 @@ namespace Applets
 		Mfv,
 		Ttt,
 		Pft,
-		Rft
+		Rft,
+		Standard,
+		Profiler,
+		IronCAP,
+		ASG4300,
+		Ablecore,
+		GroundPenetratingRadar,
+		Manual,
+		Roughness,
+		CircCal,
+		CctvManhole,
+		CctvPipe,
+		Lrcs,
+		Garmin,
+		Pave,
+		LisaGarlarel,
+		Mark,
+		Trac,
+		Spot
 	}
 
 }

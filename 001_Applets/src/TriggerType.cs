@@ -9,6 +9,9 @@ namespace Applets
 		IDLE,
 		START,
 		SAVE,
-		STOP
+		STOP,
+		None,
+		Camera,
+		MainHead
 	}
 }

@@ -18,7 +18,7 @@ namespace Applets
         /// Accepts both comma and dot as decimal mark; any unparsable text gives NaN, while null
         /// throws before the try is reached.
         /// </summary>
-        public static double ToD(string s)
+        public static double ToD(this string s)
         {
             s = s.Replace(',', '.');
             try
@@ -57,7 +57,7 @@ namespace Applets
         /// Tries a strict parse first, then retries on the truncated form, so "12,7" gives 12;
         /// anything still unparsable gives 0, which callers cannot tell apart from a real zero.
         /// </summary>
-        public static int ToI(string s)
+        public static int ToI(this string s)
         {
             try
             {
