@@ -31,9 +31,7 @@ namespace Applets {
 
         public virtual void LoadDefault()
         {
-            // The load key is "DateAndTime" but SaveDefault writes "DateTime", so a saved value is
-            // never read back under this key.
-            App.DataBase.LoadPara(TableName, "DateAndTime", ref DateAndTime);
+            App.DataBase.LoadPara(TableName, "DateTime", ref DateAndTime);
             App.DataBase.LoadPara(TableName, "Editor", Editor);
             App.DataBase.LoadPara(TableName, "Model", Model);
             App.DataBase.LoadPara(TableName, "SerialNumber", SerialNumber);

@@ -30,8 +30,8 @@ namespace Applets
         {
             try
             {
-                OleConnection = new OleDbConnection(Provider + ";Data Source=" + MDBName);
-                SyvoVio.Logger.I.WriteTrace("OleDbConnection:" + Provider + ";Data Source=" + MDBName);
+                OleConnection = new OleDbConnection(Provider + ";Data Source=" + DBName);
+                SyvoVio.Logger.I.WriteTrace("OleDbConnection:" + Provider + ";Data Source=" + DBName);
                 OleConnection.Open();
                 OleCommand = new System.Data.OleDb.OleDbCommand();
                 OleCommand.Connection = OleConnection;
@@ -315,7 +315,7 @@ namespace Applets
                     sc = DataTable.Columns[ic].ColumnName;
                     if (obj[ic] is DateTime || obj[ic] is DateAndTime)
                     {
-                        DateTime odt = (DateTime)obj[ic];
+                        DateTime odt = obj[ic] is DateAndTime ? ((DateAndTime)obj[ic]).Default : (DateTime)obj[ic];
                         // Drops the sub-second ticks, e.g. 12:00:05.734 becomes 12:00:05, so the
                         // inserted value has whole seconds only.
                         obj[ic] = odt.AddTicks(-(odt.Ticks % TimeSpan.TicksPerSecond));

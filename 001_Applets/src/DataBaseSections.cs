@@ -21,9 +21,9 @@ namespace Applets
         {
             // The template path is fixed. Only the database named by the caller is created, and
             // only when it does not exist yet.
-            this.DDBName = @"C:\Evredor\Elements\DDB\SectionLog.DDB";
+            this.DDBName = SyvoVio.Util.LocalPath(@"C:\Evredor\Elements\DDB\SectionLog.DDB");
 
-            this.MDBName = databasename;
+            this.MDBName = SyvoVio.Util.LocalPath(databasename);
 
             if (!System.IO.File.Exists(this.MDBName))
             {
