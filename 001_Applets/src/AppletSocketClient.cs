@@ -30,7 +30,7 @@ namespace Applets {
       if (Port == 15959) {
         this.SendIdentity();
         System.IntPtr dwh = Messages.DisplayWindowHandle;
-        if (dwh != null) this.SendMessage("HWND " + App.Identity + " " + dwh.ToString());
+        if (dwh != System.IntPtr.Zero) this.SendMessage("HWND " + App.Identity + " " + dwh.ToString());
         else SyvoVio.Logger.I.WriteError("Messages.DisplayWindowHandle is null");
       }
     }

@@ -895,18 +895,16 @@ namespace Applets
             return array;
         }
         /// <summary>
-        /// The process name is searched with an ".exe" suffix added in four case variants.
+        /// The process name, which has no ".exe", is searched as given, in lower and in upper case.
         /// </summary>
         public static bool IsExeRunning(string exename)
         {
             // lower and upper case
-            if (System.Diagnostics.Process.GetProcessesByName(exename + ".exe").Length != 0)
+            if (System.Diagnostics.Process.GetProcessesByName(exename).Length != 0)
                 return true;
-            if (System.Diagnostics.Process.GetProcessesByName(exename + ".EXE").Length != 0)
+            if (System.Diagnostics.Process.GetProcessesByName(exename.ToLower()).Length != 0)
                 return true;
-            if (System.Diagnostics.Process.GetProcessesByName(exename.ToLower() + ".exe").Length != 0)
-                return true;
-            if (System.Diagnostics.Process.GetProcessesByName(exename.ToUpper() + ".EXE").Length != 0)
+            if (System.Diagnostics.Process.GetProcessesByName(exename.ToUpper()).Length != 0)
                 return true;
             return false;
         }
