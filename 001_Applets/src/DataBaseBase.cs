@@ -140,7 +140,7 @@ namespace Applets
                     }
                     else
                     {
-                        DataSet.Tables[tablename].Dispose();
+                        DataSet.Tables.Remove(tablename);
                         break;
                     }
             }

@@ -1,0 +1,75 @@
+using System.Globalization;
+using System.Threading;
+using Applets;
+using Xunit;
+
+namespace AppletsTests
+{
+    [Collection("App")]
+    public class UnitsTests
+    {
+        public UnitsTests(AppFixture app)
+        {
+        }
+
+        [Fact]
+        public void NumbersShowInTheUsersUnitsAndAreWrittenInTheFilesUnits()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                Unit.UserMetric = false;
+                Unit.FileWriteMetric = true;
+                Unit.FileReadMetric = false;
+                var temperature = new NumericTemperature(20);
+                Assert.Equal("68.0", temperature.UserText);
+                Assert.Equal("20.0", temperature.FileText);
+                Assert.Equal("°F", temperature.UnitLabel());
+                temperature.FileText = "212";
+                Assert.Equal(100, temperature.Default, 9);
+                temperature.UserText = "32";
+                Assert.Equal(0, temperature.Default, 9);
+
+                var pressure = new NumericPressure(100);
+                Assert.Equal("14.504", pressure.UserText);
+                var velocity = new NumericVelocity(100);
+                Assert.Equal("62.1", velocity.UserText);
+                var iri = new NumericIRI(1);
+                Assert.Equal("63.360", iri.UserText);
+
+                Unit.UserStationUnit = StationUnits.StationFeet;
+                Unit.FileWriteStationUnit = StationUnits.meters;
+                Unit.ReadWriteStationUnit = StationUnits.StationMeter;
+                var station = new NumericStation(0.3048 * 1.2345);
+                Assert.Equal("12+34.5", station.UserText);
+                Assert.Equal("ft+", station.UnitLabel());
+                Assert.Equal("376.3", station.FileText);
+                station.FileText = "12+345.6";
+                Assert.Equal(12.3456, station.Default, 9);
+                station.UserText = "-0+50.0";
+                Assert.Equal(-0.01524, station.Default, 9);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Unit.UserMetric = Unit.FileWriteMetric = Unit.FileReadMetric = true;
+                Unit.UserStationUnit = Unit.FileWriteStationUnit = Unit.ReadWriteStationUnit = StationUnits.kilometers;
+            }
+        }
+
+        [Fact]
+        public void LaunchArgumentsAndSerialNumbersSetTheProgram()
+        {
+            int instance = Command.AppletInstance;
+            Command.Parse(new[] { "8012-001", "/N:2", "/L:Norsk" });
+            Assert.Equal(2, Command.AppletInstance);
+            Assert.Equal("Norsk", Command.UserLanguage);
+            Assert.Equal(SystemType.Fwd, Equipment.SystemType);
+            Assert.Equal("8012-001", Equipment.SerialNumber);
+            Assert.Equal(SystemType.Rpt, Command.SystemTypeOf("9101-XXX"));
+            Assert.Equal(SystemType.Undefined, Command.SystemTypeOf("NONE-XXX"));
+            Command.Parse(new[] { "5051-123", "/N:" + instance, "/L:English" });
+        }
+    }
+}
