@@ -18,7 +18,7 @@ namespace Applets
         /// Accepts both comma and dot as decimal mark; any unparsable text gives NaN, while null
         /// throws before the try is reached.
         /// </summary>
-        public static double ToD(string s)
+        public static double ToD(this string s)
         {
             s = s.Replace(',', '.');
             try
@@ -57,7 +57,7 @@ namespace Applets
         /// Tries a strict parse first, then retries on the truncated form, so "12,7" gives 12;
         /// anything still unparsable gives 0, which callers cannot tell apart from a real zero.
         /// </summary>
-        public static int ToI(string s)
+        public static int ToI(this string s)
         {
             try
             {
@@ -895,18 +895,16 @@ namespace Applets
             return array;
         }
         /// <summary>
-        /// The process name is searched with an ".exe" suffix added in four case variants.
+        /// The process name, which has no ".exe", is searched as given, in lower and in upper case.
         /// </summary>
         public static bool IsExeRunning(string exename)
         {
             // lower and upper case
-            if (System.Diagnostics.Process.GetProcessesByName(exename + ".exe").Length != 0)
+            if (System.Diagnostics.Process.GetProcessesByName(exename).Length != 0)
                 return true;
-            if (System.Diagnostics.Process.GetProcessesByName(exename + ".EXE").Length != 0)
+            if (System.Diagnostics.Process.GetProcessesByName(exename.ToLower()).Length != 0)
                 return true;
-            if (System.Diagnostics.Process.GetProcessesByName(exename.ToLower() + ".exe").Length != 0)
-                return true;
-            if (System.Diagnostics.Process.GetProcessesByName(exename.ToUpper() + ".EXE").Length != 0)
+            if (System.Diagnostics.Process.GetProcessesByName(exename.ToUpper()).Length != 0)
                 return true;
             return false;
         }
