@@ -34,7 +34,7 @@ namespace Applets
 			// instrument connection comes up.
 			Setup.LoadItems();
 			Options.LoadItems();
-			Messages.Requested = "STATUS DMI SET RSPDATA";
+			Messages.Requested = "STATUS CTRL DMI SET RSPDATA";
 
 			return Result;
 		}
