@@ -1,6 +1,9 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.IO.Ports;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Applets
@@ -25,6 +28,8 @@ namespace Applets
         public static double EncoderVelocity = 0;
 
         private SerialPort port;
+        /// <summary>Off Windows: the port as the terminal file of its name (see OpenTerminal)</summary>
+        private FileStream terminal;
         private string received = "";
 
         public EncoderInterface()
@@ -34,8 +39,10 @@ namespace Applets
 
         public bool OpenPort()
         {
-            if (port != null && port.IsOpen)
+            if (port != null && port.IsOpen || terminal != null)
                 return true;
+            if (Path.DirectorySeparatorChar == '/')
+                return OpenTerminal("COM" + EncoderParameters.ComPortLocal);
             try
             {
                 port = new SerialPort("COM" + EncoderParameters.ComPortLocal, 115200, Parity.None, 8, StopBits.One);
@@ -55,8 +62,52 @@ namespace Applets
             }
         }
 
+        /// <summary>
+        /// Mono's SerialPort cannot open a pseudo-terminal, so off Windows the port is the file of
+        /// its name in the working folder (a link to the serial device or a pseudo-terminal), read
+        /// on a thread of its own.
+        /// </summary>
+        private bool OpenTerminal(string name)
+        {
+            try
+            {
+                terminal = new FileStream(name, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+                FileStream stream = terminal;
+                new Thread(() => ReadTerminal(stream)) { IsBackground = true, Name = name }.Start();
+                labelPort.Text = name;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                SyvoVio.Logger.I.WriteError("EncoderInterface.OpenPort {0}: {1}", name, ex.Message);
+                labelPort.Text = ex.Message;
+                terminal = null;
+                return false;
+            }
+        }
+
+        private void ReadTerminal(FileStream stream)
+        {
+            byte[] buffer = new byte[256];
+            int n;
+            try
+            {
+                while ((n = stream.Read(buffer, 0, buffer.Length)) > 0)
+                    Received(Encoding.ASCII.GetString(buffer, 0, n));
+            }
+            catch (Exception ex)
+            {
+                App.IgnoreException(ex, "EncoderInterface.ReadTerminal");
+            }
+        }
+
         public void ClosePort()
         {
+            if (terminal != null)
+            {
+                terminal.Dispose();
+                terminal = null;
+            }
             if (port == null)
                 return;
             try
@@ -72,11 +123,18 @@ namespace Applets
 
         private void Send(string command)
         {
-            if (port == null || !port.IsOpen)
+            if ((port == null || !port.IsOpen) && terminal == null)
                 return;
             try
             {
-                port.Write(command + "\r");
+                if (terminal != null)
+                {
+                    byte[] bytes = Encoding.ASCII.GetBytes(command + "\r");
+                    terminal.Write(bytes, 0, bytes.Length);
+                    terminal.Flush();
+                }
+                else
+                    port.Write(command + "\r");
             }
             catch (Exception ex)
             {
@@ -127,7 +185,12 @@ namespace Applets
 
         private void Port_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            received += port.ReadExisting();
+            Received(port.ReadExisting());
+        }
+
+        private void Received(string text)
+        {
+            received += text;
             int end;
             while ((end = received.IndexOfAny(new char[] { '\r', '\n' })) >= 0)
             {
