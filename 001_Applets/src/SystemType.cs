@@ -29,11 +29,11 @@ namespace Applets
 		CctvPipe,
 		Lrcs,
 		Garmin,
-		Pave,
 		LisaGarlarel,
 		Mark,
 		Trac,
-		Spot
+		Spot,
+		Pave = Fwd
 	}
 
 }

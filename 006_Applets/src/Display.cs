@@ -1062,6 +1062,7 @@ using System.Data.OleDb;
 				this.ShowInTaskbar = false;
 				this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Display_FormClosing);
 				this.Load += new System.EventHandler(this.Display_Load);
+				this.ResizeEnd += new System.EventHandler(this.Display_ResizeEnd);
 				this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Display_MouseDown);
 				this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Display_MouseMove);
 				this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Display_MouseUp);
@@ -1526,13 +1527,13 @@ using System.Data.OleDb;
 				// present and the user left Heading blank.
 				if (Heading.Text=="")
 					{
-					Int32 h=(Int32)Gps.GpsHeading(
+					Int32 h=(360+(Int32)Gps.GpsHeading(
 						Messages.MessageData.Section.StartLatitude,Messages.MessageData.Section.StartLongitude,
-						Messages.MessageData.Section.EndLatitude,Messages.MessageData.Section.EndLongitude);
+						Messages.MessageData.Section.EndLatitude,Messages.MessageData.Section.EndLongitude))%360;
 					// The heading is split into uneven 45 degree buckets. 0–44 and 315–359 give
 					// North, 45–134 East, 135–224 South, and 225–314 West. For example 100/45=2
-					// gives East and 350/45=7 gives North. A value of 360 or more matches no case
-					// and leaves Heading empty.
+					// gives East and 350/45=7 gives North. GpsHeading gives -180..180, so -10 is
+					// first turned into 350.
 					switch (h/45)
 						{
 						case 0	:
@@ -1588,7 +1589,6 @@ using System.Data.OleDb;
 			if (Messages.MessageData.NetworkDataBaseNameChanged)
 				{
 				Messages.MessageData.NetworkDataBaseNameChanged=false;
-				Messages.MessageData.NetworkDataBaseName="C:\\Evredor\\Elements\\SectionLogs\\SectionLog.mdb";
                 Messages.SendMessage("SET NETWORKDB " + Messages.MessageData.NetworkDataBaseName);
 			}
 			//*******************************************
