@@ -103,6 +103,15 @@ using System.IO;
 
 		//==============================================================================
 
+		public override void Messages_StatusChanged(Status newStatus)
+			{
+				base.Messages_StatusChanged(newStatus);
+				// WalkingTheDog locks the menu while the main application records
+				Equipment.Status=newStatus;
+			}
+
+		//==============================================================================
+
 		public override void Lock_Forms()
 			{
 				Options.Hide();
