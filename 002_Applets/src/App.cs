@@ -399,6 +399,7 @@ namespace Applets
 		Monitor,
 		Acmain,
 		Acme,
+		Playback,
 	};
  
 	public enum ElecIdentity {

@@ -5,7 +5,6 @@ using System.Threading;
 using Applib;
 using System.IO.Ports;
 using System.IO;
-using Dtpaths;
 using SyvoVio;
 
 namespace Applets
@@ -765,7 +764,7 @@ namespace Applets
 
         private void AnimateGpr()
         {
-            if (!ControlTargets.Elec[(int)ElecName.GPR].PingOK) return;
+            if (!ControlTargets.Elec[(int)ElecName.SIR30].PingOK) return;
             ControlTargets.Apps[(int)AppName.GPR].Animate();
         }
 
@@ -1631,7 +1630,7 @@ namespace Applets
 
         private void pictureBoxSpeed_Click(object sender, EventArgs e)
         {
-            ControlTargets.Apps[(int)AppName.Speedometer].Toggle();
+            ControlTargets.Apps[(int)AppName.Speed].Toggle();
         }
 
         private void pictureBoxTemperature_Click(object sender, EventArgs e)

@@ -81,7 +81,7 @@ namespace Applets
             {
                 // Only a SLAVE console links to the master; elsewhere the master entry returns
                 // early and gets no IP or client.
-                if (App.AppRole != AppRole.SLAVE) return;
+                if (App.AppRole != AppRole.Slave) return;
                 Port = 15959;
                 string text = ControlApplet.Setup.textBoxMasterIP.Text.Trim();
                 if (text == "") return;
