@@ -18,6 +18,7 @@ namespace Applets
         private int head = 0;
         private string userId = "";
         private bool disposed = false;
+        private bool heard = false;
 
         public Socket socket = null;
         public string LocalIP = "";
@@ -55,6 +56,8 @@ namespace Applets
             RemotePort = port;
             this.userId = userId ?? "";
             head = 0;
+            heard = false;
+            ConnectState = ConnectState.Connecting;
             try
             {
                 if (protocol == ProtocolType.Udp)
@@ -62,11 +65,12 @@ namespace Applets
                     socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                     socket.Bind(new IPEndPoint(LocalIP == "" ? IPAddress.Any : IPAddress.Parse(LocalIP), LocalPort));
                     socket.Connect(IPAddress.Parse(ip), port);
-                    Connect();
+                    // A datagram link has no handshake: it is made when the first datagram comes.
+                    ConnectState = ConnectState.Connected;
+                    Receive(socket);
                     return;
                 }
                 socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                ConnectState = ConnectState.Connecting;
                 Socket s = socket;
                 s.BeginConnect(ip, port, ar =>
                 {
@@ -107,6 +111,11 @@ namespace Applets
                     if (s != socket) return;
                     if (n == 0 && protocol == ProtocolType.Tcp)
                         throw new SocketException((int)SocketError.ConnectionReset);
+                    if (protocol == ProtocolType.Udp && !heard)
+                    {
+                        heard = true;
+                        OnConnect(RemotePort, userId);
+                    }
                     int end = head + n;
                     int begin = 0;
                     int length;
@@ -131,11 +140,14 @@ namespace Applets
 
         private void Fail(Socket s, Exception ex)
         {
-            if (s != socket || disposed)
+            if (s != socket || disposed || ConnectState == ConnectState.Disconnected || ConnectState == ConnectState.Reconnecting)
                 return;
             LastError = ex.Message;
             LastErrorTime = DateTime.Now;
-            Close();
+            // The closed socket stays until the next connect: a link that failed has a socket that
+            // is not connected, one never made or dropped by Disconnect has none.
+            try { if (s != null) s.Close(); }
+            catch { }
             ConnectState = ConnectState.Disconnected;
             OnConnectError(ex);
         }

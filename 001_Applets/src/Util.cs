@@ -921,13 +921,13 @@ namespace Applets
 
         public static bool HalconAvailable()
         {
-            System.IO.DirectoryInfo di = new System.IO.DirectoryInfo("C:\\Program Files\\MVTec");
+            System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(SyvoVio.Util.LocalPath("C:\\Program Files\\MVTec"));
             return (di.Exists);
         }
 
         public static bool PavemetricAvailable()
         {
-            System.IO.DirectoryInfo di = new System.IO.DirectoryInfo("C:\\Program Files\\Pavemetrics");
+            System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(SyvoVio.Util.LocalPath("C:\\Program Files\\Pavemetrics"));
             return (di.Exists);
         }
 

@@ -991,7 +991,7 @@ namespace Applets
             this.comboBoxMFV.DropDown += new System.EventHandler(this.comboBoxMFV_DropDown);
             this.comboBoxMFV.SelectedIndexChanged += new System.EventHandler(this.comboBoxMFV_SelectedIndexChanged);
             this.comboBoxMFV.DropDownClosed += new System.EventHandler(this.comboBox_DropDownClosed);
-            this.comboBoxMFV.Click += new System.EventHandler(this.pictureBoxMFV_Click);
+            this.comboBoxMFV.Click += new System.EventHandler(this.comboBoxMFV_Click);
             // 
             // pictureBoxMFV
             // 

@@ -404,8 +404,8 @@ namespace Applets
             // file of that name already exists.
             if (CheckComboTextBox(comboBoxVehicle, ref MainApplication.VehicleIdentification))
             {
-                String vehicleFile = App.BaseDirectory + "\\MDB\\Vehicle " + MainApplication.VehicleIdentification + ".mdb";
-                String vehiclePath = App.BaseDirectory + "\\DDB\\Vehicle.ddb";
+                String vehicleFile = SyvoVio.Util.LocalPath(App.BaseDirectory + "\\MDB\\Vehicle " + MainApplication.VehicleIdentification + ".mdb");
+                String vehiclePath = SyvoVio.Util.LocalPath(App.BaseDirectory + "\\DDB\\Vehicle.ddb");
                 if (!File.Exists(vehicleFile))
                 {
                     File.Copy(vehiclePath, vehicleFile);
@@ -1443,10 +1443,10 @@ namespace Applets
             }
             try
             {
-                SerialPort.Read(RxBuffer, RxHead, SerialPort.BytesToRead);
+                BytesToRead = SerialPort.Read(RxBuffer, RxHead, SerialPort.BytesToRead);
             }
             catch { return; }
-            RxHead += SerialPort.ReceivedBytesThreshold;
+            RxHead += BytesToRead;
             RxTail = 0;
             while (RxTail <= (RxHead - 8))
             {
@@ -1468,7 +1468,7 @@ namespace Applets
             }
             int bytesToGo = RxHead - RxTail;
             int loop = 0;
-            while (loop <= bytesToGo)
+            while (loop < bytesToGo)
             {
                 RxBuffer[loop] = RxBuffer[RxTail];
                 RxTail++;
@@ -1751,7 +1751,7 @@ namespace Applets
         {
             try
             {
-                String[] fileEntries = Directory.GetFiles(path, filter);
+                String[] fileEntries = Directory.GetFiles(SyvoVio.Util.LocalPath(path), filter);
                 if (fileEntries.Length == 0)
                 {
                     return;
@@ -1892,7 +1892,7 @@ namespace Applets
         /// </summary>
         private Boolean FrictionModelExists(String model)
         {
-            Boolean exists = File.Exists("C:\\" + model + "\\" + model + ".exe");
+            Boolean exists = File.Exists(SyvoVio.Util.LocalPath("C:\\" + model + "\\" + model + ".exe"));
             if (exists) SetFrictionExecutable(model);
             return exists;
         }
@@ -1903,9 +1903,8 @@ namespace Applets
             comboBoxFriction.Items.Add("NONE-XXX");
             if (FrictionModelExists("995"))
             {
-                // The leading space sorts this entry ahead of "1295" in the sorted list.
-                comboBoxFriction.Items.Add(" 995");
-                comboBoxFriction.Items.Add(" 995-TXT");
+                comboBoxFriction.Items.Add("995");
+                comboBoxFriction.Items.Add("995-TXT");
             }
             if (FrictionModelExists("1295"))
             {

@@ -69,11 +69,11 @@ namespace Applets
             }
             // ElecIP is client ip for connecting to instruments, prep data frames
             ElecIP = IPUtil.GetLocalIP();
-            // A local address outside 192.168.1.x, or a manual choice in setup, is replaced by the
+            // A local address outside the units' network, or a manual choice in setup, is replaced by the
             // typed last octet.
-            if (!ElecIP.StartsWith("192.168.1.") || ControlApplet.Setup.radioButtonManual.Checked)
+            if (!ElecIP.StartsWith(ControlApplet.ElecNetwork) || ControlApplet.Setup.radioButtonManual.Checked)
             {
-                ElecIP = "192.168.1." + ControlApplet.Setup.textBoxManualIP.Text.Trim();
+                ElecIP = ControlApplet.ElecNetwork + ControlApplet.Setup.textBoxManualIP.Text.Trim();
             }
 
             // Units are built after ElecIP is set, because each client is given ElecIP when it is

@@ -98,7 +98,7 @@ namespace Applets
             }
             else
             {
-                IP = "192.168.1." + IPNumber;
+                IP = ControlApplet.ElecNetwork + IPNumber;
                 int ElecSocketBufferSize = 1024;
                 // CP15 and Master links get a 65536-byte buffer, all others 1024.
                 if (Token == ElecName.CP15 || Token == ElecName.Master) ElecSocketBufferSize = 65536; // payload for variable-driver calls / master to slaves

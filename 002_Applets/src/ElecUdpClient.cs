@@ -20,7 +20,7 @@ namespace Applets
 			LocalIP = MyIP;
 			
             LocalPort = (localport == 0 ? (15940 + (int)eNum) : localport);
-            RemoteIP = "192.168.1." + eNum.ToString();
+            RemoteIP = ControlApplet.ElecNetwork + eNum.ToString();
 			RemotePort = (remoteport == 0 ? (15920 + (int)eNum) : remoteport);
 
             AsyncConnect(RemoteIP, RemotePort);

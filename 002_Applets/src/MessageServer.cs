@@ -720,7 +720,7 @@ namespace Applets
 			}
 
 
-			string ExeFilePath = apptarget.Path + "\\" + apptarget.ExeName + ".exe";
+			string ExeFilePath = SyvoVio.Util.LocalPath(apptarget.Path + "\\" + apptarget.ExeName + ".exe");
 			if (!File.Exists(ExeFilePath))
 			{
 				Logger.I.Write(ExeFilePath + " does not exist!");
@@ -747,7 +747,7 @@ namespace Applets
 					(audio ? " /A" : "") + 
                     " " + UserLevel + " " + apptarget.Arguments + " /L:" + language;
                 applet.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
-                applet.StartInfo.WorkingDirectory = apptarget.Path;
+                applet.StartInfo.WorkingDirectory = SyvoVio.Util.LocalPath(apptarget.Path);
 
                 Logger.I.Write("Start \"{0}\" {1}", apptarget.ExeName, applet.StartInfo.Arguments);
                 applet.Start();

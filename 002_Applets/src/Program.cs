@@ -43,9 +43,9 @@ namespace Applets
                 return;
             }
 
-            CheckFile("FwdWin", "HardWare", FwdSerial);
-            CheckFile("RspWin", "HardWare", RspSerial);
-            CheckFile("Survey", "HardWare", SurveySerial);
+            CheckFile("FwdWin", "Hardware", FwdSerial);
+            CheckFile("RspWin", "Hardware", RspSerial);
+            CheckFile("Survey", "Hardware", SurveySerial);
             CheckFile("Elements", "FrictionHardWare", FrictionSerial);
             CheckFile("Elements", "MfvHardWare", MfvSerial);
             CheckFile("Elements", "RptHardWare", RptSerial);
@@ -78,32 +78,32 @@ namespace Applets
         /// </summary>
         private static void CheckFile(string folder, string source, string destination)
         {
-            if (!Directory.Exists(@"C:\Evredor\" + folder))
+            if (!Directory.Exists(SyvoVio.Util.LocalPath(@"C:\Evredor\" + folder)))
             {
-                Directory.CreateDirectory(@"C:\Evredor\" + folder);
+                Directory.CreateDirectory(SyvoVio.Util.LocalPath(@"C:\Evredor\" + folder));
             }
 
-            if (!Directory.Exists(@"C:\Evredor\" + folder + @"\DDB"))
+            if (!Directory.Exists(SyvoVio.Util.LocalPath(@"C:\Evredor\" + folder + @"\DDB")))
             {
-                Directory.CreateDirectory(@"C:\Evredor\" + folder + @"\DDB");
+                Directory.CreateDirectory(SyvoVio.Util.LocalPath(@"C:\Evredor\" + folder + @"\DDB"));
             }
-            string dest = @"C:\Evredor\" + folder + @"\DDB\Hardware.ddb";
+            string dest = SyvoVio.Util.LocalPath(@"C:\Evredor\" + folder + @"\DDB\Hardware.ddb");
             if (!File.Exists(dest))
             {
                 // Every folder takes Hardware.ddb from Survey, so Survey's copy must already
                 // exist.
-                File.Copy(@"C:\Evredor\Survey\DDB\Hardware.ddb", dest);
+                File.Copy(SyvoVio.Util.LocalPath(@"C:\Evredor\Survey\DDB\Hardware.ddb"), dest);
             }
 
-            if (!Directory.Exists(@"C:\Evredor\" + folder + @"\MDB"))
+            if (!Directory.Exists(SyvoVio.Util.LocalPath(@"C:\Evredor\" + folder + @"\MDB")))
             {
-                Directory.CreateDirectory(@"C:\Evredor\" + folder + @"\MDB");
+                Directory.CreateDirectory(SyvoVio.Util.LocalPath(@"C:\Evredor\" + folder + @"\MDB"));
             }
             // For example, "FwdWin" with "8082-XXX" gives C:\Evredor\FwdWin\MDB\8082-XXX.MDB.
-            dest = @"C:\Evredor\" + folder + @"\MDB\" + destination + ".MDB";
+            dest = SyvoVio.Util.LocalPath(@"C:\Evredor\" + folder + @"\MDB\" + destination + ".MDB");
             if (!File.Exists(dest))
             {
-                File.Copy(@"C:\Evredor\" + folder + @"\DDB\" + source + ".ddb", dest);
+                File.Copy(SyvoVio.Util.LocalPath(@"C:\Evredor\" + folder + @"\DDB\" + source + ".ddb"), dest);
             }
         }
     }
