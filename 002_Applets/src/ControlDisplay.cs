@@ -1124,7 +1124,7 @@ namespace Applets
                 source += "RspWin\\RSP\\";
             }
             source += filename;
-            Boolean result = DFTP.DFTP_Transfer(FirmwareTarget,source, dftpname);
+            Boolean result = DFTP.DFTP_Transfer(FirmwareTarget,SyvoVio.Util.LocalPath(source), dftpname);
             if (result)
             {
                 Post("Done\n");
