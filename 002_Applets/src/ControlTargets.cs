@@ -69,8 +69,8 @@ namespace Applets
             }
             // ElecIP is client ip for connecting to instruments, prep data frames
             ElecIP = IPUtil.GetLocalIP();
-            // A local address outside the units' network, or a manual choice in setup, is replaced by the
-            // typed last octet.
+            // A local address outside the units' network, or a manual choice in setup, is replaced by
+            // the typed last octet.
             if (!ElecIP.StartsWith(ControlApplet.ElecNetwork) || ControlApplet.Setup.radioButtonManual.Checked)
             {
                 ElecIP = ControlApplet.ElecNetwork + ControlApplet.Setup.textBoxManualIP.Text.Trim();

@@ -79,8 +79,8 @@ namespace Applets
         public static List<int> FwdIPs = new List<int> { 7, 8, 9, 15, 18, 20 };
         public static List<int> MfvIPs = new List<int> { 3, 4, 17 };
         /// <summary>
-        /// Same round as above, but pings the units' network address N for each N given, with no check of connect
-        /// state.
+        /// Same round as above, but pings the units' network address N for each N given, with no
+        /// check of connect state.
         /// </summary>
         public static async void PingElectronics(List<int> list)  // adapted for specific list of IP last octets
         {
