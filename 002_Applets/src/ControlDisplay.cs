@@ -5,7 +5,6 @@ using System.Threading;
 using Applib;
 using System.IO.Ports;
 using System.IO;
-using Dtpaths;
 using SyvoVio;
 
 namespace Applets
@@ -405,8 +404,8 @@ namespace Applets
             // file of that name already exists.
             if (CheckComboTextBox(comboBoxVehicle, ref MainApplication.VehicleIdentification))
             {
-                String vehicleFile = App.BaseDirectory + "\\MDB\\Vehicle " + MainApplication.VehicleIdentification + ".mdb";
-                String vehiclePath = App.BaseDirectory + "\\DDB\\Vehicle.ddb";
+                String vehicleFile = SyvoVio.Util.LocalPath(App.BaseDirectory + "\\MDB\\Vehicle " + MainApplication.VehicleIdentification + ".mdb");
+                String vehiclePath = SyvoVio.Util.LocalPath(App.BaseDirectory + "\\DDB\\Vehicle.ddb");
                 if (!File.Exists(vehicleFile))
                 {
                     File.Copy(vehiclePath, vehicleFile);
@@ -765,7 +764,7 @@ namespace Applets
 
         private void AnimateGpr()
         {
-            if (!ControlTargets.Elec[(int)ElecName.GPR].PingOK) return;
+            if (!ControlTargets.Elec[(int)ElecName.SIR30].PingOK) return;
             ControlTargets.Apps[(int)AppName.GPR].Animate();
         }
 
@@ -1125,7 +1124,7 @@ namespace Applets
                 source += "RspWin\\RSP\\";
             }
             source += filename;
-            Boolean result = DFTP.DFTP_Transfer(FirmwareTarget,source, dftpname);
+            Boolean result = DFTP.DFTP_Transfer(FirmwareTarget,SyvoVio.Util.LocalPath(source), dftpname);
             if (result)
             {
                 Post("Done\n");
@@ -1444,10 +1443,10 @@ namespace Applets
             }
             try
             {
-                SerialPort.Read(RxBuffer, RxHead, SerialPort.BytesToRead);
+                BytesToRead = SerialPort.Read(RxBuffer, RxHead, SerialPort.BytesToRead);
             }
             catch { return; }
-            RxHead += SerialPort.ReceivedBytesThreshold;
+            RxHead += BytesToRead;
             RxTail = 0;
             while (RxTail <= (RxHead - 8))
             {
@@ -1469,7 +1468,7 @@ namespace Applets
             }
             int bytesToGo = RxHead - RxTail;
             int loop = 0;
-            while (loop <= bytesToGo)
+            while (loop < bytesToGo)
             {
                 RxBuffer[loop] = RxBuffer[RxTail];
                 RxTail++;
@@ -1631,7 +1630,7 @@ namespace Applets
 
         private void pictureBoxSpeed_Click(object sender, EventArgs e)
         {
-            ControlTargets.Apps[(int)AppName.Speedometer].Toggle();
+            ControlTargets.Apps[(int)AppName.Speed].Toggle();
         }
 
         private void pictureBoxTemperature_Click(object sender, EventArgs e)
@@ -1752,7 +1751,7 @@ namespace Applets
         {
             try
             {
-                String[] fileEntries = Directory.GetFiles(path, filter);
+                String[] fileEntries = Directory.GetFiles(SyvoVio.Util.LocalPath(path), filter);
                 if (fileEntries.Length == 0)
                 {
                     return;
@@ -1893,7 +1892,7 @@ namespace Applets
         /// </summary>
         private Boolean FrictionModelExists(String model)
         {
-            Boolean exists = File.Exists("C:\\" + model + "\\" + model + ".exe");
+            Boolean exists = File.Exists(SyvoVio.Util.LocalPath("C:\\" + model + "\\" + model + ".exe"));
             if (exists) SetFrictionExecutable(model);
             return exists;
         }
@@ -1904,9 +1903,8 @@ namespace Applets
             comboBoxFriction.Items.Add("NONE-XXX");
             if (FrictionModelExists("995"))
             {
-                // The leading space sorts this entry ahead of "1295" in the sorted list.
-                comboBoxFriction.Items.Add(" 995");
-                comboBoxFriction.Items.Add(" 995-TXT");
+                comboBoxFriction.Items.Add("995");
+                comboBoxFriction.Items.Add("995-TXT");
             }
             if (FrictionModelExists("1295"))
             {

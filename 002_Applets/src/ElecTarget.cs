@@ -81,7 +81,7 @@ namespace Applets
             {
                 // Only a SLAVE console links to the master; elsewhere the master entry returns
                 // early and gets no IP or client.
-                if (App.AppRole != AppRole.SLAVE) return;
+                if (App.AppRole != AppRole.Slave) return;
                 Port = 15959;
                 string text = ControlApplet.Setup.textBoxMasterIP.Text.Trim();
                 if (text == "") return;
@@ -98,7 +98,7 @@ namespace Applets
             }
             else
             {
-                IP = "192.168.1." + IPNumber;
+                IP = ControlApplet.ElecNetwork + IPNumber;
                 int ElecSocketBufferSize = 1024;
                 // CP15 and Master links get a 65536-byte buffer, all others 1024.
                 if (Token == ElecName.CP15 || Token == ElecName.Master) ElecSocketBufferSize = 65536; // payload for variable-driver calls / master to slaves
