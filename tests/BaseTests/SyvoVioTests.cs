@@ -53,9 +53,17 @@ namespace BaseTests
         public void WindowsPathsMapUnderTheRoot()
         {
             if (Path.DirectorySeparatorChar == '\\') return;
-            Environment.SetEnvironmentVariable("EVREDOR_ROOT", "/tmp/root");
-            Assert.Equal("/tmp/root/c/Evredor/Elements/a.ddb", Util.LocalPath(@"C:\Evredor\Elements\a.ddb"));
-            Assert.Equal("sub/file.txt", Util.LocalPath(@"sub\file.txt"));
+            var root = Environment.GetEnvironmentVariable("EVREDOR_ROOT");
+            try
+            {
+                Environment.SetEnvironmentVariable("EVREDOR_ROOT", "/tmp/root");
+                Assert.Equal("/tmp/root/c/Evredor/Elements/a.ddb", Util.LocalPath(@"C:\Evredor\Elements\a.ddb"));
+                Assert.Equal("sub/file.txt", Util.LocalPath(@"sub\file.txt"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EVREDOR_ROOT", root);
+            }
         }
     }
 }
