@@ -155,6 +155,9 @@ namespace Applets
                     case "TEMPERATURE":
                         ParseTemperature(word, D(f, 2));
                         break;
+                    case "RSPPARA":
+                        RspParameters.WaveLength.Default = D(f, 1);
+                        break;
                     case "FWDDATA":
                         if (word == "E0") FwdLastE0.Update();
                         break;
@@ -229,10 +232,15 @@ namespace Applets
             Received(MessageKeys.Ims);
         }
 
-        /// <summary>"STATUS &lt;status&gt; [start station [direction [stop station]]]"</summary>
+        /// <summary>
+        /// "STATUS &lt;status&gt; [start station [direction [stop station]]]"; "STATUS REPLYLIMITS"
+        /// when a run's file and limits are set, "STATUS STOPPARAMETERS" when its stop is done
+        /// </summary>
         private static void ParseStatus(string[] f)
         {
             Status status;
+            if (f.Length == 2 && (f[1] == "REPLYLIMITS" || f[1] == "STOPPARAMETERS"))
+                Received(f[1] == "REPLYLIMITS" ? MessageKeys.ReplyLimits : MessageKeys.StopParameters);
             if (f.Length < 2 || !Enum.TryParse(f[1], true, out status))
                 return;
             if (f.Length > 2)

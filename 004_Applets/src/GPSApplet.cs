@@ -187,7 +187,7 @@ namespace Applets
                 {
                     // Existence is checked before the Gpx object is built, so a header is written
                     // only to a new file and appends keep the old one.
-                    bool exists = File.Exists(Messages.MessageData.FileData.Path + "\\" + Messages.MessageData.FileData.Name + ".GPX");
+                    bool exists = File.Exists(SyvoVio.Util.LocalPath(Messages.MessageData.FileData.Path + "\\" + Messages.MessageData.FileData.Name + ".GPX"));
                     Gpx = new Gpx(Messages.MessageData.FileData.Path, Messages.MessageData.FileData.Name);
                     if (!exists && Gpx != null) Gpx.WriteHeader();
                 }
@@ -208,6 +208,7 @@ namespace Applets
                 {
                     Gpx.WriteTail();
                     Gpx.Dispose();
+                    Gpx = null;
                 }
             }
         }
@@ -347,6 +348,7 @@ namespace Applets
             {
                 Gpx.WriteTail();
                 Gpx.Dispose();
+                Gpx = null;
             }
             return;
         }
@@ -443,7 +445,7 @@ namespace Applets
         {
             // Only the overlapping length is written, so the shorter input sets the line count.
             int length = Math.Min(ALT.Length, RSP.Length);
-            StreamWriter file = new StreamWriter(Messages.MessageData.FileData.Path + "\\" + Messages.MessageData.FileData.Name + "_" + track + ".TXT");
+            StreamWriter file = new StreamWriter(SyvoVio.Util.LocalPath(Messages.MessageData.FileData.Path + "\\" + Messages.MessageData.FileData.Name + "_" + track + ".TXT"));
             for (int ix = 0; ix < length; ix++)
             {
                 file.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0:0.00}", ALT[ix] + RSP[ix]));
@@ -458,7 +460,7 @@ namespace Applets
             // Equal indices mean no run was buffered and initStation stays 0.
             if (GpsStartIx != GpsStopIx)
             {
-                initStation = GpsAltitude[1, GpsStartIx] *1000;
+                initStation = GpsAltitude[0, GpsStartIx] *1000;
             }
 
             double[,] input = TransformCircularBuffer(GpsAltitude, GpsStartIx, GpsStopIx);
@@ -492,7 +494,7 @@ namespace Applets
                 // Returns when the spline produced nothing; 999999999 only marks that no length
                 // was taken.
                 if (lengthALT == 0 || lengthALT == 999999999) return;
-                StreamWriter file = new StreamWriter(Messages.MessageData.FileData.Path + "\\" + Messages.MessageData.FileData.Name + ".ALT");
+                StreamWriter file = new StreamWriter(SyvoVio.Util.LocalPath(Messages.MessageData.FileData.Path + "\\" + Messages.MessageData.FileData.Name + ".ALT"));
                 file.WriteLine(s);
 
                 NumericStationHighResolution sta = new NumericStationHighResolution(0);
@@ -529,7 +531,7 @@ namespace Applets
             {
                 try
                 {
-                    file1 = new StreamReader(Messages.MessageData.FileData.Path + "\\" + Messages.MessageData.FileData.Name + ".RSP");
+                    file1 = new StreamReader(SyvoVio.Util.LocalPath(Messages.MessageData.FileData.Path + "\\" + Messages.MessageData.FileData.Name + ".RSP"));
                     rspFound = true;
                 }
                 catch
