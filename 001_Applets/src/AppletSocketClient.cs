@@ -70,7 +70,8 @@ namespace Applets {
       // Decoding uses App.MessageEncoding, not the decoder field.
       charBuffer = App.MessageEncoding.GetChars(buffer, beginIndex, len);
       string s = new string(charBuffer);
-      Messages.ParseMessage(s);
+      // Each link receives on its own thread; the lines of all links are handled one at a time.
+      lock (Messages.MessageData) Messages.ParseMessage(s);
     }
   }
 }

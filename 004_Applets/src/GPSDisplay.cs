@@ -110,7 +110,7 @@ namespace Applets
             {
                 string line = Received.Substring(0, end).Trim();
                 Received = Received.Substring(end + 1);
-                Messages.ParseMessage(line);
+                lock (Messages.MessageData) Messages.ParseMessage(line);
             }
         }
         #endregion
