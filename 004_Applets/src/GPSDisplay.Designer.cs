@@ -181,7 +181,7 @@ namespace Applets
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(260, 124);
+            this.ClientSize = new System.Drawing.Size(260, 140);
             this.ControlBox = false;
             this.Controls.Add(this.LedGps);
             this.Controls.Add(this.labelSourceText);

@@ -12,9 +12,11 @@ namespace Applets
         {
             InitializeComponent();
             App.DataBaseText.GetLocalizedForm(this, toolTip1);
-            App.DataBase.LoadPara(Name, "Zoom", ref Map.Zoom);
+            double zoom = Map.Zoom;
             numericUpDownZoom.Minimum = (decimal)Map.ZoomMin;
             numericUpDownZoom.Maximum = (decimal)Map.ZoomMax;
+            Map.Zoom = zoom;
+            App.DataBase.LoadPara(Name, "Zoom", ref Map.Zoom);
             Map.Zoom = Math.Min(Math.Max(Map.Zoom, Map.ZoomMin), Map.ZoomMax);
             numericUpDownZoom.Value = (decimal)Map.Zoom;
         }
