@@ -22,15 +22,40 @@ namespace GpsTests
             return 540 + 15 * Math.Sin(2 * Math.PI * metres / 1500);
         }
 
-        /// <summary>The electronics' GPS line at a station, 5 m of road a fix heading north</summary>
+        /// <summary>The electronics' GPS lines, a fix every 5 m of road heading north</summary>
         static void Drive(double startKm, double fromKm, double toKm)
         {
-            for (double km = fromKm; km <= toKm + 1e-9; km += 0.005)
+            for (int i = 0; fromKm + i * 0.005 <= toKm + 1e-9; i++)
             {
+                double km = fromKm + i * 0.005;
                 double m = (km - startKm) * 1000;
                 Messages.ParseMessage(string.Format(CultureInfo.InvariantCulture, "GPS {0:0.00} {1:0.0000000} 7.45 {2:0.000} 2 9 {3:0.000000} 0.9",
                     36000 + m / 25, 46.95 + m / 111320, Height(m), km));
             }
+        }
+
+        [Fact]
+        public void RunLeavesAGpxTrackWithAPointEveryTenMetres()
+        {
+            Messages.ParseMessage("FILE NAME Track");
+            Messages.ParseMessage("STATUS REPLYLIMITS");
+            Messages.ParseMessage("STATUS RECORDING 0.200000 1");
+            Drive(0.2, 0.2, 0.305);
+            Messages.ParseMessage("STATUS FINISHED 0.200000 1 0.305000");
+            // A roughness run closes its track when it finishes, not again when it stops.
+            Assert.Null(GPSApplet.Gpx);
+            Messages.ParseMessage("STATUS STOPPARAMETERS");
+
+            string[] gpx = File.ReadAllLines(Path.Combine(app.Folder, "Track.GPX"));
+            Assert.StartsWith("<?xml", gpx[0]);
+            Assert.Equal("</gpx>", gpx[gpx.Length - 1]);
+            string[] points = gpx.Where(l => l.Contains("<trkpt")).ToArray();
+            // The start, every 10 m up to 300 m, and the stop at 305 m.
+            Assert.Equal(12, points.Length);
+            Assert.Contains("lat=\"46.9500000\"", points[0]);
+            Assert.Contains(string.Format(CultureInfo.InvariantCulture, "lat=\"{0:0.0000000}\"", 46.95 + 50 / 111320.0), points[5]);
+            Assert.Contains(string.Format(CultureInfo.InvariantCulture, "<ele>{0:0.00}</ele>", Height(50)), points[5]);
+            Assert.Contains(string.Format(CultureInfo.InvariantCulture, "lat=\"{0:0.0000000}\"", 46.95 + 105 / 111320.0), points[11]);
         }
 
         [Fact]
