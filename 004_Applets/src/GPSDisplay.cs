@@ -16,6 +16,7 @@ namespace Applets
         int MouseX, MouseY;
         SerialPort Port;
         string Received = "";
+        DateTime NextCheck = DateTime.MinValue;
 
         public GPSDisplay()
         {
@@ -124,7 +125,12 @@ namespace Applets
                 return;
             }
             ReadSerialPort();
-            Program.Applet.CheckConnectionGps();
+            // The receiver's link is checked, and joined again, once a second.
+            if (DateTime.Now >= NextCheck)
+            {
+                NextCheck = DateTime.Now.AddSeconds(1);
+                Program.Applet.CheckConnectionGps();
+            }
             Program.Applet.WalkingTheDog();
             // A finished run's altitudes are processed once the run has frozen the buffer.
             if (GPSApplet.AltitudeReady)
@@ -140,7 +146,9 @@ namespace Applets
         {
             GpsDevice gps = App.Devices.GpsDevice;
             bool link = gps.Source == DeviceSource.SerialPort || gps.Source == DeviceSource.TcpPort;
-            LedGps.Image = Util.GetLedImage(link && !gps.Connected, Messages.GpsData.BroadCast, !Messages.GpsData.BroadCast);
+            // Yellow when no fix came within the applet's time-out.
+            bool late = Messages.GpsData.DateTime.AddSeconds(GPSApplet.TimeOutLimit) < DateTime.Now;
+            LedGps.Image = Util.GetLedImage(link && !gps.Connected, late, !late);
             labelSource.Text = gps.Source.ToString();
             labelLatitude.Text = string.Format("{0:0.000000}", Messages.GpsData.Latitude);
             labelLongitude.Text = string.Format("{0:0.000000}", Messages.GpsData.Longitude);
