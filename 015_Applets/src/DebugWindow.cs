@@ -4,12 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using DTEngine;
 using SyvoVio;
 using System.Globalization;
-using dsa;
 
-using AppLib;
 using System.Text.RegularExpressions;
 using System.ComponentModel;
 using System.IO.Ports;

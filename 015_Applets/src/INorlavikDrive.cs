@@ -65,7 +65,7 @@ namespace Applets
         /// Returns a flag after handling a drive exception; context describes the operation that
         /// failed.
         /// </summary>
-        bool HandleDsaException(DSA40Net.DriveException ex, string context);
+        bool HandleDsaException(DriveException ex, string context);
         // Resets the error by clearing the fault and reconfiguring
         void ResetError();
     }

@@ -7,8 +7,6 @@ using System.IO;
 // SyvoVio
 using SyvoVio;
 
-// NorlavikDrive
-using ch.norlavik.edi.dsa.v40.units;
 
 
 namespace Applets

@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics;
 
-// NorlavikDrive
-using ch.norlavik.edi.dsa.v40.units;
 
 namespace Applets
 {

@@ -3,7 +3,6 @@ using ch.norlavik.edi.dsa.v40;
 using System.Diagnostics;
 using System.IO;
 using SyvoVio;
-using Messages;
 
 namespace Applets
 {
@@ -136,7 +135,7 @@ namespace Applets
         {
             try
             {
-                Logger.I.WriteException(LogLevels.VerboseDebug, ex, "{0}: {1}", context, ex.Message);
+                Logger.I.WriteException(LogLevel.VerboseDebug, ex, "{0}: {1}", context, ex.Message);
                 Logger.I.Write("isOpen {0}", drv.isOpen());
                 errorText = String.Format("{0} (context: {1})", ex.Message, context);
                 int errorCode = (int)drv.getErrorCode();
@@ -537,8 +536,8 @@ namespace Applets
                 info.getForce = GetMF(31);
                 if (Equipment.SerialNumber == "8012-999")
                 {
-                    double motorTemp1 = ((NumericBase)MessageData.TemperatureMotor1).Default;
-                    double motorTemp2 = ((NumericBase)MessageData.TemperatureMotor2).Default;
+                    double motorTemp1 = ((NumericBase)Messages.MessageData.TemperatureMotor1).Default;
+                    double motorTemp2 = ((NumericBase)Messages.MessageData.TemperatureMotor2).Default;
                     // Above 100 degrees on either motor is an alarm, and above 130 is an error.
                     info.AlarmMotor = motorTemp1 > 100 || motorTemp2 > 100;
                     info.ErrorMotor = motorTemp1 > 130 || motorTemp2 > 130;
