@@ -158,6 +158,15 @@ namespace Applets
                     case "FWDDATA":
                         if (word == "E0") FwdLastE0.Update();
                         break;
+                    case "FWD":
+                        ParseFwd(f);
+                        break;
+                    case "INPUTS":
+                        if (word == "FAST") ParseFastInputs(f);
+                        break;
+                    case "FWDPARA":
+                        if (word == "AUTOLOCKS") FwdParameters.AutoLocks = D(f, 2) != 0;
+                        break;
                     case "ACK":
                         MessageData.AckSource = f.Length > 1 ? f[1] : "";
                         MessageData.AckCommand = f.Length > 2 ? f[2] : "";
@@ -477,6 +486,47 @@ namespace Applets
             e.Station.Default = CurrentDmi;
             e.Update();
             Received(MessageKeys.EVENT);
+        }
+
+        /// <summary>
+        /// "FWD &lt;job&gt; &lt;command&gt; [target [next target]] [RESETTLE] [RAISEPLATE]": a job for
+        /// the FWD controller, heights in mm; a height not given is -10 (none)
+        /// </summary>
+        private static void ParseFwd(string[] f)
+        {
+            FwdCommand command;
+            if (f.Length < 3 || !Enum.TryParse(f[2], true, out command))
+                return;
+            double[] targets = { -10, -10 };
+            int n = 0;
+            FwdDevice.ResettleFlag = false;
+            FwdDevice.RaisePlateFlag = false;
+            for (int i = 3; i < f.Length; i++)
+            {
+                string w = f[i].ToUpperInvariant();
+                if (w == "RESETTLE") FwdDevice.ResettleFlag = true;
+                else if (w == "RAISEPLATE") FwdDevice.RaisePlateFlag = true;
+                else if (n < 2) targets[n++] = D(f, i);
+            }
+            FwdDevice.JobNumber = Util.ToI(f[1]);
+            FwdDevice.FwdCommand = command;
+            FwdDevice.Target = targets[0];
+            FwdDevice.NextTarget = targets[1];
+            Received(MessageKeys.ADMcommand);
+        }
+
+        /// <summary>"INPUTS FAST tr ph wh wr1 wr2 pr1": the FWD electronics' inputs (trigger, plate high, weight high, weight and plate locks released), 1 or 0</summary>
+        private static void ParseFastInputs(string[] f)
+        {
+            if (f.Length < 8)
+                return;
+            FwdFastElectronics.Trigger = f[2] == "1";
+            FwdFastElectronics.PlateHigh = f[3] == "1";
+            FwdFastElectronics.WeightHigh = f[4] == "1";
+            FwdFastElectronics.WeightReleased1 = f[5] == "1";
+            FwdFastElectronics.WeightReleased2 = f[6] == "1";
+            FwdFastElectronics.PlateReleased1 = f[7] == "1";
+            Received(MessageKeys.EVTprCP15);
         }
 
         /// <summary>"TRIGGER &lt;type&gt; &lt;number&gt; &lt;station&gt; [utc latitude longitude altitude]"</summary>

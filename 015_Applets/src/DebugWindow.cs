@@ -90,7 +90,7 @@ namespace Applets
             SetDataVal("Debug", info.DriveInfo.Debug);
             SetDataVal("IO", info.DriveInfo.IO);
             SetDataVal("DropHeight", ((NumericBase)FwdFast.DropHeight).DefaultText);
-            SetDataVal("NextDropHeight", ((NumericBase)FwdFast.DropHeight).DefaultText);
+            SetDataVal("NextDropHeight", ((NumericBase)FwdFast.NextDropHeight).DefaultText);
             SetDataVal("Operation", FwdFast.Operation.ToString());
             SetDataVal("Last Operation", FwdFast.LastOperation.ToString());
             SetDataVal("ULExtended", fastSensors.IsUpperLocksExtended().ToString());
@@ -196,7 +196,7 @@ namespace Applets
 
             Master.StopRecording();
 
-            string graphViz = @"c:\Program Files (x86)\Graphviz2.34\bin\dot.exe";
+            string graphViz = SyvoVio.Util.LocalPath(@"c:\Program Files (x86)\Graphviz2.34\bin\dot.exe");
             // The trace is converted only if Graphviz is at this path and the trace file exists in
             // the working directory. Process.Start does not wait, so the PNG may not exist yet
             // when View is pressed.

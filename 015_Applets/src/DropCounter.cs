@@ -10,8 +10,8 @@ namespace Applets
         /// <summary>
         /// Shared path: other programs read the same count files.
         /// </summary>
-        const String Dir = @"c:\Temp\dropcount"; // cannot change, used by cshap and fwdjavaapp
-        const String DirTemp= @"c:\Temp"; // cannot change, used by cshap and fwdjavaapp
+        static readonly String Dir = SyvoVio.Util.LocalPath(@"c:\Temp\dropcount"); // cannot change, used by cshap and fwdjavaapp
+        static readonly String DirTemp= SyvoVio.Util.LocalPath(@"c:\Temp"); // cannot change, used by cshap and fwdjavaapp
         private ulong dropCount;
 
         String filename;

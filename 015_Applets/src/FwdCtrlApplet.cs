@@ -189,7 +189,7 @@ namespace Applets
                     case FwdState.LockWeight:
                         if( !master.IsUpperLocksExtended( ) || !master.IsWeightHigh( ) )
                         {
-                            Send_DriveError( FwdDevice.JobDone, FwdErrorNumber.UnlockWeightFailed);
+                            Send_DriveError( FwdDevice.JobDone, FwdErrorNumber.LockWeightFailed);
                         operationSucceeded = false;
                         }
                         break;

@@ -174,7 +174,7 @@ namespace Applets
         sensors = FwdFast.Sensors;
         Logger.I.Write("Connected Sensors to FwdFast");
         drive = new NorlavikDrive4();
-        connected = drive.Connect("etb:ETN://192.168.1.18:1");
+        connected = drive.Connect(App.DataBase.LoadString("Drive", "Address", "etb:ETN://127.0.0.18:1"));
         Logger.I.Write("Connected");
       }
       return connected;

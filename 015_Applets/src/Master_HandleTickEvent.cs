@@ -516,9 +516,7 @@ namespace Applets
           break;
         #region MoveHome
         case FwdState.MH_Waitfortrigger:
-          // This uses Milliseconds, the 0–999 part of the TimeSpan, not TotalMilliseconds. The
-          // condition is false again once the elapsed time reaches 1 s.
-          if (CurrentStateTimeSpan().Milliseconds < 300) return;
+          if (CurrentStateTimeSpan().TotalMilliseconds < 300) return;
           if (IsTriggerON())
           {
             GetDrive().PowerOff();
@@ -929,10 +927,8 @@ namespace Applets
           if (IsWeightLocked())
             SetState(AfterLockWeightState);
 
-          // Milliseconds is the sub-second part, so this guard only holds inside the first second
-          // of each whole second. When the drive is idle the wait can be shorter.
           if (drive.IsBusy() ||
-              CurrentStateTimeSpan().Milliseconds < 700) return;
+              CurrentStateTimeSpan().TotalMilliseconds < 700) return;
 
           if (IsWeightLocked())
             SetState(AfterLockWeightState);
@@ -1059,6 +1055,7 @@ namespace Applets
         case FwdState.LW_LowerToLocks:
           // With a locked plate the weight only has 100 mm to fall to the locks. Otherwise it may
           // need up to 325 mm.
+          PositionWhenTriggerOnCheckingForce = drive.GetPosition();
           if (sensors.IsPlateLocked())
           {
             drive.MoveTo(drive.GetPosition() - 100);
@@ -1635,9 +1632,7 @@ namespace Applets
 
         case FwdState.LP_WaitForPlateReleasedOff:
           {
-            // Milliseconds is the sub-second part. This wait blocks for the first 500 ms of each
-            // second, not just once.
-            if (CurrentStateTimeSpan().Milliseconds < 500) return;
+            if (CurrentStateTimeSpan().TotalMilliseconds < 500) return;
             // The else branch further down can never run, because the two conditions above already
             // cover both values of IsLowerLocksExtended.
             if (IsLowerLocksExtended())
@@ -1990,8 +1985,7 @@ namespace Applets
           break;
 
         case FwdState.UP_WaitForPHNotActivated:
-          // Milliseconds is the sub-second part, so this blocks the first 300 ms of each second.
-          if (CurrentStateTimeSpan().Milliseconds < 300) return;
+          if (CurrentStateTimeSpan().TotalMilliseconds < 300) return;
           if (!IsPlateHigh())
           {
             Send_PlateLocks(false);
@@ -2051,8 +2045,7 @@ namespace Applets
           break;
 
         case FwdState.UP_WaitForPlateReleased:
-          // Milliseconds is the sub-second part, so this blocks the first 500 ms of each second.
-          if (CurrentStateTimeSpan().Milliseconds < 500) return;
+          if (CurrentStateTimeSpan().TotalMilliseconds < 500) return;
           if (IsLowerLocksExtended() && Messages.FwdParameters.AutoLocks)
           {
             SetErrorInfo("LowerLocks did not retract", FwdErrorNumber.err_cr285_lockingWrong);
@@ -2376,9 +2369,7 @@ namespace Applets
           break;
 
         case FwdState.TP_WaitForPHOnAgain:
-          // Seconds is the 0–59 part of the TimeSpan, so this wait is up to 2 s and repeats each
-          // minute.
-          if (CurrentStateTimeSpan().Seconds < 2)
+          if (CurrentStateTimeSpan().TotalSeconds < 2)
             return;
           if (IsPlateHigh())
             SetState(FwdState.TransportPosition);
@@ -2526,8 +2517,7 @@ namespace Applets
 
         case FwdState.RFD_WaitForTriggerOff:
           // The state returns while the trigger is on, so the error branch below is never reached.
-          // The wait checks the sub-second part of the time.
-          if (CurrentStateTimeSpan().Milliseconds < 300 || 
+          if (CurrentStateTimeSpan().TotalMilliseconds < 300 || 
             IsTriggerON()) return;
           if (!IsTriggerON())
             SetState(FwdState.ReadyForDrop);
