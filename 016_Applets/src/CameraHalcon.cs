@@ -10,7 +10,6 @@ using System.Xml.Schema;
 using System.IO.Ports;
 using System.Xml.Serialization;
 
-using AppLib;
 using System.Diagnostics.Eventing.Reader;
 
 namespace Applets
@@ -550,14 +549,12 @@ namespace Applets
 							{
 								txt.Enabled = true;
 								// The _range tuple is read as min, max, then index 3 as the
-								// default value. Index 4, when present, is a mode string. A
-								// four-element range makes hv_Limits[4] throw, and the empty catch
-								// swallows it, so the checkbox simply stays disabled.
+								// default value. Index 4, when present, is a mode string.
 								txt.Text = hv_Limits[3].D.ToString();
 								HCameraApplet.Adjustments.toolTip1.SetToolTip(txt, "Min:" + hv_Limits[0].D.ToString()
 									+ " Max:" + hv_Limits[1].D.ToString());
 								HCameraApplet.AutoExposureForm.SetRange(key, hv_Limits[0].D, hv_Limits[1].D);
-								if (chk != null)
+								if (chk != null && hv_Limits.Length > 4)
 								{
 									if ((string)hv_Limits[4] == "auto" || (string)hv_Limits[4] == "manual")
 									{
@@ -841,7 +838,7 @@ namespace Applets
 			if (!Regex.Match(CameraOptionsParameters.I.Quality, "^[0-9]+$").Success)
 				throw new Exception("Image quality must be a number");
 
-			return fullpath;
+			return SyvoVio.Util.LocalPath(fullpath);
 		}
 
 		public static void SaveHalconImage(HImage himage)
@@ -1175,11 +1172,12 @@ namespace Applets
 			{
 				foreach (string[] ss in GetParametersFromFile(filename))
 				{
-					// A short line is only logged here; reading ss[2] below then throws
-					// IndexOutOfRangeException, which is not caught inside this loop and ends the
-					// whole file load in SetParametersFromFile.
+					// A short line is logged and skipped, so later lines still apply.
 					if (ss.Length < 3)
+					{
 						Logger.I.WriteError("SetParametersFromFileInternal {0} fields", ss.Length);
+						continue;
+					}
 
 					string htypename = ss[0];
 					string param = ss[1];
@@ -1212,17 +1210,17 @@ namespace Applets
 				deviceModelName = Command.AppletInstance.ToString ();
 
 				string hcamFile = string.Format("{0}_{1}.hcam", system, deviceModelName);
-				return Path.Combine("c:\\Evredor\\Elements", hcamFile);
+				return SyvoVio.Util.LocalPath(Path.Combine("c:\\Evredor\\Elements", hcamFile));
 			}
 			else
 			{
 				// A file specific to this applet instance (system_model#instance.hcam) takes
 				// priority. Only when that file is absent does the lookup fall back to the shared
 				// system_model.hcam.
-				filename = Path.Combine("c:\\Evredor\\Elements", string.Format("{0}_{1}#{2}.hcam", system, deviceModelName, Command.AppletInstance));
+				filename = SyvoVio.Util.LocalPath(Path.Combine("c:\\Evredor\\Elements", string.Format("{0}_{1}#{2}.hcam", system, deviceModelName, Command.AppletInstance)));
 
 				if (!File.Exists(filename))
-					filename = Path.Combine("c:\\Evredor\\Elements", string.Format("{0}_{1}.hcam", system, deviceModelName));
+					filename = SyvoVio.Util.LocalPath(Path.Combine("c:\\Evredor\\Elements", string.Format("{0}_{1}.hcam", system, deviceModelName)));
 
 				return filename;
 			}
@@ -1237,13 +1235,13 @@ namespace Applets
 				deviceModelName = Command.AppletInstance.ToString();
 
 				string hcamFile = string.Format("{0}_{1}.hcam", system, deviceModelName);
-				return Path.Combine("c:\\Evredor\\Elements", hcamFile);
+				return SyvoVio.Util.LocalPath(Path.Combine("c:\\Evredor\\Elements", hcamFile));
 			}
 			else
 			{
 				// Writing always targets the instance-specific name and never the shared fallback,
 				// so saving settings does not change the file other instances read.
-				filename = Path.Combine("c:\\Evredor\\Elements", string.Format("{0}_{1}#{2}.hcam", system, deviceModelName, Command.AppletInstance));
+				filename = SyvoVio.Util.LocalPath(Path.Combine("c:\\Evredor\\Elements", string.Format("{0}_{1}#{2}.hcam", system, deviceModelName, Command.AppletInstance)));
 				return filename;
 			}
 		}

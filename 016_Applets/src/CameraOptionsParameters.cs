@@ -1,5 +1,3 @@
-using DTAppLib;
-
 namespace Applets
 {
     /// <summary>

@@ -137,7 +137,7 @@ namespace Applets
             {
                 // ExternalTrigger is stored as the string "true". Any other value, including a
                 // differently cased one, selects the software trigger.
-                if (this.HCameraApplet.PersistedCameraSetupParameters.ExternalTrigger == "true")
+                if (HCameraApplet.PersistedCameraSetupParameters.ExternalTrigger == "true")
                 {
                     this.Framegrabber.SetFramegrabberParam("trigger_source", "rising");
                 }
@@ -375,7 +375,7 @@ namespace Applets
                 // If the external_trigger parameter is rejected, the device is taken to support
                 // neither external nor software triggering.
                 this.Framegrabber.SetFramegrabberParam("external_trigger",
-                        this.HCameraApplet.PersistedCameraSetupParameters.ExternalTrigger);
+                        HCameraApplet.PersistedCameraSetupParameters.ExternalTrigger);
                 this.ExternalTriggerAvailable = true;
             }
             catch
@@ -728,10 +728,10 @@ namespace Applets
                 int swid = (int)this.Framegrabber.GetFramegrabberParam("WidthMax");
                 int sht = (int)this.Framegrabber.GetFramegrabberParam("HeightMax");
 
-                this.HCameraApplet.Setup.labelSensorWidth.Text = swid.ToString();
-                this.HCameraApplet.Setup.labelSensorHeight.Text = sht.ToString();
-                this.HCameraApplet.Setup.label17.Enabled = true;
-                this.HCameraApplet.Setup.label18.Enabled = true;
+                HCameraApplet.Setup.labelSensorWidth.Text = swid.ToString();
+                HCameraApplet.Setup.labelSensorHeight.Text = sht.ToString();
+                HCameraApplet.Setup.label17.Enabled = true;
+                HCameraApplet.Setup.label18.Enabled = true;
             }
             catch { }
 
@@ -769,15 +769,15 @@ namespace Applets
 
             try
             {
-                if (this.HCameraApplet.PersistedCameraSetupParameters.ExternalTrigger == "true")
+                if (HCameraApplet.PersistedCameraSetupParameters.ExternalTrigger == "true")
                 {
                     // The HW trigger for the GigE camera is the camera.ini LineIn value
                     string trigin = "Line1";
                     // A negative LineIn keeps the default Line1. For example, LineIn 3 gives
                     // "Line3".
-                    if (this.HCameraApplet.PersistedCameraSetupParameters.LineIn >= 0)
+                    if (HCameraApplet.PersistedCameraSetupParameters.LineIn >= 0)
                     {
-                        trigin = "Line" + this.HCameraApplet.PersistedCameraSetupParameters.LineIn.ToString();
+                        trigin = "Line" + HCameraApplet.PersistedCameraSetupParameters.LineIn.ToString();
                     }
 
                     this.Framegrabber.SetFramegrabberParam("TriggerSource", trigin);

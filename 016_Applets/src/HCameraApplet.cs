@@ -313,11 +313,11 @@ namespace Applets
         {
             // Creation failures are shown to the user and not rethrown, so callers carry on with a
             // folder that may be missing.
-            if (!Directory.Exists(p))
+            if (!Directory.Exists(SyvoVio.Util.LocalPath(p)))
             {
                 try
                 {
-                    Directory.CreateDirectory(p);
+                    Directory.CreateDirectory(SyvoVio.Util.LocalPath(p));
                 }
                 catch (Exception e)
                 {
@@ -333,7 +333,7 @@ namespace Applets
         public static void Check_Folder()
         {
             string s = Messages.MessageData.FileData.Path.Substring(0, 2) + "\\";
-            if (!Directory.Exists(s))
+            if (!Directory.Exists(SyvoVio.Util.LocalPath(s)))
             {
                 Messages.MessageData.FileData.Path = "C" + Messages.MessageData.FileData.Path.Substring(1);
             }

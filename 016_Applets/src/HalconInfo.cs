@@ -31,8 +31,8 @@ namespace Applets
 
             this.AddSystem("GigEVision"); 
             // uEye is probed only when its install folder exists under either program files path.
-            if (Directory.Exists("C:\\Program Files\\IDS\\uEye")
-             || Directory.Exists("C:\\Program Files (x86)\\IDS\\uEye"))
+            if (Directory.Exists(SyvoVio.Util.LocalPath("C:\\Program Files\\IDS\\uEye"))
+             || Directory.Exists(SyvoVio.Util.LocalPath("C:\\Program Files (x86)\\IDS\\uEye")))
                 this.AddSystem("uEye"); 
             this.AddSystem("DirectShow"); 
             this.AddSystem("USB3Vision");
