@@ -14,8 +14,9 @@ namespace Applets
     public partial class HCameraDisplay : Form
     {
         public CameraBase Camera = null;
-        private HCameraThreads cameraThreads = null;
-        private string lastStation = "";
+        /// <summary>The grab thread and the snap of the last image it handed over</summary>
+        public HCameraThreads CameraThreads = null;
+        public SnapObject LastSnap = null;
 
         public HCameraDisplay()
         {
@@ -77,7 +78,7 @@ namespace Applets
                 Camera.Terminate();
             }
             Camera = null;
-            cameraThreads = null;
+            CameraThreads = null;
         }
 
         public void Terminate()
@@ -106,9 +107,9 @@ namespace Applets
         // Called on the grab thread; the WatchDog shows what it keeps.
         private void NewImage(HCameraThreads sender, HImage image, SnapObject snapObject)
         {
-            cameraThreads = sender;
+            CameraThreads = sender;
             if (snapObject != null)
-                lastStation = snapObject.Station.UserText + " " + snapObject.Station.UnitLabel();
+                LastSnap = snapObject;
         }
 
         private void WatchDog_Tick(object sender, EventArgs e)
@@ -122,8 +123,9 @@ namespace Applets
             Program.Applet.WalkingTheDog();
             CameraSetupParameters setup = HCameraApplet.PersistedCameraSetupParameters;
             labelCamera.Text = Camera != null && Camera.IsCameraOpen ? setup.System + " " + setup.Device : "No camera";
-            labelStation.Text = lastStation;
-            HCameraThreads t = cameraThreads;
+            if (LastSnap != null)
+                labelStation.Text = LastSnap.Station.UserText + " " + LastSnap.Station.UnitLabel() + (LastSnap.Save ? "  saved" : "");
+            HCameraThreads t = CameraThreads;
             if (t != null)
                 labelCounters.Text = string.Format("Triggers {0}  Images {1}  Saved {2}  Errors {3}", t.Triggers, t.Images, t.Saved, t.Errors);
             labelInterval.Text = string.Format("Interval {0:0} ms  Max {1} ms", HCameraApplet.IntervalTime, HCameraApplet.IntervalTimeMax);
