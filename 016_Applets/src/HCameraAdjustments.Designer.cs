@@ -31,11 +31,11 @@ namespace Applets
             this.tableLayoutPanel1.ColumnCount = 5;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(12, 12);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(460, 420);
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(540, 450);
             // 
             // buttonApply
             // 
-            this.buttonApply.Location = new System.Drawing.Point(12, 440);
+            this.buttonApply.Location = new System.Drawing.Point(12, 470);
             this.buttonApply.Name = "buttonApply";
             this.buttonApply.Size = new System.Drawing.Size(75, 23);
             this.buttonApply.Text = "Apply";
@@ -43,7 +43,7 @@ namespace Applets
             // 
             // buttonSave
             // 
-            this.buttonSave.Location = new System.Drawing.Point(93, 440);
+            this.buttonSave.Location = new System.Drawing.Point(93, 470);
             this.buttonSave.Name = "buttonSave";
             this.buttonSave.Size = new System.Drawing.Size(75, 23);
             this.buttonSave.Text = "Save";
@@ -52,7 +52,7 @@ namespace Applets
             // buttonDialog1
             // 
             this.buttonDialog1.Enabled = false;
-            this.buttonDialog1.Location = new System.Drawing.Point(235, 440);
+            this.buttonDialog1.Location = new System.Drawing.Point(315, 470);
             this.buttonDialog1.Name = "buttonDialog1";
             this.buttonDialog1.Size = new System.Drawing.Size(116, 23);
             this.buttonDialog1.Text = "Dialog";
@@ -61,7 +61,7 @@ namespace Applets
             // buttonDialog2
             // 
             this.buttonDialog2.Enabled = false;
-            this.buttonDialog2.Location = new System.Drawing.Point(356, 440);
+            this.buttonDialog2.Location = new System.Drawing.Point(436, 470);
             this.buttonDialog2.Name = "buttonDialog2";
             this.buttonDialog2.Size = new System.Drawing.Size(116, 23);
             this.buttonDialog2.Text = "Dialog";
@@ -69,13 +69,13 @@ namespace Applets
             // 
             // labelFile
             // 
-            this.labelFile.Location = new System.Drawing.Point(12, 470);
+            this.labelFile.Location = new System.Drawing.Point(12, 500);
             this.labelFile.Name = "labelFile";
-            this.labelFile.Size = new System.Drawing.Size(460, 20);
+            this.labelFile.Size = new System.Drawing.Size(540, 20);
             // 
             // HCameraAdjustments
             // 
-            this.ClientSize = new System.Drawing.Size(484, 496);
+            this.ClientSize = new System.Drawing.Size(564, 526);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.buttonApply);
             this.Controls.Add(this.buttonSave);

@@ -70,7 +70,7 @@ namespace Applets
             // numericUpDownMinExposure
             // 
             this.numericUpDownMinExposure.Location = new System.Drawing.Point(148, 40);
-            this.numericUpDownMinExposure.Maximum = new decimal(new int[] { 10000000, 0, 0, 0 });
+            this.numericUpDownMinExposure.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             this.numericUpDownMinExposure.Name = "numericUpDownMinExposure";
             this.numericUpDownMinExposure.Size = new System.Drawing.Size(90, 20);
             // 
@@ -84,7 +84,7 @@ namespace Applets
             // numericUpDownMidExposure
             // 
             this.numericUpDownMidExposure.Location = new System.Drawing.Point(148, 66);
-            this.numericUpDownMidExposure.Maximum = new decimal(new int[] { 10000000, 0, 0, 0 });
+            this.numericUpDownMidExposure.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             this.numericUpDownMidExposure.Name = "numericUpDownMidExposure";
             this.numericUpDownMidExposure.Size = new System.Drawing.Size(90, 20);
             // 
@@ -98,7 +98,7 @@ namespace Applets
             // numericUpDownMaxExposure
             // 
             this.numericUpDownMaxExposure.Location = new System.Drawing.Point(148, 92);
-            this.numericUpDownMaxExposure.Maximum = new decimal(new int[] { 10000000, 0, 0, 0 });
+            this.numericUpDownMaxExposure.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             this.numericUpDownMaxExposure.Name = "numericUpDownMaxExposure";
             this.numericUpDownMaxExposure.Size = new System.Drawing.Size(90, 20);
             // 
@@ -113,6 +113,7 @@ namespace Applets
             // 
             this.numericUpDownMinGain.Location = new System.Drawing.Point(148, 118);
             this.numericUpDownMinGain.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
+            this.numericUpDownMinGain.Minimum = new decimal(new int[] { 100, 0, 0, -2147483648 });
             this.numericUpDownMinGain.Name = "numericUpDownMinGain";
             this.numericUpDownMinGain.Size = new System.Drawing.Size(90, 20);
             this.numericUpDownMinGain.DecimalPlaces = 1;
@@ -129,6 +130,7 @@ namespace Applets
             // 
             this.numericUpDownMaxGain.Location = new System.Drawing.Point(148, 144);
             this.numericUpDownMaxGain.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
+            this.numericUpDownMaxGain.Minimum = new decimal(new int[] { 100, 0, 0, -2147483648 });
             this.numericUpDownMaxGain.Name = "numericUpDownMaxGain";
             this.numericUpDownMaxGain.Size = new System.Drawing.Size(90, 20);
             this.numericUpDownMaxGain.DecimalPlaces = 1;

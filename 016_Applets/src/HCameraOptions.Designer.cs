@@ -44,7 +44,7 @@ namespace Applets
             this.numericUpDownTrigger.Location = new System.Drawing.Point(118, 12);
             this.numericUpDownTrigger.Name = "numericUpDownTrigger";
             this.numericUpDownTrigger.Size = new System.Drawing.Size(80, 20);
-            this.numericUpDownTrigger.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numericUpDownTrigger.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.numericUpDownTrigger.Maximum = new decimal(new int[] { 99, 0, 0, 0 });
             // 
             // labelOffset
