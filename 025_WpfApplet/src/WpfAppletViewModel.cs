@@ -72,6 +72,41 @@ namespace WpfApplet
         public DelegateCommand CommandClearMessages { get; set; }
         public DelegateCommand CommandContextHelp { get; set; }
 
+        public WpfAppletViewModel() : base("WpfApplet", "WpfApplet SET DMI CTRL FILE STATUS")
+        {
+            Title = "WpfApplet";
+            MessageList = new ObservableCollection<string>();
+            FilterMessages = "^$";
+            DmiSpeed = 36;
+            DmiFrequency = 10;
+            ipAddress = "127.0.0.1";
+            port = 15959;
+            config.LoadPara("Setup", "IpAddress", ref ipAddress);
+            config.LoadPara("Setup", "Port", ref port);
+            config.LoadPara("Setup", "AutoConnect", ref autoConnect);
+            config.LoadPara("Setup", "ReverseInsert", ref reverseInsert);
+            commandsFilename = Path.Combine(App.BaseDirectory, "WpfApplet.commands.txt");
+            stressTestFilename = Path.Combine(App.BaseDirectory, "WpfApplet.stresstest.txt");
+            stressTestLines = File.Exists(stressTestFilename) ? File.ReadAllLines(stressTestFilename) : new string[0];
+            stressTestIndex = -1;
+            stressTestTimer = Stopwatch.StartNew();
+            dmiTimer = Stopwatch.StartNew();
+            CommandConnect = new DelegateCommand(ConnectClient, CanConnect);
+            CommandDisconnect = new DelegateCommand(Disconnect, IsConnected);
+            CommandPrepare = new DelegateCommand(Prepare, IsEstablished);
+            CommandRecord = new DelegateCommand(StartTheClock, IsConnected2);
+            CommandStop = new DelegateCommand(StopTheClock, IsConnected3);
+            CommandSendLine = new DelegateCommand(SendLineFunction, IsConnected4);
+            CommandSendMessage1 = new DelegateCommand(ExecuteCommandMessage1, IsConnected5);
+            CommandSendMessage2 = new DelegateCommand(ExecuteCommandMessage2, IsConnected6);
+            CommandCommandsDoubleClick = new DelegateCommand(GenerateControls, () => true);
+            CommandClearMessages = new DelegateCommand(ClearMessages, () => true);
+            CommandContextHelp = new DelegateCommand(OpenTheFilePlease, () => true);
+            GenerateControls();
+            if (AutoConnect)
+                ConnectClient();
+        }
+
         private void UpdateButtons()
         {
             CommandConnect.RaiseCanExecuteChanged();
@@ -153,7 +188,7 @@ namespace WpfApplet
                     if (!SimulateDmi)
                     {
                         var split = line.Split(' ');
-                        var value = Util.ToDouble(split[1]);
+                        var value = SyvoVio.Util.ToDouble(split[1]);
                         // Incoming DMI values are scaled by 1000, matching the /1000 applied when
                         // sending. While simulating, received values are ignored so they don't
                         // overwrite the simulated distance.
@@ -199,7 +234,7 @@ namespace WpfApplet
             if (Logger.I.LogMessages)
             {
                 // Only the first 64 bytes are hex-dumped, to keep log lines bounded.
-                var newMessage = Util.SubArray(message, 0, Math.Min(message.Length, 64));
+                var newMessage = SyvoVio.Util.SubArray(message, 0, Math.Min(message.Length, 64));
                 Logger.I.WriteDebug("{0}{1}{2}", msg, Environment.NewLine, ByteUtil.HexDump(newMessage, 16));
 
                 if (typecode == 0x3030 || typecode == 0x3032)
