@@ -180,7 +180,7 @@ namespace Applets
 
         public void SendFireControl()
         {
-            Send("F " + (LcmsEnable ? 1 : 0));
+            Send("F " + (LcmsEnable && LcmsFireEnable ? 1 : 0));
         }
 
         private void Port_DataReceived(object sender, SerialDataReceivedEventArgs e)

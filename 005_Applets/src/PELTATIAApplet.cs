@@ -363,7 +363,7 @@ namespace Applets
                     string CfgSource = App.BaseDirectory + "\\LCMSCFG\\AcquisitionParams.cfg";
                     // File.Copy does not overwrite. Staging again under the same run name throws
                     // here, and Equipment.Status is then left unchanged.
-                    File.Copy(CfgSource, FileFolder + "\\" + Messages.MessageData.FileData.Name + "_PELTATIA.cfg");
+                    File.Copy(SyvoVio.Util.LocalPath(CfgSource), SyvoVio.Util.LocalPath(FileFolder + "\\" + Messages.MessageData.FileData.Name + "_PELTATIA.cfg"));
                     //
                     // End of Parameter setup
                     //
@@ -433,6 +433,8 @@ namespace Applets
         // * * *  Peltatia Open Initial Log File
 
         #region "OpenPeltatiaLog"
+        // The log in use before the run log, taken up again after the run
+        private static string MainLogFile = "";
         private void OpenPeltatiaLog()
         {
             if (Logger.I != null)
@@ -442,6 +444,7 @@ namespace Applets
                 // The log goes to Path\Name\Name_PELTATIA.dtlog, inside the run folder that
                 // Check_Folder creates as FileFolder.
                 string NewLogFile = Messages.MessageData.FileData.Path + "\\" + Messages.MessageData.FileData.Name + '\\' + Messages.MessageData.FileData.Name + "_PELTATIA.dtlog";
+                MainLogFile = Logger.I.FileName;
                 Logger.I.Reopen(NewLogFile); // Open and Close Routines will be wholy separate        
                 Logger.I.Write("===== PELTATIA Log =====");
             }
@@ -464,7 +467,7 @@ namespace Applets
         {
             if (Logger.I != null)
             {
-                Logger.I.Reopen(""); // destroy the PELTATIA file.
+                Logger.I.Reopen(MainLogFile); // destroy the PELTATIA file.
             }
             // This is written after Reopen, so the marker lands in the log that is active once the
             // PELTATIA log is left.
@@ -600,11 +603,11 @@ namespace Applets
         {
             // A failed create is reported in a message box and then swallowed, so callers carry on
             // as if the folder exists.
-            if (!Directory.Exists(p))
+            if (!Directory.Exists(SyvoVio.Util.LocalPath(p)))
             {
                 try
                 {
-                    Directory.CreateDirectory(p);
+                    Directory.CreateDirectory(SyvoVio.Util.LocalPath(p));
                 }
                 catch(Exception Ex)
                 {
@@ -625,7 +628,7 @@ namespace Applets
             // This needs a path of at least two characters, such as "D:". When that drive root is
             // missing, the first letter becomes C, e.g. "D:\Data" becomes "C:\Data". The change is
             // made to the shared FileData.Path, so the log and cfg copy follow it.
-            if (!Directory.Exists(RootDrive))
+            if (!Directory.Exists(SyvoVio.Util.LocalPath(RootDrive)))
             {
                 Messages.MessageData.FileData.Path = "C" + Messages.MessageData.FileData.Path.Substring(1);
             }

@@ -681,10 +681,10 @@ namespace Applets
             // other states. Messages.Client must be a SocketClient for the casts to succeed.
             if (PELTATIALcms.Status == Status.PeltatiaIdle)
             {
-                bool b = Command.SimulationMode || (PELTATIALcms.Initialized && ((SocketClient)Messages.Client).socket.Connected);
+                bool b = Command.SimulationMode || (PELTATIALcms.Initialized && ((SocketClient)Messages.Client).Connected);
                 // Outside simulation, y is always !b, so yellow lights together with red. In
                 // simulation, only green lights.
-                bool y = !Command.SimulationMode && (!PELTATIALcms.Initialized || !((SocketClient)Messages.Client).socket.Connected);
+                bool y = !Command.SimulationMode && (!PELTATIALcms.Initialized || !((SocketClient)Messages.Client).Connected);
                 LedRed.Image = Util.GetLedImage32(!b, false, false);
                 LedYellow.Image = Util.GetLedImage32(false, y, false);
                 LedGreen.Image = Util.GetLedImage32(false, false, b);

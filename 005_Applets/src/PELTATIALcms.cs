@@ -1,6 +1,5 @@
 namespace Applets
 {
-    using AppLib;
     using System;
     using System.Drawing;
     using System.Drawing.Imaging;
@@ -1237,7 +1236,7 @@ namespace Applets
                 string directoryName = App.BaseDirectory + @"\LCMSCFG";
                 // Directory.GetFiles does not guarantee any order, so with several matches the
                 // file taken by First() is not fixed.
-                string[] files = Directory.GetFiles(directoryName, "LcmsCalib*.xml");
+                string[] files = Directory.GetFiles(SyvoVio.Util.LocalPath(directoryName), "LcmsCalib*.xml");
                 if (files.Any<string>())
                 {
                     CalibFileName = files.First<string>();
@@ -1479,7 +1478,7 @@ namespace Applets
 
         private static bool WriteOrVerifyCFGFile(bool verify = false)
         {
-            string path = App.BaseDirectory + @"\LCMSCFG\AcquisitionParams.cfg";
+            string path = SyvoVio.Util.LocalPath(App.BaseDirectory + @"\LCMSCFG\AcquisitionParams.cfg");
             StreamReader cFGRead = null;
             StreamWriter cFGWrite = null;
             if (verify)
