@@ -24,7 +24,7 @@ namespace Applets
         internal static extern LcmsError LcmsGetLibVersion
         (
             [MarshalAs(UnmanagedType.LPStr)]
-             string Version,
+             System.Text.StringBuilder Version,
             ref short BufferSize
         );
         #endregion
@@ -358,7 +358,7 @@ namespace Applets
         (
             uint SysFault,
             [MarshalAs(UnmanagedType.LPStr)]
-            string FaultDescrStr,
+            System.Text.StringBuilder FaultDescrStr,
             int StrBufferSize
         );
 

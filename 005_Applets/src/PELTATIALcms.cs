@@ -281,7 +281,7 @@ namespace Applets
         private static void EightBppToGray(ref Bitmap bm)
         {
             ColorPalette palette = bm.Palette;
-            for (int i = 0; i < 0xff; i++)
+            for (int i = 0; i <= 0xff; i++)
             {
                 palette.Entries[i] = Color.FromArgb(0xff, i, i, i);
             }
@@ -1560,7 +1560,7 @@ namespace Applets
             {
                 return false;
             }
-            if (!CFGFileHelper(cFGWrite, cFGRead, string.Format("AwcEnable {0}", SetupParameters.I.EnableAWC ? "0" : "0")))
+            if (!CFGFileHelper(cFGWrite, cFGRead, string.Format("AwcEnable {0}", SetupParameters.I.EnableAWC ? "1" : "0")))
             {
                 return false;
             }

@@ -39,7 +39,9 @@ namespace Applets
             LcmsError sucess = LcmsError.NO_ERROR;
             try
             {
-                sucess = NativeMethods.LcmsGetLibVersion(PELTATIALibVersion, ref PELTATIALibVersionSize);
+                System.Text.StringBuilder version = new System.Text.StringBuilder(PELTATIALibVersion);
+                sucess = NativeMethods.LcmsGetLibVersion(version, ref PELTATIALibVersionSize);
+                PELTATIALibVersion = version.ToString();
                 if (sucess != LcmsError.NO_ERROR)
                 {
                     SyvoVio.Logger.I.WriteError("LcmsGetLibVersion: {0}", sucess.ToString());
@@ -795,7 +797,7 @@ namespace Applets
         /// <param name="SysFault">Fault number</param> 
         /// <param name="FaultDescrStr">fault Description </param>
         /// <param name="StrBufferSize">Buiffer size </param>
-        public static void GetSystemFaultDescription(uint SysFault, string FaultDescrStr, int StrBufferSize)
+        public static void GetSystemFaultDescription(uint SysFault, System.Text.StringBuilder FaultDescrStr, int StrBufferSize)
         {
             try
             {
