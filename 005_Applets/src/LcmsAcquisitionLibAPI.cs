@@ -199,7 +199,7 @@ namespace Applets
     public struct sGPSdata
     {
         /// <summary>
-        /// With Pack = 1 the struct is 8 + 4 + 3×4 + 6×8 + 7×4 + 164 = 264 bytes. Field order and
+        /// With Pack = 1 the struct is 8 + 4 + 3×4 + 5×8 + 7×4 + 164 = 256 bytes. Field order and
         /// sizes must match the native layout, and the doubles start at offset 24 with no alignment
         /// padding.
         /// </summary>

@@ -332,7 +332,7 @@ namespace Applets
         #region GPS Data
 
         /// <summary>
-        /// ref passes the address of a single 264-byte sGPSdata.
+        /// ref passes the address of a single 256-byte sGPSdata.
         /// </summary>
         [DllImport("LcmsAcquisitionLib.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
         internal static extern LcmsError LcmsSetGPSdata(int NbrGPScoord, ref sGPSdata GPSdata);
