@@ -69,8 +69,8 @@ namespace Applets
             double left = Util.ToDouble(textBoxElevationLeft.Text);
             double right = Util.ToDouble(textBoxElevationRight.Text);
             PELTATIALcms.DetectProfilePositions(ref left, ref right);
-            textBoxElevationLeft.Text = Util.DoubleToString(left, "0.0");
-            textBoxElevationRight.Text = Util.DoubleToString(right, "0.0");
+            textBoxElevationLeft.Text = Util.DoubleToString(left, "{0:0.0}");
+            textBoxElevationRight.Text = Util.DoubleToString(right, "{0:0.0}");
         }
 
         private static string Values()

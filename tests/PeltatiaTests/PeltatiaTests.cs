@@ -215,7 +215,11 @@ namespace PeltatiaTests
                 f.BeginInvoke((Action)(() =>
                 {
                     if (f == PELTATIAApplet.Options) f.Controls["textBoxSectionLength"].Text = "5";
-                    else ((CheckBox)f.Controls["checkBoxAGC"]).Checked = false;
+                    else
+                    {
+                        ((Button)f.Controls["buttonDetect"]).PerformClick();
+                        ((CheckBox)f.Controls["checkBoxAGC"]).Checked = false;
+                    }
                     ((Button)f.Controls["buttonOK"]).PerformClick();
                 }));
             };
@@ -233,6 +237,9 @@ namespace PeltatiaTests
                 PeltatiaFixture.Ui(() => menu["SetuptoolStripMenuItem"].PerformClick());
                 Assert.True(PELTATIAApplet.Setup.ParametersChanged);
                 Assert.Contains("AgcEnable 0", File.ReadAllLines(CfgFile));
+                // Detect puts the sensor elevations at the rows of the laser lines.
+                Assert.InRange(SetupParameters.I.SensorElevationLeft, 840, 880);
+                Assert.Equal(PELTATIALcms.CmosRoiStartLine_Right, PELTATIALcms.SensorParamRight.iCmosRoiStartLine);
                 Assert.Equal(0, PELTATIALcms.SystemParam.iAgcEnable);
                 Assert.True(PELTATIALcms.Initialized);
             }
