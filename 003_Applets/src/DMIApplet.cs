@@ -420,7 +420,7 @@ namespace Applets
 			MainApplication.State = newState;
 		}
 
-		public override void Messages_StatusChanged(MessageData.Status newStatus)
+		public override void Messages_StatusChanged(Status newStatus)
 		{
 			base.Messages_StatusChanged(newStatus);
 			Equipment.Status = newStatus;
