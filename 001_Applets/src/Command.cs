@@ -1,3 +1,4 @@
+using System;
 using System.Text;
 
 namespace Applets
@@ -48,7 +49,7 @@ namespace Applets
 
         /// <summary>
         /// The serial number names the equipment database, and its first digits the system:
-        /// 80.. FWD, 505. RSP, 504. MFV, 404. Survey, 91.. RPT.
+        /// 80.. FWD, 505. RSP, 504. MFV, 404. Survey, 91.. RPT; a system's name ("Roughness") names it.
         /// </summary>
         public static void SetEquipmentType(string serial)
         {
@@ -64,6 +65,8 @@ namespace Applets
             if (serial.StartsWith("504")) return SystemType.Mfv;
             if (serial.StartsWith("404")) return SystemType.Survey;
             if (serial.StartsWith("91")) return SystemType.Rpt;
+            SystemType named;
+            if (Enum.TryParse(serial, true, out named) && Enum.IsDefined(typeof(SystemType), named)) return named;
             return SystemType.Undefined;
         }
     }
