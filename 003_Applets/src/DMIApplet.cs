@@ -373,7 +373,7 @@ namespace Applets
             }
             else if (newMessage == MessageKeys.PHOTO)
             { 
-                if (! Messages.MessageData.PhotoStart) return; 
+                if (! Messages.MessageData.PhotoStart || DmiCalibration == null) return; 
 
                 // A photo start event is recorded as a calibration start mark if start is armed,
                 // otherwise as a stop mark if stop is armed. Each arm is used only once.
