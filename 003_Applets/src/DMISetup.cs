@@ -47,7 +47,7 @@ namespace Applets
 
 		private void buttonOk_Click(object sender, EventArgs e)
 		{
-			EncoderParameters.ComPortLocal = (int)numericUpDownPort.Value;
+			EncoderParameters.ComPortLocal = Util.ToI(numericUpDownPort.Text);
 			Equipment.Brand = comboBoxBrand.SelectedIndex;
 			EncoderParameters.Save();
 			App.DataBase.SavePara(Name, "Brand", Equipment.Brand);
