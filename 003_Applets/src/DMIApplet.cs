@@ -373,7 +373,7 @@ namespace Applets
             }
             else if (newMessage == MessageKeys.PHOTO)
             { 
-                if (! Messages.MessageData.PhotoStart) return; 
+                if (! Messages.MessageData.PhotoStart || DmiCalibration == null) return; 
 
                 // A photo start event is recorded as a calibration start mark if start is armed,
                 // otherwise as a stop mark if stop is armed. Each arm is used only once.
@@ -420,7 +420,7 @@ namespace Applets
 			MainApplication.State = newState;
 		}
 
-		public override void Messages_StatusChanged(MessageData.Status newStatus)
+		public override void Messages_StatusChanged(Status newStatus)
 		{
 			base.Messages_StatusChanged(newStatus);
 			Equipment.Status = newStatus;
