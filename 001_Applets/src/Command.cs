@@ -6,8 +6,9 @@ namespace Applets
     /// <summary>
     /// The launch arguments Control gives an applet:
     /// "&lt;serial&gt; /8 /N:&lt;instance&gt; [/2] [/S] [/H] [/A] /UA|/UD [more] /L:&lt;language&gt;".
-    /// /8 makes the messages UTF-8, /2 marks the second computer, /S simulation, /H the
-    /// developer's texts, /UD the developer's user level; other switches are left to the applet.
+    /// /8 makes the messages UTF-8, /S simulation, /H the developer's texts, /UD the developer's
+    /// user level; other switches (/2 from a master console among them) are left to the applet.
+    /// SecondaryComputer is set by a console that names its master.
     /// </summary>
     public static class Command
     {
@@ -31,8 +32,6 @@ namespace Applets
                     App.MessageEncoding = Encoding.UTF8;
                 else if (a.StartsWith("/N:"))
                     AppletInstance = Util.ToI(arg.Substring(3));
-                else if (a == "/2")
-                    SecondaryComputer = true;
                 else if (a == "/S")
                     SimulationMode = true;
                 else if (a == "/H")

@@ -26,7 +26,8 @@ namespace Applets
         {
             bool Result = base.MainStart();
 
-            // The second computer (/2) is the slave of the master console.
+            // A console that names its master (Setup, Master IP) is the second computer, its slave.
+            Command.SecondaryComputer = App.DataBase.LoadString("ControlSetup", "MasterIP", "").Trim() != "";
             App.AppRole = Command.SecondaryComputer ? AppRole.Slave : AppRole.Master;
             ElecNetwork = App.DataBase.LoadString("ControlApplet", "ElecNetwork", ElecNetwork);
             MessageServer = new MessageServer(App.ControlPort);
