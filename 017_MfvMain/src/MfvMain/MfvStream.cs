@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using WeldaRel;
 using WeldaRel.Formats;
+using Formats = WeldaRel.Formats;
 using DraleTra;
 using SyvoVio;
 

@@ -14,13 +14,13 @@ using WeldaRel.Formats;
 using System.Reflection;
 using MfvMain;
 
-namespace MvfMain
+namespace MfvMain
 {
 	public class Mfv : IRequestStop, IRecord, IMessageHandler, IApp
 	{
 		public DmiSetup DmiSetup { get; set; } = new DmiSetup();
 
-		private const string ConfigFilename = @"c:\Evredor\MFV\mfv_record.xml";
+		private static readonly string ConfigFilename = Util.LocalPath(@"c:\Evredor\MFV\mfv_record.xml");
 
 		private MessageServer messageServer;
 		private SystemManager systemManager = new SystemManager();
@@ -393,9 +393,10 @@ namespace MvfMain
 			}
 
 			// Get the location before starting the recording in case we also record a distance
-			startLocation = GetLocation(DmiSetup.Start);
+			startLocation = GetLocation(station);
 
-			RecordConfig.MfvOptions.LastFilename = PrepareInfo.MainFilename;
+			if (PrepareInfo != null)
+				RecordConfig.MfvOptions.LastFilename = PrepareInfo.MainFilename;
 			lock (gpsLock)
 			{
 				lastGpsDmi = double.NaN;
@@ -505,7 +506,7 @@ namespace MvfMain
 			{
 				int dir = messageServer.DmiDirection;
 				// Start if AutoStart
-				if (DmiSetup.StartDmiMode == DmiMode.Preload)
+				if (DmiSetup.StartDmiMode == DmiMode.Auto)
 				{
 					if (dmi * dir > DmiSetup.Start * dir)
 						if (!Recording)
@@ -516,7 +517,7 @@ namespace MvfMain
 				}
 
 				// Stop if AutoStop
-				if (DmiSetup.StopDmiMode == DmiMode.Preload)
+				if (DmiSetup.StopDmiMode == DmiMode.Auto)
 				{
 					if (Recording)
 					{

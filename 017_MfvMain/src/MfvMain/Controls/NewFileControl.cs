@@ -80,7 +80,7 @@ namespace MfvMain.Controls
             }
 
             // The tooltip on commentTextBox shows this same path, so change both together.
-            string defaultComment = @"C:\Evredor\data\template.txt";
+            string defaultComment = Util.LocalPath(@"C:\Evredor\data\template.txt");
             if (System.IO.File.Exists(defaultComment)) commentTextBox.Text = System.IO.File.ReadAllText(defaultComment);
 
             // Null fields leave their boxes empty. Values are trimmed here and again on OK.
