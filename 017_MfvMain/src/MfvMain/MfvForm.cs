@@ -60,7 +60,7 @@ namespace MfvMain
         {
             double station = mfv.GetStation();
             if (mfv.OnKey(args))
-                SetStatusLabel(((char)args.KeyCode).ToString(), station);
+                SetStatusLabel(args.KeyCode.ToString(), station);
             else if (args.KeyCode == Keys.F9 && mfv.Recording && !Prompt.Typing)
             {
                 string remark = Prompt.AskTextRpt("Remark text", RecordConfig.UnitConverter.Station(station));

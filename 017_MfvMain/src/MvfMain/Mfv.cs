@@ -133,7 +133,7 @@ namespace MfvMain
 		{
 			if (Recording && InterceptKeys.IsDigitOrNumber(args) && !DrsMainLib.Controls.Prompt.Typing)
 			{
-				char key = (char)args.KeyCode;
+				char key = (char)(args.KeyCode >= Keys.NumPad0 ? '0' + (args.KeyCode - Keys.NumPad0) : (int)args.KeyCode);
 				Logger.I.Write("OnKey {0}", key);
 				mfvStream.Write(new KeyEvent5416 {From = GetStation(), Key = key.ToString()});
 				beepSound.Play();
