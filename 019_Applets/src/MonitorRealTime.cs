@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using SyvoVio;
-using AppLib;
+using Applib;
 
 namespace Applets
 {
