@@ -66,7 +66,7 @@ namespace Applets {
         // If no dir or file, create new
         private void GenerateFilename() {
             if (!Directory.Exists(directoryTextBox.Text)) {
-                directoryTextBox.Text = "C:\\Data";
+                directoryTextBox.Text = SyvoVio.Util.LocalPath("C:\\Data");
             }
 
             if (!Directory.Exists(directoryTextBox.Text)) {
@@ -202,7 +202,7 @@ namespace Applets {
         }
 
         private void labelUpDn_Click(object sender, EventArgs e) {
-            if (Equipment.Status == MeasureEquipment.StatusValue.Stopped) {
+            if (Equipment.Status == Status.Stopped) {
                 Messages.MessageData.DmiDirection = Messages.MessageData.DmiDirection * -1;
                 Messages.Send_SET_DMI_Direction(Messages.MessageData.DmiDirection);
                 SetDirectionImage();
@@ -261,6 +261,7 @@ namespace Applets {
             SetDirectionImage();
             bool isStartAuto = startComboBox.SelectedIndex ==1;
             bool isStopAuto = stopComboBox.SelectedIndex == 1;
+            DmiStartTextBox.Enabled = isStartAuto;
             DmiStopTextBox.Enabled = isStopAuto;
 
             int dir = Messages.MessageData.DmiDirection;
@@ -276,7 +277,7 @@ namespace Applets {
 
             everyColor = TextColor;
             if (isStopAuto && dir * start >= dir * stop) everyColor = Color.Red;
-            DmiStartTextBox.ForeColor = everyColor;
+            if (everyColor == Color.Red) DmiStartTextBox.ForeColor = everyColor;
             DmiStopTextBox.ForeColor = everyColor;
 
             FormReady = true;

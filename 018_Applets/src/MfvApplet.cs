@@ -1,0 +1,16 @@
+namespace Applets {
+    /// <summary>
+    /// The applet of the MFV program that holds the New File dialog: it follows the hub's STATUS
+    /// lines in Equipment.Status, which lets the dialog turn the DMI direction only when stopped.
+    /// </summary>
+    public class MfvApplet : AppletBase {
+        public MfvApplet() {
+            MainStart();
+        }
+
+        public override void Messages_StatusChanged(Status newStatus) {
+            base.Messages_StatusChanged(newStatus);
+            Equipment.Status = newStatus;
+        }
+    }
+}
