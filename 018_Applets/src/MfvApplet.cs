@@ -6,6 +6,7 @@ namespace Applets {
     public class MfvApplet : AppletBase {
         public MfvApplet() {
             MainStart();
+            Messages.Requested = "STATUS DMI SET FACILITY SECTION";
         }
 
         public override void Messages_StatusChanged(Status newStatus) {
