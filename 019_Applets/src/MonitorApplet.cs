@@ -13,9 +13,11 @@ namespace Applets
 
         public override bool MainStart()
         {
-            bool Result = base.MainStart();
+            // The window and its handle come first, as the lines may come as soon as the applet
+            // listens.
             Display = new MonitorRealTime();
             Messages.DisplayWindowHandle = Display.Handle;
+            bool Result = base.MainStart();
             Messages.Requested = "DMI VELOCITY GPS IMS TEMPERATURE EVENT SET FILE CTRL";
             return Result;
         }
