@@ -1,7 +1,8 @@
 namespace Applets {
     /// <summary>
-    /// The applet of the MFV program that holds the New File dialog: it follows the hub's STATUS
-    /// lines in Equipment.Status, which lets the dialog turn the DMI direction only when stopped.
+    /// The applet of the MFV program that holds the New File dialog: it asks the hub for the lines
+    /// the dialog shows and follows the STATUS lines in Equipment.Status, which lets the dialog
+    /// turn the DMI direction only when stopped.
     /// </summary>
     public class MfvApplet : AppletBase {
         public MfvApplet() {
