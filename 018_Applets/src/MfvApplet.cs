@@ -1,0 +1,18 @@
+namespace Applets {
+    /// <summary>
+    /// The applet of the MFV program that holds the New File dialog: it asks the hub for the lines
+    /// the dialog shows and follows the STATUS lines in Equipment.Status, which lets the dialog
+    /// turn the DMI direction only when stopped.
+    /// </summary>
+    public class MfvApplet : AppletBase {
+        public MfvApplet() {
+            MainStart();
+            Messages.Requested = "STATUS DMI SET FACILITY SECTION";
+        }
+
+        public override void Messages_StatusChanged(Status newStatus) {
+            base.Messages_StatusChanged(newStatus);
+            Equipment.Status = newStatus;
+        }
+    }
+}
