@@ -14,6 +14,7 @@ namespace Applets
         SecondApplet,
         Client,
         Acquisition,
-        AnalysisAndAcquisition
+        AnalysisAndAcquisition,
+        ChainageOnly
     }
 }

@@ -67,5 +67,20 @@ namespace Applets
                 foreach (ToolStripItem child in dropDown.DropDownItems)
                     GetLocalizedItem(child, formName);
         }
+
+        /// <summary>Selects the item named value (an enum name); a value not listed is shown as text</summary>
+        public static void SetComboBoxValue(ComboBox comboBox, string value)
+        {
+            int index = comboBox.Items.IndexOf(value);
+            if (index >= 0)
+                comboBox.SelectedIndex = index;
+            else
+                comboBox.Text = value;
+        }
+
+        public static T GetComboBoxValue<T>(ComboBox comboBox)
+        {
+            return (T)System.Enum.Parse(typeof(T), comboBox.Text.Trim(), true);
+        }
     }
 }

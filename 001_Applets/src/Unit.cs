@@ -20,6 +20,9 @@ namespace Applets
         public static StationUnits ReadWriteStationUnit = StationUnits.kilometers;
         public static StationUnits GlobalStationUnit = StationUnits.kilometers;
         public static DegreeUnits GlobalDegreeUnits = DegreeUnits.degrees;
+        /// <summary>The converters of a program that keeps its units in its own configuration</summary>
+        public static WeldaRel.UnitConverter File = new WeldaRel.UnitConverter();
+        public static WeldaRel.UnitConverter Display = new WeldaRel.UnitConverter();
 
         public static void FireUnitsChangedEvent(object sender)
         {

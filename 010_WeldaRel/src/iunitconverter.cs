@@ -18,7 +18,9 @@ namespace WeldaRel
 		Miles,
 		StationFeet,
 		/// <summary>measured in milles + feet i.e. M30F+0750</summary>
-		MilesFeet
+		MilesFeet,
+		KiloMeterMile,
+		KiloMeterMilePost
 	}
 
 	public interface IUnitConverter

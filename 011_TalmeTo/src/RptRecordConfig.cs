@@ -1,4 +1,5 @@
 using DraleTra;
+using DrsMainLib;
 using System.Collections.Generic;
 using System.Linq;
 using WeldaRel;
@@ -13,6 +14,7 @@ namespace TalmeTo
     {
         public string SerialNumber { get; set; }
         public bool SimulationMode { get; set; }
+        public List<AppletConfig> Applets { get; set; }
         public UnitConverter DisplayUnitConverter { get; set; }
         public UnitConverter FileUnitConverter { get; set; }
         public FacilityInfo FacilityInfo { get; set; }

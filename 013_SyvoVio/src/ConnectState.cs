@@ -4,6 +4,11 @@ namespace SyvoVio
     {
         Disconnected,
         Connected,
-        Either
+        Either,
+        Busy,
+        Failed,
+        Connecting,
+        Open,
+        Closed
     }
 }

@@ -18,7 +18,7 @@ namespace SyvoVio
         /// <summary>
         /// Accepts comma and dot as decimal mark; empty or unparsable text gives NaN.
         /// </summary>
-        public static double ToDouble(string value)
+        public static double ToDouble(this string value)
         {
             if (string.IsNullOrEmpty(value))
                 return Double.NaN;
@@ -27,7 +27,7 @@ namespace SyvoVio
                 return result;
             return Double.NaN;
         }
-        public static string DoubleToString(double value)
+        public static string DoubleToString(this double value)
         {
             return Convert.ToString(value, CultureInfo.InvariantCulture);
         }

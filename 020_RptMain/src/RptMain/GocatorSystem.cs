@@ -15,7 +15,7 @@ namespace RptMain
         public class ViewStateEventArgs : EventArgs
         {
             public int? FileQueueLength { get; set; }
-            public Gocator.SensorInfo[] SensorInfoArray { get; set; }
+            public global::Gocator.SensorInfo[] SensorInfoArray { get; set; }
 
             public ViewStateEventArgs Clone()
             {
@@ -29,7 +29,7 @@ namespace RptMain
         private Gocator4 gocator4;
         private RptAssert.RptRecordConfig config;
         public double? MaxFrameRate { get; private set; }
-        public Gocator.GocatorValidation Validation => gocator4.Validation;
+        public global::Gocator.GocatorValidation Validation => gocator4.Validation;
         public double GocatorFrequency => config.RptDaqConfig.Frequency;
         public bool RptDaqEnabled { get; private set; }
 

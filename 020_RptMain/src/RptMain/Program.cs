@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using Applets;
+using DrsMainLib;
 
 namespace RptMain
 {

@@ -16,6 +16,7 @@ using System.Media;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Util = SyvoVio.Util;
 
 namespace RptMain
 {
@@ -23,8 +24,8 @@ namespace RptMain
     // Implements interface IRequestStop towards DrsControl
     public class Rpt : IRequestStop, IRecord, IMessageHandler, IApp
     {
-        public const string ConfigFilename = @"c:\Evredor\RWD\record.xml";
-        public const string CalibrationFilename = @"c:\Evredor\RWD\calibration.csv";
+        public static readonly string ConfigFilename = Util.LocalPath(@"c:\Evredor\RWD\record.xml");
+        public static readonly string CalibrationFilename = Util.LocalPath(@"c:\Evredor\RWD\calibration.csv");
 
         DrsControl drsControl;
         RptStream rptStream;
@@ -56,7 +57,7 @@ namespace RptMain
             AppletMode = appletMode; // used by the constructor
             RecordConfig = LoadConfig();
 
-            RecordingState = new DrsClientLib.RecordingState(@"C:\Evredor\Data");
+            RecordingState = new DrsClientLib.RecordingState(Util.LocalPath(@"C:\Evredor\Data"));
             RecordingState.FilePath = RecordConfig.RptOptions.DefaultFilePath;
 
             encoder = new Encoder(RecordConfig.MeterPerEncoderTicks);
@@ -142,7 +143,7 @@ namespace RptMain
 
         public RecordingState RecordingState { get; private set; }
         public bool Connected { get { return connected; } }
-        public bool Recording { get { return RecordingState.MainState == MainState.Recorder; } }
+        public bool Recording { get { return RecordingState.MainState == MainState.Recording; } }
         public PrepareInfo PrepareInfo { get { return RecordingState.PrepareInfo; } }
         public string FilePath { get { return RecordingState.FilePath; } set { RecordingState.FilePath = value; RecordConfig.RptOptions.DefaultFilePath = value; } }
         SystemManager systemManager = new SystemManager();
@@ -759,12 +760,12 @@ namespace RptMain
                 // Multiplying both sides by the direction (+1 or -1) lets one comparison mean
                 // "passed the start point" in either driving direction. Auto start and stop need a
                 // prepared file.
-                if (DmiSetup.StartDmiMode == DmiMode.On && dmi * direction > DmiSetup.Start * direction && !Recording)
+                if (DmiSetup.StartDmiMode == DmiMode.Auto && dmi * direction > DmiSetup.Start * direction && !Recording)
                     StartRecording(new StartInfo { SenderId = 0 });
 
                 // A stop fired here is marked AutoStop, so StopRecording records its stop location
                 // at DmiSetup.Stop rather than at the current distance.
-                if (DmiSetup.StopDmiMode == DmiMode.On && Recording && dmi * direction > DmiSetup.Stop * direction)
+                if (DmiSetup.StopDmiMode == DmiMode.Auto && Recording && dmi * direction > DmiSetup.Stop * direction)
                 {
                     var stopInfo = new StopInfo { SenderId = 0 };
                     stopInfo.AutoStop = true;

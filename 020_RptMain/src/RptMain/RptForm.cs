@@ -43,6 +43,7 @@ namespace RptMain {
         const int CtrlF6HotKeyId = 106;
 
         Rpt rpt;
+        bool hotKeysRegistered;
 
         string baseTitle;
         string lastRemark;
@@ -66,7 +67,7 @@ namespace RptMain {
         /// <summary>
         /// Written on close when docking is active, and read at startup if present.
         /// </summary>
-        const string DockPanelFilename = @"c:\Evredor\RWD\dockpanel.xml";
+        static readonly string DockPanelFilename = SyvoVio.Util.LocalPath(@"c:\Evredor\RWD\dockpanel.xml");
 
         /// <summary>
         /// Offset in meters from station to the alternate distance taken from remarks. NaN means no
@@ -159,8 +160,9 @@ namespace RptMain {
             toolStripStatusLabel1.Text = warning;
 
             // These ids must match the constants checked in WndProc.
-            GuiUtil.RegisterHotKey(Handle, F2HotKeyId, 0, (int)Keys.F2);
+            hotKeysRegistered = GuiUtil.RegisterHotKey(Handle, F2HotKeyId, 0, (int)Keys.F2);
             GuiUtil.RegisterHotKey(Handle, F4HotKeyId, 0, (int)Keys.F4);
+            GuiUtil.RegisterHotKey(Handle, F6HotKeyId, 0, (int)Keys.F6);
             GuiUtil.RegisterHotKey(Handle, CtrlF6HotKeyId, 2, (int)Keys.F6); // 2=Ctrl
 
             // With a debugger attached, F7/F8 take the place of F9/F10. WndProc treats each pair
@@ -286,7 +288,15 @@ namespace RptMain {
 
             char keyChar = (char)args.KeyCode;
 
-            if (rpt != null && rpt.Recording && !Prompts.Typing) {
+            // Where no hot key could be registered (Mono), the function keys come from here.
+            int hotKeyId = HotKeyId(args);
+            if (!hotKeysRegistered && hotKeyId != 0 && rpt != null) {
+                var m = System.Windows.Forms.Message.Create(Handle, 0x0312, (IntPtr)hotKeyId, IntPtr.Zero);
+                WndProc(ref m);
+                return;
+            }
+
+            if (rpt != null && rpt.Recording && !Prompt.Typing) {
 
                 // The status label shows the key only when Rpt accepted it.
                 if (rpt.OnKey(args)) {
@@ -296,6 +306,19 @@ namespace RptMain {
                 if (InterceptKeys.IsDigitOrNumber(args)) {
                     surveyControl?.OnKeyEvent(rpt.GetStation(), (keyChar).ToString());
                 }
+            }
+        }
+
+        static int HotKeyId (KeyEventArgs args) {
+            switch (args.KeyCode) {
+                case Keys.F2: return F2HotKeyId;
+                case Keys.F4: return F4HotKeyId;
+                case Keys.F6: return args.Control ? CtrlF6HotKeyId : F6HotKeyId;
+                case Keys.F7: return F7HotKeyId;
+                case Keys.F8: return F8HotKeyId;
+                case Keys.F9: return F9HotKeyId;
+                case Keys.F10: return F10HotKeyId;
+                default: return 0;
             }
         }
 
@@ -424,7 +447,7 @@ namespace RptMain {
                         controlPanel1.PerformConnectClick();
                     else {
                         switch (rpt.RecordingState.MainState) {
-                            case MainState.Idle:
+                            case MainState.NotPrepared:
                                 if (newFileControl == null)
                                     controlPanel1.NewFileButton.PerformClick();
                                 else
@@ -459,7 +482,7 @@ namespace RptMain {
 
                 // Works in any state, including during recording.
                 if (id == CtrlF6HotKeyId) {
-                    System.Diagnostics.Process.Start(@"notepad", @"c:\Evredor\RWD\record.xml");
+                    System.Diagnostics.Process.Start(@"notepad", SyvoVio.Util.LocalPath(@"c:\Evredor\RWD\record.xml"));
                 }
 
                 // Read once so the remark, offset and status label all use the same station.
@@ -468,7 +491,7 @@ namespace RptMain {
                 // offset unchanged.
                 if (id == F7HotKeyId || id == F9HotKeyId) {
                     if (rpt.Recording) {
-                        string remark = Prompts.AskTextRpt("Remark text", StationTextWithUnit(station));
+                        string remark = Prompt.AskTextRpt("Remark text", StationTextWithUnit(station));
                         if (!string.IsNullOrWhiteSpace(remark)) {
                             lastRemark = remark;
                             HandleRemarkAndSetAltDmiOffset(station, lastRemark, playSound: false);
@@ -505,7 +528,7 @@ namespace RptMain {
                         this.altDmiOffset = altDmi - station;
                         Logger.I.WriteDebug($"F10 altDmi {altDmi:F3}m {nameof(this.altDmiOffset)} {this.altDmiOffset:F1}m");
                         // Replace all numbers with altDmi
-                        lastRemark = Regex.Replace(lastRemark, @"[\d.,]+", p => (altDmi / 1000).DoubleToString());
+                        lastRemark = Regex.Replace(lastRemark, @"[\d.,]+", p => (DisplayStationUnitisSi() ? altDmi / 1000 : ConvertUnit.KmToMiles(altDmi / 1000)).DoubleToString());
                         rpt.OnRemark(lastRemark, station, true);
                         SetStatusLabel(lastRemark, station);
                     }
@@ -551,7 +574,7 @@ namespace RptMain {
         /// </summary>
         bool DisplayStationUnitisSi () {
             StationUnit unit = RecordConfig.DisplayUnitConverter.StationUnit;
-            return unit == StationUnit.KiloMeter || unit == StationUnit.KiloMeterMile || unit == StationUnit.KiloMeterMilePost;
+            return unit == StationUnit.Kilometer || unit == StationUnit.KiloMeterMile || unit == StationUnit.KiloMeterMilePost;
         }
 
         /// <summary>
@@ -618,6 +641,11 @@ namespace RptMain {
             GuiUtil.UnregisterHotKey(Handle, F2HotKeyId);
             GuiUtil.UnregisterHotKey(Handle, F4HotKeyId);
             GuiUtil.UnregisterHotKey(Handle, F6HotKeyId);
+            GuiUtil.UnregisterHotKey(Handle, CtrlF6HotKeyId);
+            GuiUtil.UnregisterHotKey(Handle, F7HotKeyId);
+            GuiUtil.UnregisterHotKey(Handle, F8HotKeyId);
+            GuiUtil.UnregisterHotKey(Handle, F9HotKeyId);
+            GuiUtil.UnregisterHotKey(Handle, F10HotKeyId);
 
             if (!viewMode) {
                 Settings.Default.Location = Location;
@@ -708,10 +736,9 @@ namespace RptMain {
                 if (s_freeSpaceCheck++ % 100 == 0) {
                     if (!string.IsNullOrEmpty(filePath)) {
                         try {
-                            // The drive is taken from the first character of the path. A path
-                            // without a drive letter makes DriveInfo throw, and the exception
-                            // message is shown in the label.
-                            var driveInfo = new DriveInfo(filePath[0] + @":");
+                            // The drive is the root of the path. A path without one makes
+                            // DriveInfo throw, and the exception message is shown in the label.
+                            var driveInfo = new DriveInfo(Path.GetPathRoot(filePath));
                             // Bytes to GB by three divisions by 1024: 214748364800 bytes shows
                             // 200.0 GB, the lower limit.
                             double free = 1.0 * driveInfo.AvailableFreeSpace / 1024 / 1024 / 1024;
@@ -755,7 +782,7 @@ namespace RptMain {
             if (tabControl.SelectedTab == historyTabPage) {
                 var defaultFilePath = RecordConfig.RptOptions.DefaultFilePath;
                 if (!Directory.Exists(defaultFilePath)) {
-                    defaultFilePath = @"C:\Evredor\Data";
+                    defaultFilePath = SyvoVio.Util.LocalPath(@"C:\Evredor\Data");
                 }
                 var dirInfo = new DirectoryInfo(defaultFilePath);
                 var files = dirInfo.GetFileSystemInfos()
@@ -885,9 +912,9 @@ namespace RptMain {
         void UnitsUpdated () {
 
             Unit.UserMetric = RecordConfig.DisplayUnitConverter.Metric;
-            Unit.UserStationUnit = RecordConfig.DisplayUnitConverter.StationUnit;
+            Unit.UserStationUnit = (StationUnits)RecordConfig.DisplayUnitConverter.StationUnit;
             Unit.FileWriteMetric = RecordConfig.FileUnitConverter.Metric;
-            Unit.FileWriteStationUnit = RecordConfig.FileUnitConverter.StationUnit;
+            Unit.FileWriteStationUnit = (StationUnits)RecordConfig.FileUnitConverter.StationUnit;
 
             Unit.FireUnitsChangedEvent(this);
             rpt.SendUnits();

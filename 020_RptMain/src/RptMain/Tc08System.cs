@@ -49,7 +49,7 @@ namespace RptMain
             {
                 CsvHeader += "," + (num <= names.Count ? names[num-1] : $"Channel {num}");
             }
-            DateDirectory = Path.Combine(RwdFile.CommonPath, "TC-08");
+            DateDirectory = Util.LocalPath(Path.Combine(RwdFile.CommonPath, "TC-08"));
             Directory.CreateDirectory(DateDirectory);
             // The daily file is named from the UTC date, so it rolls over at UTC midnight, not
             // local midnight.

@@ -22,11 +22,11 @@ namespace RptMain.Controls
 
         private void Test()
         {
-            List<Gocator.SensorInfo> infoList = new List<Gocator.SensorInfo>();
+            List<global::Gocator.SensorInfo> infoList = new List<global::Gocator.SensorInfo>();
 
             for (int i = 0; i < 13; i++)
             {
-                Gocator.SensorInfo info = new Gocator.SensorInfo() {
+                global::Gocator.SensorInfo info = new global::Gocator.SensorInfo() {
                     Id = (uint) i,
                     Index = 10 + i,
                     PositionMm = 100 * i
@@ -83,7 +83,7 @@ namespace RptMain.Controls
             }));
         }
 
-        private void HandleViewStateEventForSensor(object sender, Gocator.SensorInfo sensorInfo, 
+        private void HandleViewStateEventForSensor(object sender, global::Gocator.SensorInfo sensorInfo, 
             ListViewItem item)
         {
             // Until InitControl sets system, rows are added but never filled.
@@ -143,7 +143,7 @@ namespace RptMain.Controls
         /// <summary>
         /// Sub-item order must match the designer columns. Later lookups use the Names given here.
         /// </summary>
-        private void AddListViewItem(Gocator.SensorInfo sensorInfo)
+        private void AddListViewItem(global::Gocator.SensorInfo sensorInfo)
         {
             ListViewItem existingItem = FindListViewItem(sensorInfo.Id);
 
@@ -191,7 +191,7 @@ namespace RptMain.Controls
             {
                 // The cast relies on every row's Tag being a SensorInfo. The last matching row
                 // wins.
-                if (((Gocator.SensorInfo) existing.Tag).Id == sensorId) {
+                if (((global::Gocator.SensorInfo) existing.Tag).Id == sensorId) {
                     existingItem = existing;
                 }
             }
@@ -223,7 +223,7 @@ namespace RptMain.Controls
 
         private void listView1_DoubleClick(object sender, EventArgs e)
         {
-            GocatorControlDetail detail = new GocatorControlDetail(listView1.SelectedItems[0].Tag as Gocator.SensorInfo);
+            GocatorControlDetail detail = new GocatorControlDetail(listView1.SelectedItems[0].Tag as global::Gocator.SensorInfo);
             detail.Show();
         }
     }

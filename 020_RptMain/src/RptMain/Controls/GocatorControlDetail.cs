@@ -7,7 +7,7 @@ namespace RptMain.Controls
 {
     public partial class GocatorControlDetail : Form
     {
-        public GocatorControlDetail(Gocator.SensorInfo info)
+        public GocatorControlDetail(global::Gocator.SensorInfo info)
         {
             InitializeComponent();
             Icon = global::RptMain.Properties.Resources.favicon;

@@ -153,7 +153,7 @@ namespace RptMain.Controls
             }
 
             // Get default template
-            string templateFilename = @"C:\Evredor\data\template.txt";
+            string templateFilename = SyvoVio.Util.LocalPath(@"C:\Evredor\data\template.txt");
             if (File.Exists(templateFilename))
             {
                 // When the template file exists, its text pre-fills the comment.

@@ -1,4 +1,3 @@
-using DataTools;
 using System;
 using System.Runtime.InteropServices;
 
