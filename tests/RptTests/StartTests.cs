@@ -163,5 +163,29 @@ namespace RptTests
                 Close(form);
             }
         }
+
+        [Fact]
+        public void DockedLayoutHoldsTheRecordPanelsAndIsSavedOnClose()
+        {
+            WriteConfig();
+            string layout = Path.Combine(RwdFolder, "dockpanel.xml");
+            File.Delete(layout);
+            var form = Form();
+            try
+            {
+                form.Show();
+                Call(form, "SetupDockPanelSuite");
+                var dockPanel = Get<WeifenLuo.WinFormsUI.Docking.DockPanel>(form, "dockPanel");
+                Assert.Same(dockPanel, Get<TabControl>(form, "tabControl1").TabPages[1].Controls[0]);
+                Assert.Equal(5, dockPanel.Contents.Count);
+                Call(form, "Form1_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                Assert.Contains("DockContentWrapper,GocatorControl", File.ReadAllText(layout));
+            }
+            finally
+            {
+                Close(form);
+                File.Delete(layout);
+            }
+        }
     }
 }

@@ -59,6 +59,7 @@ namespace RptMain
                 newControls.Add(ctrl as Control);
             }
             var dp = new DockPanel();
+            dp.Theme = new PlainTheme();
             dp.DocumentStyle = DocumentStyle.DockingSdi;
             dp.Dock = DockStyle.Fill;
             if ( File.Exists(filename) )
