@@ -116,10 +116,10 @@ namespace RptMain {
             
             Command.Parse(args);
 
-            // A single .rpt argument opens that file for viewing only. The constructor returns
+            // A .rpt first argument opens that file for viewing only. The constructor returns
             // before Rpt and InitializeComponent, so rpt stays null, no hotkeys are registered and
             // no Load, FormClosing or timer handler is attached.
-            if (args.Length==1 && args[0].ToLower().EndsWith(".rpt")) {
+            if (args.Length>=1 && args[0].ToLower().EndsWith(".rpt")) {
                 ViewRptFile(args);
                 return;
             }
