@@ -146,6 +146,7 @@ namespace TalmeToTests
             var config = new RptRecordConfig
             {
                 SerialNumber = "9100-001",
+                Applets = new List<DrsMainLib.AppletConfig> { new DrsMainLib.AppletConfig { Name = "CS_GPS.exe", Enabled = 1, Instance = 1 } },
                 Gocators = new List<GocatorConfig>
                 {
                     new GocatorConfig { IpAddress = "127.0.0.12", IdMapping = 12270 },
