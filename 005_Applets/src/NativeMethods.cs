@@ -24,7 +24,7 @@ namespace Applets
         internal static extern LcmsError LcmsGetLibVersion
         (
             [MarshalAs(UnmanagedType.LPStr)]
-             string Version,
+             System.Text.StringBuilder Version,
             ref short BufferSize
         );
         #endregion
@@ -332,7 +332,7 @@ namespace Applets
         #region GPS Data
 
         /// <summary>
-        /// ref passes the address of a single 264-byte sGPSdata.
+        /// ref passes the address of a single 256-byte sGPSdata.
         /// </summary>
         [DllImport("LcmsAcquisitionLib.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
         internal static extern LcmsError LcmsSetGPSdata(int NbrGPScoord, ref sGPSdata GPSdata);
@@ -358,7 +358,7 @@ namespace Applets
         (
             uint SysFault,
             [MarshalAs(UnmanagedType.LPStr)]
-            string FaultDescrStr,
+            System.Text.StringBuilder FaultDescrStr,
             int StrBufferSize
         );
 
