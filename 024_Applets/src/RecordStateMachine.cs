@@ -6,6 +6,8 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
+using WeldaRel;
+using WeldaRel.Formats;
 
 namespace Applets
 {
@@ -32,7 +34,7 @@ namespace Applets
 		{
 			public TimeSpan BeginTime;
 			public TimeSpan EndTime;
-			public DataTeldevia5450ConditionData ConditionData;
+			public Teldevia5450ConditionData ConditionData;
 		}
 
 		private enum State
@@ -60,7 +62,7 @@ namespace Applets
 		private DateTime prevDateTime;        // Datum klockslag för förra loopen
 		private DateTime exportDateTime;
 		private TeldeviaFile teldeviaFile;
-		private Data5429Stop data5429Stop;
+		private Stop5429 data5429Stop;
 		private List<CurrentData> currentDataList;
 		private List<IntervalData> intervalList;		// 5450
 		private NumericStationHighResolution startStation;
@@ -77,10 +79,10 @@ namespace Applets
 			startStation = from.Clone();
 			if ((state == State.Run) || (state == State.WaitForStop))
 			{
-				data5429Stop = new Data5429Stop()
+				data5429Stop = new Stop5429()
 				{
-					From = from.Clone(),
-					To = to.Clone()
+					From = from.Default * 1000,
+					To = to.Default * 1000
 				};
 				SetState(State.Stop);
 				client.SendStop();
@@ -95,7 +97,7 @@ namespace Applets
 		/// Intervals only count while recording. Each one starts where the previous ended, so
 		/// together they cover the run without gaps, e.g. 0-12.5s then 12.5-30s.
 		/// </summary>
-		public void HandleNewInterval(DataTeldevia5450ConditionData conditionData)
+		public void HandleNewInterval(Teldevia5450ConditionData conditionData)
 		{
 			if (state == State.WaitForStop)
 			{
@@ -110,7 +112,7 @@ namespace Applets
 
 				Logger.I.WriteDebug("HandleNewInterval {0:0.000}-{1:0.000}ms: {2}",
 					intervalData.BeginTime.TotalSeconds, intervalData.EndTime.TotalSeconds,
-					string.Join(";", conditionData.Write()));
+					string.Join(";", conditionData.Write(new PassThroughUnitConverter())));
 
 				// The next interval begins at this end time.
 				beginIntervalTimeSpan = intervalData.EndTime;
@@ -234,7 +236,7 @@ namespace Applets
 					}
 					catch (Exception e)
 					{
-						Logger.I.WriteException(Logger.LogLevel.Error, e, "CURRENTDATA");
+						Logger.I.WriteException(LogLevel.Error, e, "CURRENTDATA");
 					}
 					return;
 				}
@@ -348,7 +350,7 @@ namespace Applets
 					}
 					catch (Exception e)
 					{
-						Logger.I.WriteException(Logger.LogLevel.Error, e, "PostProcess");
+						Logger.I.WriteException(LogLevel.Error, e, "PostProcess");
 						throw;
 					}
 					// Cleared so that Dispose does not close the file a second time.
@@ -422,7 +424,7 @@ namespace Applets
 			}
 		}
 
-		public void WriteDataLine(IDataLineObsi dataLine)
+		public void WriteDataLine(IDataLine dataLine)
 		{
 			// Data lines outside active recording are dropped, so nothing is written before RUN or
 			// after STOP.

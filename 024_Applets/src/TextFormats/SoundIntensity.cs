@@ -26,7 +26,7 @@ namespace Applets.TextFormats
             intensityStrings = Fields(intensity);
             // The "(+)" and "(-)" indicators are stripped before parsing. Twelve values are taken
             // starting at field 3, so the line needs at least 15 fields or Array.Copy throws.
-            this.intensityDoubles = SubArray(intensityStrings.Select(x => applib.Util.ToDouble(x.Replace("(+)","").Replace("(-)", ""))).ToArray(),3, 12);
+            this.intensityDoubles = SubArray(intensityStrings.Select(x => Util.ToDouble(x.Replace("(+)","").Replace("(-)", ""))).ToArray(),3, 12);
             // The time is the first of the taken values, so it comes from field 3.
             this.time = intensityDoubles[0];
         }

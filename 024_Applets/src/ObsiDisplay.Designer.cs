@@ -1,0 +1,134 @@
+namespace Applets
+{
+    partial class ObsiDisplay
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.WatchDog = new System.Windows.Forms.Timer(this.components);
+            this.PopUpMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.SetupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.TireToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.labelDMI = new System.Windows.Forms.Label();
+            this.labelStationUnit = new System.Windows.Forms.Label();
+            this.labelStatus = new System.Windows.Forms.Label();
+            this.labelState = new System.Windows.Forms.Label();
+            this.labelAnalyser = new System.Windows.Forms.Label();
+            this.listBoxLog = new System.Windows.Forms.ListBox();
+            this.PopUpMenu.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // WatchDog
+            // 
+            this.WatchDog.Tick += new System.EventHandler(this.WatchDog_Tick);
+            // 
+            // PopUpMenu
+            // 
+            this.PopUpMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.SetupToolStripMenuItem,
+            this.TireToolStripMenuItem,
+            this.exitToolStripMenuItem});
+            this.PopUpMenu.Name = "PopUpMenu";
+            this.PopUpMenu.Closing += new System.Windows.Forms.ToolStripDropDownClosingEventHandler(this.PopUpMenu_Closing);
+            // 
+            // SetupToolStripMenuItem
+            // 
+            this.SetupToolStripMenuItem.Name = "SetupToolStripMenuItem";
+            this.SetupToolStripMenuItem.Text = "Setup";
+            this.SetupToolStripMenuItem.Click += new System.EventHandler(this.SetupToolStripMenuItem_Click);
+            // 
+            // TireToolStripMenuItem
+            // 
+            this.TireToolStripMenuItem.Name = "TireToolStripMenuItem";
+            this.TireToolStripMenuItem.Text = "Tire";
+            this.TireToolStripMenuItem.Click += new System.EventHandler(this.TireToolStripMenuItem_Click);
+            // 
+            // exitToolStripMenuItem
+            // 
+            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            this.exitToolStripMenuItem.Text = "Exit";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+            // 
+            // labelDMI
+            // 
+            this.labelDMI.Location = new System.Drawing.Point(12, 9);
+            this.labelDMI.Name = "labelDMI";
+            this.labelDMI.Size = new System.Drawing.Size(120, 23);
+            this.labelDMI.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // labelStationUnit
+            // 
+            this.labelStationUnit.Location = new System.Drawing.Point(138, 9);
+            this.labelStationUnit.Name = "labelStationUnit";
+            this.labelStationUnit.Size = new System.Drawing.Size(60, 23);
+            this.labelStationUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // labelStatus
+            // 
+            this.labelStatus.Location = new System.Drawing.Point(12, 36);
+            this.labelStatus.Name = "labelStatus";
+            this.labelStatus.Size = new System.Drawing.Size(90, 23);
+            // 
+            // labelState
+            // 
+            this.labelState.Location = new System.Drawing.Point(108, 36);
+            this.labelState.Name = "labelState";
+            this.labelState.Size = new System.Drawing.Size(90, 23);
+            // 
+            // labelAnalyser
+            // 
+            this.labelAnalyser.Location = new System.Drawing.Point(204, 36);
+            this.labelAnalyser.Name = "labelAnalyser";
+            this.labelAnalyser.Size = new System.Drawing.Size(90, 23);
+            // 
+            // listBoxLog
+            // 
+            this.listBoxLog.IntegralHeight = false;
+            this.listBoxLog.Location = new System.Drawing.Point(12, 62);
+            this.listBoxLog.Name = "listBoxLog";
+            this.listBoxLog.Size = new System.Drawing.Size(282, 96);
+            // 
+            // ObsiDisplay
+            // 
+            this.ClientSize = new System.Drawing.Size(306, 170);
+            this.ContextMenuStrip = this.PopUpMenu;
+            this.Controls.Add(this.labelDMI);
+            this.Controls.Add(this.labelStationUnit);
+            this.Controls.Add(this.labelStatus);
+            this.Controls.Add(this.labelState);
+            this.Controls.Add(this.labelAnalyser);
+            this.Controls.Add(this.listBoxLog);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.Name = "ObsiDisplay";
+            this.Text = "OBSI";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Display_FormClosing);
+            this.Load += new System.EventHandler(this.Display_Load);
+            this.PopUpMenu.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.Timer WatchDog;
+        public System.Windows.Forms.ContextMenuStrip PopUpMenu;
+        private System.Windows.Forms.ToolStripMenuItem SetupToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem TireToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+        private System.Windows.Forms.Label labelDMI;
+        private System.Windows.Forms.Label labelStationUnit;
+        private System.Windows.Forms.Label labelStatus;
+        private System.Windows.Forms.Label labelState;
+        private System.Windows.Forms.Label labelAnalyser;
+        public System.Windows.Forms.ListBox listBoxLog;
+    }
+}
