@@ -228,7 +228,7 @@ namespace Applets
 				if (Machine.IsDone(out result) && result != reported)
 				{
 					reported = result;
-					Display.Log("Run " + result.Text + ", file done: " + result.Filename);
+					Display.Log("Done: " + result.Filename);
 				}
 			}
 		}

@@ -20,12 +20,12 @@ namespace Applets
 		/// <summary>Adds a line to the log, from any thread</summary>
 		public void Log(string text)
 		{
-			SyvoVio.Logger.I.Write("Display: {0}", text);
 			if (InvokeRequired)
 			{
 				BeginInvoke(new Action<string>(Log), text);
 				return;
 			}
+			SyvoVio.Logger.I.Write("Display: {0}", text);
 			listBoxLog.Items.Add(DateTime.Now.ToString("HH:mm:ss ") + text);
 			listBoxLog.TopIndex = listBoxLog.Items.Count - 1;
 		}
