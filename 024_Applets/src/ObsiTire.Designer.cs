@@ -80,6 +80,7 @@ partial class ObsiTire
       this.textBoxDateCode.Size = new System.Drawing.Size(146, 24);
       this.textBoxDateCode.TabIndex = 52;
       this.toolTip1.SetToolTip(this.textBoxDateCode, "Four digit date code");
+      this.textBoxDateCode.TextChanged += new System.EventHandler(this.AnyTextChanged);
       // 
       // textBoxPressure
       // 

@@ -102,6 +102,10 @@ public partial class ObsiTire : Form
       App.DataBase.SavePara(Name, "BalanceAlignment", textBoxBalanceAlignment.Text);
       App.DataBase.SavePara(Name, "DateCode", textBoxDateCode.Text);
       
+      PressureDate.Default = datePressure.Value;
+      HardnessDate.Default = dateHardness.Value;
+      ThreadDepthDate.Default = dateThreadDepth.Value;
+      BalanceAlignmentDate.Default = dateBalanceAlignment.Value;
       App.DataBase.SavePara(Name, "PressureDate", PressureDate);
       App.DataBase.SavePara(Name, "HardnessDate", HardnessDate);
       App.DataBase.SavePara(Name, "ThreadDepthDate", ThreadDepthDate);

@@ -53,7 +53,8 @@ namespace SoundAnalyser
 
         readonly TcpListener listener;
         readonly string folder;
-        readonly double longest;
+        /// <summary>Seconds after which a measurement ends by itself; 0 for no limit</summary>
+        public double Longest;
         readonly object sync = new object();
         readonly Random random = new Random();
         readonly double[] wander = new double[Bands.Length * 2];
@@ -68,7 +69,7 @@ namespace SoundAnalyser
         public Analyser(string address, int port, string folder, double longest)
         {
             this.folder = folder;
-            this.longest = longest;
+            Longest = longest;
             Directory.CreateDirectory(Path.Combine(folder, "Export"));
             listener = new TcpListener(IPAddress.Parse(address), port);
             listener.Start();
@@ -269,7 +270,7 @@ namespace SoundAnalyser
                             try { Send(subscriber.Stream, CurrentData(subscriber)); }
                             catch { subscribers.Remove(subscriber); }
                         }
-                    if (longest > 0 && elapsed >= longest)
+                    if (Longest > 0 && elapsed >= Longest)
                         EndMeasurement();
                 }
             }
