@@ -11,13 +11,14 @@ for c in stubs/*/lib*.c; do
 done
 [ "${1:-}" = "test" ] || exit 0
 export MONO_IOMAP=all
-export EVREDOR_ROOT="${EVREDOR_ROOT:-$(mktemp -d)}"
 runner=$(ls "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
-dlls=$(ls tests/bin/*/*Tests.dll)
 log=$(mktemp)
 status=0
 if [ -z "${DISPLAY:-}" ]; then x="xvfb-run -a"; else x=""; fi
-$x mono "$runner" $dlls -noshadow -parallel none 2>&1 | tee "$log" || status=$?
+# Each test assembly runs in a process and under an EVREDOR_ROOT of its own, as each program does.
+for dll in tests/bin/*/*Tests.dll; do
+    EVREDOR_ROOT="${EVREDOR_ROOT:-$(mktemp -d)}" $x mono "$runner" "$dll" -noshadow -parallel none 2>&1 | tee -a "$log" || status=1
+done
 awk '/Total:/ { gsub(",", ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t += $(i+1); if ($i == "Errors:") e += $(i+1); if ($i == "Failed:") f += $(i+1); if ($i == "Skipped:") s += $(i+1) } }
      END { printf "%d passed, %d failed\n", t - f - s, f + e }' "$log" | tail -1
 exit $status
