@@ -225,6 +225,9 @@ namespace Applets
                 case States.Evaluating:
                     MainApplication.State = States.Evaluating;
                     break;
+                case States.Started:
+                    Messages.SendMessage("ACK GPS CTRL START");
+                    break;
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using Applets;
 using Xunit;
 
@@ -32,6 +33,14 @@ namespace GpsTests
                 Messages.ParseMessage(string.Format(CultureInfo.InvariantCulture, "GPS {0:0.00} {1:0.0000000} 7.45 {2:0.000} 2 9 {3:0.000000} 0.9",
                     36000 + m / 25, 46.95 + m / 111320, Height(m), km));
             }
+        }
+
+        [Fact]
+        public void StartOfARunIsAcknowledgedToTheRecordingProgram()
+        {
+            byte[] start = Encoding.UTF8.GetBytes("CTRL START 0.100000 1\r\n");
+            app.Peer.GetStream().Write(start, 0, start.Length);
+            Assert.Equal("ACK GPS CTRL START", app.Next("ACK "));
         }
 
         [Fact]
