@@ -26,6 +26,11 @@ namespace RptMain
     {
         public static readonly string ConfigFilename = Util.LocalPath(@"c:\Evredor\RWD\record.xml");
         public static readonly string CalibrationFilename = Util.LocalPath(@"c:\Evredor\RWD\calibration.csv");
+        /// <summary>
+        /// The electronics units' network: a unit's address is this and its number (192.168.1. on
+        /// the vehicle). A setting of the database.
+        /// </summary>
+        public static string ElecNetwork = "127.0.0.";
 
         DrsControl drsControl;
         RptStream rptStream;

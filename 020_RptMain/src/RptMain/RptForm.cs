@@ -244,6 +244,7 @@ namespace RptMain {
             App.Identity = "RptMain";
             App.DataBaseName = "RptMain";
             App.MainStart(new string[] { }, false);
+            Rpt.ElecNetwork = App.DataBase.LoadString("RptMain", "ElecNetwork", Rpt.ElecNetwork);
 
             App.AppRole = appletMode ? AppRole.AnalysisAndAcquisition : AppRole.Acquisition;
             Command.UserLanguage = language;

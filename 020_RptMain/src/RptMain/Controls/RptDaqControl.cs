@@ -274,7 +274,7 @@ namespace RptMain.Controls
 				return false;
 			}
 
-			if (divisor < 0 || divisor > 15)
+			if (divisor < 1 || divisor > 15)
 			{
 				return false;
 			}

@@ -24,7 +24,7 @@ namespace RptMain.Controls
         private Pen grayPen = new Pen(Color.Gray, 1);
         private RptDaqControl.AverageFilter zeroRefAverage = new RptDaqControl.AverageFilter(97, 10);
         private List<string> selectedFields;
-        private RptDaqSystem.SensorData lastSensorData;
+        private RptDaqSystem.SensorData lastSensorData = new RptDaqSystem.SensorData();
 
         private IEnumerable<Control> GetAllControls(Control control)
         {

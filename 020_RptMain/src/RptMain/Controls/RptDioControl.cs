@@ -108,15 +108,15 @@ namespace RptMain.Controls
             // have click handlers.
             if (ModifierKeys.HasFlag(Keys.Control))
             {
-                // Pin is 1-based and read at index pin - 1. With no system, or fewer than 10
-                // output characters, true is sent.
+                // Pin is 1-based and read at index pin - 1; the output is inverted. With fewer
+                // than 10 output characters, true is sent; with no system, nothing.
                 bool state = true;
                 if (rptDioSystem != null && rptDioSystem.Outputs.Length >= 10)
                 {
-                    state = rptDioSystem.Outputs[pin - 1] == '1';
+                    state = rptDioSystem.Outputs[pin - 1] != '1';
                 }
 
-                rptDioSystem.SetOutput(pin, state, 0);
+                rptDioSystem?.SetOutput(pin, state, 0);
                 PictureBox pictureBox = sender as PictureBox;
                 if (pictureBox != null)
                 {

@@ -63,7 +63,7 @@ namespace RptMain.Controls
                 string[] columns;
                 var csvdata = Util.LoadCsvFile(tc08system.DateFilename, out columns);
                 channelToField = new Dictionary<int, string>();
-                for (int i = 0; i < 8; i++)
+                for (int i = 1; i < 9; i++)
                 {
                     channelToField.Add(i, csvHeader[i + channelOffset]);
                 }
