@@ -78,8 +78,11 @@ namespace RptTests
             Directory.CreateDirectory(DataFolder);
         }
 
+        /// <summary> As the form's closing: disconnected, then stopped </summary>
         public static void Stop(Rpt rpt)
         {
+            if (rpt.Connected)
+                rpt.DisconnectAll();
             rpt.RequestStop();
             var timer = Stopwatch.StartNew();
             while (!rpt.IsStopped() && timer.ElapsedMilliseconds < 5000)
