@@ -85,6 +85,8 @@ namespace RptMain {
         PictureBox logoPictureBox;
         TabPage viewTabPage;
         TabPage historyTabPage;
+        TabPage euclidTabPage;
+        EuclidControl euclidControl1;
         ListBox listBox1;
         TabPage validationPage;
         MenuStrip menuStrip1;
@@ -180,6 +182,7 @@ namespace RptMain {
             tc08Control1.InitControl(rpt.Tc08System);
             gocatorPlotControl.InitControl(rpt.GocatorSystem);
             rptMiscControl.InitControl(rpt.RptDioSystem, imageResources, RecordConfig);
+            euclidControl1.InitControl(new EuclidSystem(), imageResources);
 
             // The New File button on the control panel calls AskForFile.
             controlPanel1.NewFileFunc = AskForFile;
@@ -1059,6 +1062,8 @@ namespace RptMain {
             viewTabPage = new TabPage();
             viewRptSession1 = new ViewRptSession();
             historyTabPage = new TabPage();
+            euclidTabPage = new TabPage();
+            euclidControl1 = new EuclidControl();
             listBox1 = new ListBox();
             debugLabel = new Label();
             toolTip1 = new ToolTip(components);
@@ -1250,6 +1255,7 @@ namespace RptMain {
             tabControl1.Controls.Add(validationPage);
             tabControl1.Controls.Add(viewTabPage);
             tabControl1.Controls.Add(historyTabPage);
+            tabControl1.Controls.Add(euclidTabPage);
             tabControl1.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             tabControl1.Location = new Point(4, 4);
             tabControl1.Name = "tabControl1";
@@ -1404,6 +1410,15 @@ namespace RptMain {
             historyTabPage.TabIndex = 2;
             historyTabPage.Text = "History";
             historyTabPage.UseVisualStyleBackColor = true;
+            //
+            // euclidTabPage
+            //
+            euclidTabPage.Controls.Add(euclidControl1);
+            euclidTabPage.Name = "euclidTabPage";
+            euclidTabPage.Text = "Euclid";
+            euclidTabPage.UseVisualStyleBackColor = true;
+            euclidControl1.Dock = DockStyle.Fill;
+            euclidControl1.Name = "euclidControl1";
             //
             // listBox1
             //

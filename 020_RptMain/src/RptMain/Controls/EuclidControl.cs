@@ -231,7 +231,7 @@ namespace RptMain.Controls
             }
             catch (Exception ex)
             {
-                Logger.I.WriteException(Logger.Level.Warning, ex, "Disconnect: {0}", ex.Message);
+                Logger.I.WriteException(LogLevel.Warning, ex, "Discover: {0}", ex.Message);
             }
         }
 
