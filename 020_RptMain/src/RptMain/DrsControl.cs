@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Net;
 using Applets;
+using DraleTra;
 using DrsClientLib;
 using DrsMainLib;
 using SyvoVio;
@@ -24,6 +25,7 @@ namespace RptMain
         MessageServer messageServer;
         AsyncAppletClient client;
         MessageParser parser;
+        IMessageHandler messageHandler;
         string name;
         Version version;
         int dmiDirection = 1;
@@ -48,6 +50,7 @@ namespace RptMain
         {
             name = "RptMain";
             this.version = version;
+            this.messageHandler = messageHandler;
             parser = new MessageParser(record, messageHandler);
             Connect();
         }
@@ -62,12 +65,21 @@ namespace RptMain
             client.AsyncConnect(new IPEndPoint(IPAddress.Parse(App.ControlAddress), Port));
         }
 
-        /// <summary> Lines from the launcher; their sender is the launcher, id 0 </summary>
+        /// <summary>
+        /// Lines from the launcher; their sender is the launcher, id 0. Its CTRL EXIT, which ends
+        /// its applets, is acknowledged and goes to the program.
+        /// </summary>
         void OnLine(string line)
         {
             Logger.I.WriteTrace("DrsControl -> \"{0}\"", line);
             try
             {
+                if (line.StartsWith("CTRL EXIT"))
+                {
+                    client.SendNoThrow("ACK CTRL EXIT");
+                    messageHandler.OnMessage(new DccMessage(0, "CTRL", line));
+                    return;
+                }
                 parser.HandleDccMessage(0, line);
             }
             catch (Exception ex)

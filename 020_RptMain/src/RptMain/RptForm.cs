@@ -884,6 +884,10 @@ namespace RptMain {
             if (message.GetGroupName() == "FACILITY" || message.GetGroupName() == "SECTION" || message.GetGroupName() == "SET") {
                 UpdateInformationControl();
             }
+            // The launcher ends its applets.
+            if (message.GetGroupName() == "CTRL" && ((DualMessage)message).ToLine().StartsWith("CTRL EXIT")) {
+                Close();
+            }
         }
 
         /// <summary>
