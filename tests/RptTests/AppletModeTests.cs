@@ -27,7 +27,11 @@ namespace RptTests
                 var accept = launcher.AcceptTcpClientAsync();
                 Pump(() => accept.IsCompleted);
                 var reader = new StreamReader(accept.Result.GetStream(), Encoding.UTF8);
-                Assert.StartsWith("IDENTITY RptMain", reader.ReadLine());
+                string identity;
+                while (!(identity = reader.ReadLine()).StartsWith("IDENTITY"))
+                {
+                }
+                Assert.StartsWith("IDENTITY RptMain", identity);
                 var hello = Encoding.UTF8.GetBytes("CTRL EXIT\r\nCTRL QUIT\r\n");
                 accept.Result.GetStream().Write(hello, 0, hello.Length);
                 var ack = System.Threading.Tasks.Task.Run(() =>

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -28,7 +29,7 @@ namespace RptTests
         }
 
         /// <summary> Waits for condition while the forms go on </summary>
-        public static void Pump(Func<bool> condition, int millis = 5000)
+        public static void Pump(Func<bool> condition, int millis = 5000, [CallerFilePath] string file = "", [CallerLineNumber] int line = 0)
         {
             var timer = Stopwatch.StartNew();
             while (!condition() && timer.ElapsedMilliseconds < millis)
@@ -36,7 +37,7 @@ namespace RptTests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
-            Assert.True(condition());
+            Assert.True(condition(), "waited in " + Path.GetFileName(file) + ":" + line);
         }
 
         /// <summary>

@@ -84,11 +84,18 @@ namespace RptMain
 
         void Poll(object state)
         {
-            foreach (var sensor in Sensors())
+            try
             {
-                sensor.Poll();
-                Send(EuclidUdp.Packet("GETSETUP"), sensor.EndPoint);
-                Send(EuclidUdp.Packet("GETMONITOR"), sensor.EndPoint);
+                foreach (var sensor in Sensors())
+                {
+                    sensor.Poll();
+                    Send(EuclidUdp.Packet("GETSETUP"), sensor.EndPoint);
+                    Send(EuclidUdp.Packet("GETMONITOR"), sensor.EndPoint);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.I.WriteException(1, ex, "Euclid: poll");
             }
         }
 
