@@ -96,6 +96,7 @@ namespace RptMain
         Stopwatch lastDataTimer = new Stopwatch();
         Stopwatch reconnectTimer = new Stopwatch();
         double[] lastValues;
+        object sampleLock = new object();
         double? gyro, gyro2, integratedGyro, integratedGyro2;
         int receivedCount, recordedCount, rateCount;
         double rate;
@@ -199,13 +200,16 @@ namespace RptMain
             else if (words[0] == "DATA" && words.Length == fields.Length + 4)
             {
                 double sampleTime = Divisor / (double)Frequency;
-                gyro = Util.ToDouble(words[2]);
-                gyro2 = words[3] == "-" ? (double?)null : Util.ToDouble(words[3]);
-                integratedGyro = (integratedGyro ?? 0) + gyro * sampleTime;
-                integratedGyro2 = gyro2.HasValue ? (integratedGyro2 ?? 0) + gyro2 * sampleTime : null;
-                lastValues = words.Skip(4).Select(Util.ToDouble).ToArray();
-                receivedCount++;
-                rateCount++;
+                lock (sampleLock)
+                {
+                    gyro = Util.ToDouble(words[2]);
+                    gyro2 = words[3] == "-" ? (double?)null : Util.ToDouble(words[3]);
+                    integratedGyro = (integratedGyro ?? 0) + gyro * sampleTime;
+                    integratedGyro2 = gyro2.HasValue ? (integratedGyro2 ?? 0) + gyro2 * sampleTime : null;
+                    lastValues = words.Skip(4).Select(Util.ToDouble).ToArray();
+                    receivedCount++;
+                    rateCount++;
+                }
                 lastDataTimer.Restart();
                 if (Recording)
                     Record(words[1]);
@@ -243,17 +247,20 @@ namespace RptMain
             args.Status = connectState == ConnectState.Connected ? identity + "\n" + para : error;
             if (hasData)
             {
-                var data = GetSensorData(false);
-                args.GyroPower = GyroPower();
-                args.DualGyro = gyro2.HasValue;
-                args.ReceivedCount = receivedCount;
-                args.RecordedCount = Recording ? recordedCount : (int?)null;
-                args.BatteryLevel = lastValues != null ? data.BatteryLevel : (double?)null;
-                args.GyroValue = gyro;
-                args.IntegratedGyroValue = integratedGyro;
-                args.GyroValue2 = gyro2;
-                args.IntegratedGyroValue2 = integratedGyro2;
-                args.Rate = rate;
+                lock (sampleLock)
+                {
+                    var data = GetSensorData(false);
+                    args.GyroPower = GyroPower();
+                    args.DualGyro = gyro2.HasValue;
+                    args.ReceivedCount = receivedCount;
+                    args.RecordedCount = Recording ? recordedCount : (int?)null;
+                    args.BatteryLevel = lastValues != null ? data.BatteryLevel : (double?)null;
+                    args.GyroValue = gyro;
+                    args.IntegratedGyroValue = integratedGyro;
+                    args.GyroValue2 = gyro2;
+                    args.IntegratedGyroValue2 = integratedGyro2;
+                    args.Rate = rate;
+                }
             }
             try
             {
