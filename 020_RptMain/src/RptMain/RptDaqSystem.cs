@@ -272,7 +272,7 @@ namespace RptMain
             }
         }
 
-        /// <summary> Every 100 ms: the live values; a lost unit is tried again every 5 s </summary>
+        /// <summary> Every 200 ms: the live values; a lost unit is tried again every 5 s </summary>
         void TimerTick(object state)
         {
             if (rateTimer.ElapsedMilliseconds >= 1000)
@@ -289,7 +289,7 @@ namespace RptMain
 
         public void InitSystem()
         {
-            viewTimer = new Timer(TimerTick, null, 100, 100);
+            viewTimer = new Timer(TimerTick, null, 200, 200);
         }
 
         public void Connect()

@@ -632,7 +632,8 @@ namespace RptMain {
             // Second pass, reached from timer1_Tick after the stop has finished.
             if (closing) {
                 Logger.I.WriteTrace(nameof(Form1_FormClosing) + " called again");
-                Application.Exit();
+                // After the closing event: Mono fails when Application.Exit runs inside it.
+                BeginInvoke((MethodInvoker)Application.Exit);
                 return;
             }
             rpt.SaveConfig();
