@@ -8,6 +8,9 @@
  * a frame every 0.2 m, vehicle at GOSDK_SPEED km/h, default 75) and sends data sets of a stamp
  * and a profile of a road surface at that distance; once a second a connected sensor sends its
  * health indicators. Data sets go to the data handler, else to GoSystem_ReceiveData.
+ * Bit 5 of a stamp's digital inputs carries a counter of the trigger pulses, as the data
+ * acquisition unit wired to the sensors sends it: one bit a pulse, words of 32 bits, most
+ * significant bit first, each word the pulse number / 32.
  * Handles are pointers to tagged structs; the layouts read by the C# side are marked "C#".
  */
 #include <math.h>
@@ -139,7 +142,9 @@ static DataSet *frame(System *y, Sensor *s, int64_t t, int64_t tick)
 	DataSet *ds = newset(s, 2, MSG_STAMP);
 	Msg *p = &ds->msg[1];
 	int16_t *pt = p->items = malloc(w * 4 + 4);
-	ds->msg[0].stamp = (GoStamp){ .frameIndex = s->frameIndex, .timestamp = t, .encoder = tick, .id = s->id };
+	uint64_t pulse = tick / SPACING;
+	ds->msg[0].stamp = (GoStamp){ .frameIndex = s->frameIndex, .timestamp = t, .encoder = tick, .id = s->id,
+		.reserved = ((pulse / 32) >> (31 - pulse % 32) & 1) << 5 };
 	p->width = w;
 	p->xRes = p->zRes = RES_NM;
 	p->exposure = (uint32_t)(r->v[EXPMIN] + (r->v[EXPMAX] - r->v[EXPMIN]) * (0.5 + 0.5 * sin(d / 3.7)));

@@ -99,7 +99,7 @@ namespace Gocator
 
             sensorInfoArray = CreateSensorInfoArray();
 
-            return 0;
+            return (int)kStatus.kOK;
         }
 
         public SensorInfo[] GetSensorInfoArrayStatus()
@@ -296,7 +296,7 @@ namespace Gocator
             // The delegates are held in fields of this object so they are not collected while
             // native code still holds them; context.Self must be set before data is enabled.
             context.Self = this;
-            int handlerResult = GoSystem_SetDataHandler(system, myOnData, context);
+            int handlerResult = GoSystem_SetDataHandler(system, myOnData, context.Handle);
             status = (kStatus)handlerResult;
             if (handlerResult != (int)kStatus.kOK)
             {
@@ -304,7 +304,7 @@ namespace Gocator
                 return (int)status;
             }
 
-            handlerResult = GoSystem_SetHealthHandler(system, myOnHealthData, context);
+            handlerResult = GoSystem_SetHealthHandler(system, myOnHealthData, context.Handle);
             status = (kStatus)handlerResult;
             if (handlerResult != (int)kStatus.kOK)
             {
@@ -563,7 +563,7 @@ namespace Gocator
             string line = index.ToString() + "," + id.ToString();
             try
             {
-                var x = GODLL.GoSetup_TriggerSource(sensor);
+                var x = GODLL.GoSetup_TriggerSource(setup);
                 line = line + "," + String.Join(",",
                             Util.DoubleToString(GODLL.GoSetup_FrameRateLimitMax(setup)),
                             Util.DoubleToString(GODLL.GoSetup_ActiveAreaHeight(setup, GoRole.GO_ROLE_MAIN)),
@@ -781,21 +781,21 @@ namespace Gocator
         }
 
         /// static int OnHealthData(void *ctx, GoSystem sys, GoDataSet hdata);
-        public delegate int onDataType(DataContext ctx, nint sys, nint data);
+        public delegate int onDataType(nint ctx, nint sys, nint data);
         [DllImport("GoSdk.dll", EntryPoint = "GoSystem_SetDataHandler")]
-        static extern int GoSystem_SetDataHandler(nint system, onDataType function, DataContext context);
+        static extern int GoSystem_SetDataHandler(nint system, onDataType function, nint context);
 
         [DllImport("GoSdk.dll", EntryPoint = "GoSystem_SetHealthHandler")]
-        static extern int GoSystem_SetHealthHandler(nint system, onDataType function, DataContext context);
+        static extern int GoSystem_SetHealthHandler(nint system, onDataType function, nint context);
 
-        public static int OnHealthDataCallback(DataContext ctx, nint sys, nint dataSet)
+        public static int OnHealthDataCallback(nint ctx, nint sys, nint dataSet)
         {
             nint healthIndPtr = System.IntPtr.Zero;
             uint id = GODLL.GoDataSet_SenderId(dataSet);
             uint dataSetCount = GODLL.GoDataSet_Count(dataSet);
             // healthIndPtr is only a scratch pointer that OnHealthMethod reuses for each
             // indicator.
-            ctx.Self.OnHealthMethod(id, dataSet, healthIndPtr, dataSetCount);
+            DataContext.FromHandle(ctx).Self.OnHealthMethod(id, dataSet, healthIndPtr, dataSetCount);
 
 
             /* destroy the data-set object */
@@ -925,10 +925,10 @@ namespace Gocator
         }
 
 
-        public static int OnDataCallback(DataContext ctx, nint sys, nint dataSet)
+        public static int OnDataCallback(nint ctx, nint sys, nint dataSet)
         {
             uint id = GODLL.GoDataSet_SenderId(dataSet);
-            ctx.Self.OnDataMethod(id, sys, dataSet);
+            DataContext.FromHandle(ctx).Self.OnDataMethod(id, sys, dataSet);
 
             /* destroy the data-set object */
             var result = GODLL.GoDestroy(dataSet);
@@ -1090,7 +1090,7 @@ namespace Gocator
                         uint resampledProfilePointCount = GODLL.GoResampledProfileMsg_Count(dataObj);
                         GODLL.GoResampledProfileMsg_Source(dataObj);
                         uint collum_count = GODLL.GoResampledProfileMsg_Width(dataObj);
-                        uint profileExposure2 = GODLL.GoProfileMsg_Exposure(dataObj);
+                        uint profileExposure2 = GODLL.GoResampledProfileMsg_Exposure(dataObj);
                         uint itemSize2 = collum_count;
                         info = sensorInfoArray[index];
                         lock (info)
@@ -1099,15 +1099,15 @@ namespace Gocator
                             var bf = sensorInfoArray[index].BinFile;
                             if (bf != null)
                             {
-                                double zOffsetMm = GODLL.GoProfileMsg_ZOffset(dataObj) / 1000.0;
-                                var zResolutionMm = GODLL.GoProfileMsg_ZResolution(dataObj) / 1000000.0;
+                                double zOffsetMm = GODLL.GoResampledProfileMsg_ZOffset(dataObj) / 1000.0;
+                                var zResolutionMm = GODLL.GoResampledProfileMsg_ZResolution(dataObj) / 1000000.0;
                                 bf.UpdateLineInfo(
                                     stamp.reserved,
                                     stamp.encoder,
                                     stamp.frameIndex, stamp.timestamp,
-                                    GODLL.GoProfileMsg_XOffset(dataObj) / 1000.0,
+                                    GODLL.GoResampledProfileMsg_XOffset(dataObj) / 1000.0,
                                     zOffsetMm,
-                                    GODLL.GoProfileMsg_XResolution(dataObj) / 1000000.0,
+                                    GODLL.GoResampledProfileMsg_XResolution(dataObj) / 1000000.0,
                                     zResolutionMm,
                                     profileExposure2,
                                     groupCounter

@@ -26,6 +26,11 @@ namespace RptMain
     {
         public static readonly string ConfigFilename = Util.LocalPath(@"c:\Evredor\RWD\record.xml");
         public static readonly string CalibrationFilename = Util.LocalPath(@"c:\Evredor\RWD\calibration.csv");
+        /// <summary>
+        /// The sensors' network in the record.xml a first start writes: a sensor's address is this
+        /// and its number (192.168.1. on the vehicle).
+        /// </summary>
+        public static string GocatorNetwork = "127.0.0.";
 
         DrsControl drsControl;
         RptStream rptStream;
@@ -266,10 +271,10 @@ namespace RptMain
                 EuclidSerialNumbers = "C004,C005,C002,C006",
                 Gocators = new List<GocatorConfig>
                 {
-                    new GocatorConfig { IpAddress = "192.168.1.102", IdMapping = 12270 },
-                    new GocatorConfig { IpAddress = "192.168.1.103", IdMapping = 12271 },
-                    new GocatorConfig { IpAddress = "192.168.1.101", IdMapping = 11498 },
-                    new GocatorConfig { IpAddress = "192.168.1.104", IdMapping = 12272 },
+                    new GocatorConfig { IpAddress = GocatorNetwork + "102", IdMapping = 12270 },
+                    new GocatorConfig { IpAddress = GocatorNetwork + "103", IdMapping = 12271 },
+                    new GocatorConfig { IpAddress = GocatorNetwork + "101", IdMapping = 11498 },
+                    new GocatorConfig { IpAddress = GocatorNetwork + "104", IdMapping = 12272 },
                 },
                 MeterPerEncoderTicks = 0.0,
                 RecordVelocityThreshold = 2,

@@ -112,7 +112,7 @@ namespace RptMain.Gocator
             info.XResolution = xres;
             info.ZResolution = zres;
             info.Exposure = exposure;
-            info.SyncValue = 0;
+            info.SyncValue = syncValue ?? 0;
             info.SyncValueString = syncValue == null ? "" : syncValue.Value.ToString();
         }
         public void AddRow(UInt32 id)
