@@ -164,11 +164,12 @@ static DataSet *frame(System *y, Sensor *s, int64_t t, int64_t tick)
 }
 
 /* Indicator ids (C#: GoIndicatorCode) are 0-10 in this order: TEMPERATURE, CPU_USED, SPEED, OUTPUT_DROPS,
-   ETHERNET_DROPS, TRIGGER_DROPS, CAMERA_SEARCH_COUNT, SPOT_COUNT, PROCESSING_DROPS, UPTIME, MAX_SPOT_COUNT. */
+   ETHERNET_DROPS, TRIGGER_DROPS, CAMERA_SEARCH_COUNT, SPOT_COUNT, PROCESSING_DROPS, UPTIME, MAX_SPOT_COUNT;
+   the temperature in thousandths of a degree C. */
 static DataSet *health(Sensor *s, int64_t now)
 {
 	double up = (now - s->boot) / 1e6, rate = s->lastHealth ? s->frames * 1e6 / (now - s->lastHealth) : 0;
-	int64_t v[11] = { llround(45 - 15 * exp(-up / 600)), llround(5 + rate / 25), llround(rate), s->outputDrops, 0,
+	int64_t v[11] = { llround(45000 - 15000 * exp(-up / 600)), llround(5 + rate / 25), llround(rate), s->outputDrops, 0,
 		s->triggerDrops, s->searchCount, s->spots, 0, (int64_t)up, s->maxSpots };
 	DataSet *ds = newset(s, 1, MSG_HEALTH);
 	ds->msg[0].count = 11;
