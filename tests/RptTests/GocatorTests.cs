@@ -127,7 +127,7 @@ namespace RptTests
                     // The sync counter goes up by one every 32 profiles
                     var sync = lines.Skip(1).Select(l => l.Split(',')[9]).Where(p => p != "").Select(uint.Parse).ToArray();
                     Assert.NotEmpty(sync);
-                    Assert.InRange(sync.Last() - sync.First(), 0u, 2u);
+                    Assert.InRange(sync.Last() - sync.First(), 1u, 2u);
                     using (var tiff = Tiff.Open(Path.ChangeExtension(csv, ".tiff"), "r"))
                     {
                         Assert.Equal(480, tiff.GetField(TiffTag.IMAGEWIDTH)[0].ToInt());
@@ -225,7 +225,6 @@ namespace RptTests
             try
             {
                 Get<ControlPanel>(form, "controlPanel1").PerformConnectClick();
-                Tick(rpt);
                 // Yes to "Reset all gocators?", then OK to "Wait for gocators to restart"
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
