@@ -19,9 +19,9 @@ namespace RptTests
     {
         public GoSdkFiles()
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            // a copy in place would change a loaded one under another test process
             foreach (string lib in new[] { "libGoSdk.so", "libkApi.so" })
-                File.Copy(Path.Combine(bin, "..", "..", "..", "install", lib), Path.Combine(bin, lib), true);
+                DeviceFixture.Native(lib);
         }
     }
 
