@@ -6,8 +6,8 @@
 // DaqSample); it takes GYRO POWER 1|0 and RESET COUNTERS. RPTDIO reports its 10 inputs and 10
 // outputs (INPUTS FAST, OUTPUTS) and sets an output on "OUTPUT SET pin 1|0 ms" (for ms
 // milliseconds where ms is not 0); its inputs 1-4 are wired to outputs 1-4, input 5 is a switch
-// that changes every 2 s. DPU, EPU and CP15 also announce their identity over UDP (from 15920+N to Control's
-// 15940+N), and the VCU sends from UDP 30000 to Control's 15961. A unit started in its boot loader
+// that changes every 2 s. DPU, EPU and CP15 also announce their identity over UDP (from 15920+N
+// to Control's 15940+N), and the VCU sends from UDP 30000 to Control's 15961. A unit started in its boot loader
 // (BOOT) takes a main program by DFTP (DFTP, DHEX lines, answered with the byte sum DCHK), keeps
 // it under <ELECTRONICS_FILES>/<unit>/<drive>/ and runs it after CTRL REBOOT.
 //
