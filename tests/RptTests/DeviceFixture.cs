@@ -41,17 +41,6 @@ namespace RptTests
         }
 
         /// <summary>
-        /// The main form without its own timer, whose Gocator panel needs the Gocators connected;
-        /// the test steps what it needs
-        /// </summary>
-        public static RptMain.RptForm QuietForm()
-        {
-            var form = RptFixture.Form();
-            RptFixture.Get<System.Windows.Forms.Timer>(form, "timer1").Stop();
-            return form;
-        }
-
-        /// <summary>
         /// Once a modal dialog T shows, runs each step on each tick of 100 ms until it answers
         /// true, then the next; closes the dialog after the last step or after 10 s
         /// </summary>

@@ -19,7 +19,7 @@ namespace RptTests
             WriteConfig();
             using (var sensors = new Euclid.Sensors(Rpt.ElecNetwork))
             {
-                var form = QuietForm();
+                var form = Form();
                 try
                 {
                     form.Show();

@@ -40,7 +40,7 @@ namespace RptTests
             string link = Path.Combine(RwdFolder, "COM7");
             using (var board = new WarningSign.Sign(link))
             {
-                var form = QuietForm();
+                var form = Form();
                 try
                 {
                     Get<Rpt>(form, "rpt").RecordConfig.SignComPort = link;

@@ -34,7 +34,7 @@ namespace RptTests
         {
             Native("libusbtc08.so");
             WriteConfig("TC-08");
-            var form = QuietForm();
+            var form = Form();
             var rpt = Get<Rpt>(form, "rpt");
             try
             {

@@ -33,7 +33,7 @@ namespace RptTests
             WriteConfig("RPT-DAQ");
             using (new Units("RPTDAQ"))
             {
-                var form = QuietForm();
+                var form = Form();
                 var rpt = Get<Rpt>(form, "rpt");
                 try
                 {
@@ -95,7 +95,7 @@ namespace RptTests
             WriteConfig("RPT-DIO");
             using (new Units("RPTDIO"))
             {
-                var form = QuietForm();
+                var form = Form();
                 var rpt = Get<Rpt>(form, "rpt");
                 try
                 {

@@ -165,10 +165,13 @@ namespace RptMain
         {
             if (client.Connected)
                 client.Send("RESET COUNTERS");
-            receivedCount = 0;
-            recordedCount = 0;
-            integratedGyro = null;
-            integratedGyro2 = null;
+            lock (sampleLock)
+            {
+                receivedCount = 0;
+                recordedCount = 0;
+                integratedGyro = null;
+                integratedGyro2 = null;
+            }
         }
 
         /// <summary> Throws when the unit is not connected </summary>
