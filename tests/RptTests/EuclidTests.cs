@@ -47,10 +47,9 @@ namespace RptTests
                     Pump(() => int.Parse(row("C005").SubItems[4].Text) > received + 1);
 
                     var laser = Get<CheckBox>(control, "laserCheckBox");
-                    laser.Checked = true;
-                    Pump(() => sensors.All[0].Laser && row("C004").SubItems[6].Text == "Monitor(M)(L)");
-                    laser.Checked = false;
-                    Pump(() => !sensors.All[0].Laser && row("C004").SubItems[6].Text == "Monitor(M)");
+                    // a setup answered before the command came unchecks the box again, as a user would see
+                    Pump(() => (laser.Checked = true) && sensors.All[0].Laser && row("C004").SubItems[6].Text == "Monitor(M)(L)");
+                    Pump(() => !(laser.Checked = false) && !sensors.All[0].Laser && row("C004").SubItems[6].Text == "Monitor(M)");
                 }
                 finally
                 {

@@ -14,13 +14,13 @@ using static RptTests.RptFixture;
 
 namespace RptTests
 {
-    /// <summary> The sensor SDK stand-in beside the tests before the first Rpt loads it </summary>
+    /// <summary> The sensor SDK and TC-08 driver stand-ins beside the tests before the first Rpt loads them </summary>
     public class GoSdkFiles
     {
         public GoSdkFiles()
         {
             // a copy in place would change a loaded one under another test process
-            foreach (string lib in new[] { "libGoSdk.so", "libkApi.so" })
+            foreach (string lib in new[] { "libGoSdk.so", "libkApi.so", "libusbtc08.so" })
                 DeviceFixture.Native(lib);
         }
     }

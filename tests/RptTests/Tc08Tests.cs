@@ -32,7 +32,6 @@ namespace RptTests
         [Fact]
         public void NineChannelsArePolledIntoTheDailyCsvAndTheChartRecordingWritesTc08CsvAndStaleDataBlocksRecording()
         {
-            Native("libusbtc08.so");
             WriteConfig("TC-08");
             var form = Form();
             var rpt = Get<Rpt>(form, "rpt");
