@@ -85,6 +85,8 @@ namespace RptMain {
         PictureBox logoPictureBox;
         TabPage viewTabPage;
         TabPage historyTabPage;
+        TabPage euclidTabPage;
+        EuclidControl euclidControl1;
         ListBox listBox1;
         TabPage validationPage;
         MenuStrip menuStrip1;
@@ -180,6 +182,7 @@ namespace RptMain {
             tc08Control1.InitControl(rpt.Tc08System);
             gocatorPlotControl.InitControl(rpt.GocatorSystem);
             rptMiscControl.InitControl(rpt.RptDioSystem, imageResources, RecordConfig);
+            euclidControl1.InitControl(new EuclidSystem(), imageResources);
 
             // The New File button on the control panel calls AskForFile.
             controlPanel1.NewFileFunc = AskForFile;
@@ -244,6 +247,7 @@ namespace RptMain {
             App.Identity = "RptMain";
             App.DataBaseName = "RptMain";
             App.MainStart(new string[] { }, false);
+            Rpt.ElecNetwork = App.DataBase.LoadString("RptMain", "ElecNetwork", Rpt.ElecNetwork);
 
             App.AppRole = appletMode ? AppRole.AnalysisAndAcquisition : AppRole.Acquisition;
             Command.UserLanguage = language;
@@ -628,7 +632,8 @@ namespace RptMain {
             // Second pass, reached from timer1_Tick after the stop has finished.
             if (closing) {
                 Logger.I.WriteTrace(nameof(Form1_FormClosing) + " called again");
-                Application.Exit();
+                // After the closing event: Mono fails when Application.Exit runs inside it.
+                BeginInvoke((MethodInvoker)Application.Exit);
                 return;
             }
             rpt.SaveConfig();
@@ -880,6 +885,10 @@ namespace RptMain {
             if (message.GetGroupName() == "FACILITY" || message.GetGroupName() == "SECTION" || message.GetGroupName() == "SET") {
                 UpdateInformationControl();
             }
+            // The launcher ends its applets.
+            if (message.GetGroupName() == "CTRL" && ((DualMessage)message).ToLine().StartsWith("CTRL EXIT")) {
+                Close();
+            }
         }
 
         /// <summary>
@@ -1058,6 +1067,8 @@ namespace RptMain {
             viewTabPage = new TabPage();
             viewRptSession1 = new ViewRptSession();
             historyTabPage = new TabPage();
+            euclidTabPage = new TabPage();
+            euclidControl1 = new EuclidControl();
             listBox1 = new ListBox();
             debugLabel = new Label();
             toolTip1 = new ToolTip(components);
@@ -1249,6 +1260,7 @@ namespace RptMain {
             tabControl1.Controls.Add(validationPage);
             tabControl1.Controls.Add(viewTabPage);
             tabControl1.Controls.Add(historyTabPage);
+            tabControl1.Controls.Add(euclidTabPage);
             tabControl1.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             tabControl1.Location = new Point(4, 4);
             tabControl1.Name = "tabControl1";
@@ -1403,6 +1415,15 @@ namespace RptMain {
             historyTabPage.TabIndex = 2;
             historyTabPage.Text = "History";
             historyTabPage.UseVisualStyleBackColor = true;
+            //
+            // euclidTabPage
+            //
+            euclidTabPage.Controls.Add(euclidControl1);
+            euclidTabPage.Name = "euclidTabPage";
+            euclidTabPage.Text = "Euclid";
+            euclidTabPage.UseVisualStyleBackColor = true;
+            euclidControl1.Dock = DockStyle.Fill;
+            euclidControl1.Name = "euclidControl1";
             //
             // listBox1
             //
