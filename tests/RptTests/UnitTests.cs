@@ -40,6 +40,9 @@ namespace RptTests
                     var control = Get<RptDaqControl>(form, "rptDaqControl");
                     var battery = Get<Label>(control, "batteryLevelValueLabel");
                     var status = Get<Label>(control, "statusLabel");
+                    // the panel in view, its values shown on the window's thread
+                    form.Show();
+                    Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, "recordTabPage");
                     rpt.ConnectAll();
                     Pump(() => battery.Text != "-");
                     Assert.Equal("green", Get<string>(control, "currentColor"));
