@@ -69,7 +69,8 @@ namespace FwdTests
                 ((Button)fwd.Panel.Controls["multiDropButton"]).PerformClick();
                 return 0;
             });
-            for (int i = 0; i < 300 && File.ReadAllText(FwdFixture.CountFile) != "43"; i++)
+            // the daily file is written after the count file
+            for (int i = 0; i < 300 && !(File.Exists(daily) && File.ReadAllText(daily) == "43"); i++)
                 System.Threading.Thread.Sleep(50);
             // The count went on from the 41 the file held at the start.
             Assert.Equal("43", File.ReadAllText(FwdFixture.CountFile));

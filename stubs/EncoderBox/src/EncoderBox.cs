@@ -1,7 +1,5 @@
 using System;
 using System.Globalization;
-using System.IO;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 
@@ -17,52 +15,22 @@ namespace EncoderBox
     /// </summary>
     public class Box : IDisposable
     {
-        [DllImport("libc", SetLastError = true)] static extern int posix_openpt(int flags);
-        [DllImport("libc", SetLastError = true)] static extern int grantpt(int fd);
-        [DllImport("libc", SetLastError = true)] static extern int unlockpt(int fd);
-        [DllImport("libc")] static extern IntPtr ptsname(int fd);
-        [DllImport("libc", SetLastError = true)] static extern int open(string path, int flags);
-        [DllImport("libc")] static extern int close(int fd);
-        [DllImport("libc", SetLastError = true)] static extern int read(int fd, byte[] buffer, IntPtr count);
-        [DllImport("libc", SetLastError = true)] static extern int write(int fd, byte[] buffer, IntPtr count);
-        [DllImport("libc")] static extern int tcgetattr(int fd, byte[] termios);
-        [DllImport("libc")] static extern void cfmakeraw(byte[] termios);
-        [DllImport("libc")] static extern int tcsetattr(int fd, int action, byte[] termios);
-        [DllImport("libc", SetLastError = true)] static extern int symlink(string target, string link);
-        [DllImport("libc")] static extern int unlink(string path);
-
-        const int O_RDWR = 2, O_NOCTTY = 0x100;
-
         public double Station;
         public double Speed;
         public int Source = 3;
         public bool Paused;
         public bool Fire;
-        public readonly string Link;
-        public readonly string Terminal;
+        public string Terminal => pty.Terminal;
 
-        int master = -1, slave = -1;
+        readonly Stubs.PseudoTerminal pty;
         volatile bool running = true;
         readonly object sync = new object();
         Thread reader, driver;
 
         public Box(string link, double speed)
         {
-            Link = link;
             Speed = speed;
-            master = posix_openpt(O_RDWR | O_NOCTTY);
-            if (master < 0 || grantpt(master) != 0 || unlockpt(master) != 0)
-                throw new IOException("no pseudo-terminal: " + Marshal.GetLastWin32Error());
-            Terminal = Marshal.PtrToStringAnsi(ptsname(master));
-            // The slave end stays open here, raw, so the program's end sees no echo or line editing.
-            slave = open(Terminal, O_RDWR | O_NOCTTY);
-            byte[] termios = new byte[256];
-            tcgetattr(slave, termios);
-            cfmakeraw(termios);
-            tcsetattr(slave, 0, termios);
-            unlink(link);
-            if (symlink(Terminal, link) != 0)
-                throw new IOException("no link " + link + ": " + Marshal.GetLastWin32Error());
+            pty = new Stubs.PseudoTerminal(link);
             reader = new Thread(Read) { IsBackground = true };
             driver = new Thread(Drive) { IsBackground = true };
             reader.Start();
@@ -72,7 +40,7 @@ namespace EncoderBox
         void Send(string line)
         {
             byte[] bytes = Encoding.ASCII.GetBytes(line + "\r\n");
-            write(master, bytes, (IntPtr)bytes.Length);
+            pty.Write(bytes);
         }
 
         void Read()
@@ -80,7 +48,7 @@ namespace EncoderBox
             byte[] buffer = new byte[256];
             string text = "";
             int n;
-            while (running && (n = read(master, buffer, (IntPtr)buffer.Length)) > 0)
+            while (running && (n = pty.Read(buffer)) > 0)
             {
                 text += Encoding.ASCII.GetString(buffer, 0, n);
                 int end;
@@ -148,9 +116,7 @@ namespace EncoderBox
         {
             running = false;
             driver.Join();
-            unlink(Link);
-            close(slave);
-            close(master);
+            pty.Dispose();
         }
     }
 }

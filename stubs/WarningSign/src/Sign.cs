@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Runtime.InteropServices;
 using System.Threading;
 
 namespace WarningSign
@@ -15,57 +13,27 @@ namespace WarningSign
     /// </summary>
     public class Sign : IDisposable
     {
-        [DllImport("libc", SetLastError = true)] static extern int posix_openpt(int flags);
-        [DllImport("libc", SetLastError = true)] static extern int grantpt(int fd);
-        [DllImport("libc", SetLastError = true)] static extern int unlockpt(int fd);
-        [DllImport("libc")] static extern IntPtr ptsname(int fd);
-        [DllImport("libc", SetLastError = true)] static extern int open(string path, int flags);
-        [DllImport("libc")] static extern int close(int fd);
-        [DllImport("libc", SetLastError = true)] static extern int read(int fd, byte[] buffer, IntPtr count);
-        [DllImport("libc", SetLastError = true)] static extern int write(int fd, byte[] buffer, IntPtr count);
-        [DllImport("libc")] static extern int tcgetattr(int fd, byte[] termios);
-        [DllImport("libc")] static extern void cfmakeraw(byte[] termios);
-        [DllImport("libc")] static extern int tcsetattr(int fd, int action, byte[] termios);
-        [DllImport("libc", SetLastError = true)] static extern int symlink(string target, string link);
-        [DllImport("libc")] static extern int unlink(string path);
-
-        const int O_RDWR = 2, O_NOCTTY = 0x100;
-
         /// <summary>What the sign shows: 0 off, 1 cross, 2 left, 3 corner, 4 right</summary>
         public int Pattern;
         public bool Night;
         public bool Lamp;
         /// <summary>Every command byte taken, in order</summary>
         public readonly List<int> Codes = new List<int>();
-        public readonly string Link;
-        public readonly string Terminal;
+        public string Terminal => pty.Terminal;
 
-        int master = -1, slave = -1;
+        readonly Stubs.PseudoTerminal pty;
         volatile bool running = true;
 
         public Sign(string link)
         {
-            Link = link;
-            master = posix_openpt(O_RDWR | O_NOCTTY);
-            if (master < 0 || grantpt(master) != 0 || unlockpt(master) != 0)
-                throw new IOException("no pseudo-terminal: " + Marshal.GetLastWin32Error());
-            Terminal = Marshal.PtrToStringAnsi(ptsname(master));
-            // The slave end stays open here, raw, so the program's end sees no echo or line editing.
-            slave = open(Terminal, O_RDWR | O_NOCTTY);
-            byte[] termios = new byte[256];
-            tcgetattr(slave, termios);
-            cfmakeraw(termios);
-            tcsetattr(slave, 0, termios);
-            unlink(link);
-            if (symlink(Terminal, link) != 0)
-                throw new IOException("no link " + link + ": " + Marshal.GetLastWin32Error());
+            pty = new Stubs.PseudoTerminal(link);
             new Thread(Read) { IsBackground = true }.Start();
         }
 
         void Read()
         {
             byte[] code = new byte[1];
-            while (running && read(master, code, (IntPtr)1) == 1)
+            while (running && pty.Read(code) == 1)
             {
                 switch (code[0])
                 {
@@ -84,16 +52,14 @@ namespace WarningSign
                 lock (Codes)
                     Codes.Add(code[0]);
                 Console.WriteLine("sign <- {0}: pattern {1}, {2}, lamp {3}", code[0], Pattern, Night ? "night" : "day", Lamp ? "on" : "off");
-                write(master, code, (IntPtr)1);
+                pty.Write(code);
             }
         }
 
         public void Dispose()
         {
             running = false;
-            unlink(Link);
-            close(slave);
-            close(master);
+            pty.Dispose();
         }
     }
 }
