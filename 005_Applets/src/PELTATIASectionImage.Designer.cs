@@ -1,6 +1,6 @@
 namespace Applets
 {
-    partial class PELTATIAIntensityImage
+    partial class PELTATIASectionImage
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -51,15 +51,13 @@ namespace Applets
             this.pictureBoxRight.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBoxRight.TabStop = false;
             // 
-            // PELTATIAIntensityImage
+            // PELTATIASectionImage
             // 
             this.ClientSize = new System.Drawing.Size(640, 240);
             this.Controls.Add(this.tableLayoutPanel1);
-            this.Name = "PELTATIAIntensityImage";
             this.ShowInTaskbar = false;
-            this.Text = "Intensity Image";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.IntensityImage_FormClosing);
-            this.Load += new System.EventHandler(this.IntensityImage_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SectionImage_FormClosing);
+            this.Load += new System.EventHandler(this.SectionImage_Load);
             this.tableLayoutPanel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxLeft)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxRight)).EndInit();
