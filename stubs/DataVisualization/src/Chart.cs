@@ -1,3 +1,5 @@
+// Stand-in for System.Windows.Forms.DataVisualization, whose Mono copy throws NotImplementedException
+// at ChartAreas.Add: chart, areas, axes and line series drawn in plain GDI+.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;

@@ -1,3 +1,5 @@
+// Stand-in for the encoder box that EncoderInterface drives on a serial port: a simulated distance
+// counter on a pseudo-terminal.
 using System;
 using System.Globalization;
 using System.Text;

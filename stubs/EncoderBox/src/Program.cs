@@ -1,3 +1,5 @@
+// Stand-in for the encoder box on a serial port: its start, the box linked as COM<n> in the working
+// folder.
 using System;
 using System.Globalization;
 using System.Threading;

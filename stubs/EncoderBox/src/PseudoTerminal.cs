@@ -1,3 +1,5 @@
+// Part of the stand-ins for serial devices (encoder box, warning sign): the pseudo-terminal that
+// stands in for their serial line.
 using System;
 using System.IO;
 using System.Runtime.InteropServices;

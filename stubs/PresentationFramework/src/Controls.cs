@@ -1,3 +1,5 @@
+// Stand-in for the few WPF PresentationFramework types the WpfApplet view model builds, which Mono
+// lacks; used only by WpfAppletTests.
 using System.Collections.Generic;
 using System.Windows.Input;
 

@@ -1,3 +1,5 @@
+// Stand-in for the warning sign on the roof, which RptMain drives on a serial port: its start, the
+// sign on a pseudo-terminal.
 using System;
 using System.Threading;
 

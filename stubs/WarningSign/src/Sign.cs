@@ -1,3 +1,5 @@
+// Stand-in for the warning sign on the roof, which RptMain drives on a serial port: it takes the
+// command bytes on a pseudo-terminal and answers them.
 using System;
 using System.Collections.Generic;
 using System.Threading;
