@@ -1745,7 +1745,7 @@ namespace Applets
 
         /// <summary>
         /// An empty match leaves the current items, including the designer placeholder. A "Vehicle
-        /// " prefix (8 characters) is stripped, so "Vehicle Van 2.MDB" lists as "Van 2".
+        /// " prefix (8 characters) is stripped, so "Vehicle Van 2.mdb" lists as "Van 2".
         /// </summary>
         private void PopulateCombo(String path, String filter, ref ComboBox cbox)
         {
@@ -1780,7 +1780,7 @@ namespace Applets
             PopulateCombo(@"C:\Evredor\Elements\MDB", "504?-*.MDB", ref comboBoxMFV);
             PopulateCombo(@"C:\Evredor\Elements\MDB", "910?-*.MDB", ref comboBoxRPT);
             PopulateCombo(@"C:\Evredor\Survey\MDB", "404?-*.MDB", ref comboBoxSurvey);
-            PopulateCombo(@"C:\Evredor\Elements\MDB", "Vehicle *.MDB", ref comboBoxVehicle);
+            PopulateCombo(@"C:\Evredor\Elements\MDB", "Vehicle *.mdb", ref comboBoxVehicle);
             PopulateFrictionCombo();
         }
 
@@ -1972,7 +1972,7 @@ namespace Applets
 
         private void comboBoxVehicle_Click(object sender, EventArgs e)
         {
-            PopulateCombo(@"C:\Evredor\Elements\MDB", "Vehicle *.MDB", ref comboBoxVehicle);
+            PopulateCombo(@"C:\Evredor\Elements\MDB", "Vehicle *.mdb", ref comboBoxVehicle);
             comboBoxVehicle.Text = MainApplication.VehicleIdentification;
         }
 

@@ -22,7 +22,7 @@ namespace Applets
         private static async Task PingAndUpdateAsync(Ping ping, string IP, int i,int timeout)
         {
             int index = i;
-            PingReply reply = await ping.SendPingAsync(IP,timeout);
+            PingReply reply = await ping.SendPingAsync(System.Net.IPAddress.Parse(IP),timeout);
 
             lock (lockObj)
             {

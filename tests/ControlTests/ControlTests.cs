@@ -168,6 +168,16 @@ namespace ControlTests
         }
 
         [Fact]
+        public void UnitsAnswerPingAtTheirAddress()
+        {
+            ElecTarget fdaq = ControlTargets.Elec[(int)ElecName.FDAQ];
+            fdaq.PingOK = false;
+            PingUtil.PingElectronics();
+            Assert.True(ControlFixture.WaitFor(() => PingUtil.PingOk[0]));
+            Assert.True(fdaq.PingOK);
+        }
+
+        [Fact]
         public void BootLoaderIsSentTheMainProgramByDftpAndRebooted()
         {
             string root = Temp();
@@ -245,6 +255,9 @@ namespace ControlTests
             try
             {
                 Assert.True(File.Exists(SyvoVio.Util.LocalPath(@"C:\Evredor\Elements\MDB\Vehicle Van 9.mdb")));
+                ControlFixture.Control<ComboBox>("comboBoxVehicle").Items.Clear();
+                typeof(ControlDisplay).GetMethod("PopulateCombos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ControlApplet.Display, null);
+                Assert.Contains("Van 9", ControlFixture.Control<ComboBox>("comboBoxVehicle").Items.Cast<string>());
                 using (Peer net = new Peer(new TcpClient("127.0.0.1", App.ControlPort)))
                 {
                     net.Send("IDENTITY Network 1 1.0");
