@@ -55,6 +55,19 @@ namespace BaseTests
         }
 
         [Fact]
+        public void IriIsReadInMeterPerKilometerAndWrittenBackInItsOwnForm()
+        {
+            var data = new[] { "5406,3+28.08,6+56.17,95.04", "5406,1+00.00,9+84.25,63.36,126.7,190.1" };
+            var rsp = new RspFile(WriteTemp(new[] { "5010,1,1,1,1,1,1,1,8,1,0,0,0,0,0,1,0,0,0,0,0,US,StationFeet" }.Concat(data).ToArray()), true, false, true);
+
+            var iri = rsp.RspLines.OfType<IRI5406>().ToList();
+            Assert.Equal(1.5, iri[0].Right, 6);
+            Assert.Equal(new[] { 1.0, 2.0, 3.0 }, new[] { iri[1].Left, iri[1].Center, iri[1].Right }.Select(v => Math.Round(v, 2)));
+            var converter = new UnitConverter { Metric = false, StationUnit = StationUnit.StationFeet };
+            Assert.Equal(data, iri.Select(line => string.Join(",", line.Write(converter))));
+        }
+
+        [Fact]
         public void ObsiFileReadsConvertsAndWritesDataLinesBack()
         {
             var data = new[]

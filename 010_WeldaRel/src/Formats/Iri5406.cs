@@ -22,24 +22,24 @@ namespace WeldaRel.Formats
 			  throw new ArgumentException("5406 needs 3 fields");
 			this.From = convert.Station(values[1]);
 			this.To = convert.Station(values[2]);
-            // A 4-field line holds only Right; a 6-field line holds Left, Center and Right. Any
-            // other length keeps only From and To.
+            // A 4-field line holds only Right, Left and Center stay NaN; a 6-field line holds Left,
+            // Center and Right. Any other length keeps only From and To.
             if (values.Length == 4)
             {
-                this.Right = Util.ToDouble(values[3]);
+                this.Left = this.Center = double.NaN;
+                this.Right = convert.IRI(values[3]);
             }
             else if (values.Length == 6)
             {
-                this.Left = this.ToDouble(values[3]);
-                this.Center = this.ToDouble(values[4]);
-                this.Right = this.ToDouble(values[5]);
+                this.Left = convert.IRI(values[3]);
+                this.Center = convert.IRI(values[4]);
+                this.Right = convert.IRI(values[5]);
             }
 		}
 
 		public override List<string> Write(IUnitConverter convert)
 		{
-		    // Left starts at 0, not NaN, so the one-value form is written only when Left has been
-		    // set to NaN elsewhere.
+		    // Left is NaN when only Right was read: the one-value form.
 		    if (double.IsNaN(Left))
 		    {
 				return new List<string>
