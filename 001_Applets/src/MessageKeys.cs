@@ -51,7 +51,6 @@ namespace Applets
 		System = SetSystem,
 		Identity = SetSystem,
 		PHOTO = PhotoStart,
-		FILE = FileOpen,
 		DisplaySelection = SetUnits,
 		SENSOR = 35,
 		EVENT,
@@ -60,6 +59,7 @@ namespace Applets
 		StopParameters,
 		ADMcommand,
 		EVTtcp,
-		EVTprCP15
+		EVTprCP15,
+		FILE
 	}
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Concurrent;
 using System.Globalization;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace Applets
@@ -35,6 +37,7 @@ namespace Applets
         public static IntPtr MainProcessID = IntPtr.Zero;
 
         private static string requested = "";
+        private static ConcurrentDictionary<Status, string> statusNames = new ConcurrentDictionary<Status, string>();
         private static IntPtr displayWindowHandle = IntPtr.Zero;
 
         /// <summary>
@@ -252,6 +255,8 @@ namespace Applets
                 Received(f[1] == "REPLYLIMITS" ? MessageKeys.ReplyLimits : MessageKeys.StopParameters);
             if (f.Length < 2 || !Enum.TryParse(f[1], true, out status))
                 return;
+            string name = Enum.GetNames(typeof(Status)).FirstOrDefault(n => n.Equals(f[1], StringComparison.OrdinalIgnoreCase));
+            if (name != null) statusNames[status] = name;
             if (f.Length > 2)
             {
                 double start = D(f, 2);
@@ -261,6 +266,17 @@ namespace Applets
             if (f.Length > 3) MessageData.StatusStartDirection = Util.ToI(f[3]);
             if (f.Length > 4) MessageData.StatusStopStation.Default = D(f, 4);
             if (StatusChangedEvent != null) StatusChangedEvent(status);
+        }
+
+        /// <summary>
+        /// The name a status came under in its last STATUS line (the aliases share values); the
+        /// first name of its value before one came
+        /// </summary>
+        public static string StatusName(Status status)
+        {
+            string name;
+            if (statusNames.TryGetValue(status, out name)) return name;
+            return typeof(Status).GetFields().First(x => x.IsLiteral && status.Equals(x.GetValue(null))).Name;
         }
 
         /// <summary>
@@ -405,7 +421,7 @@ namespace Applets
                 case "GUID": file.Guid = value; break;
                 case "PATH": file.Path = value; break;
                 case "BACKUP": file.BackupPath = value; break;
-                case "NAME": file.Name = value; break;
+                case "NAME": file.Name = value; Received(MessageKeys.FILE); break;
                 case "EXTENSION": file.Extension = value; break;
                 case "SESSION": file.Session = Util.ToI(value); break;
                 case "OPEN":
@@ -490,7 +506,7 @@ namespace Applets
             else if (word == "MARK") e = MessageData.MarkEvent;
             else return;
             if (word == "KEYCODE") e.Code = Util.ToI(value);
-            else e.Text = value;
+            e.Text = value;
             e.Station.Default = CurrentDmi;
             e.Update();
             Received(MessageKeys.EVENT);
@@ -558,12 +574,10 @@ namespace Applets
             NumericTemperature t;
             if (word == "AMBIENT")
                 t = App.Devices.AmbientTemperatureDevice.Temperature;
+            else if (word == "PAVEMENT")
+                t = App.Devices.PavementTemperatureDevice.Temperature;
             else
-            {
-                App.Devices.PavementTemperatureDevice.Temperature.Default = value;
-                App.Devices.PavementTemperatureDevice.Temperature.Update();
                 t = MessageData.TemperatureAsphalt;
-            }
             t.Default = value;
             t.Update();
             Received(MessageKeys.Temperature);

@@ -55,7 +55,7 @@ namespace Applets
 			Program.Applet.WalkingTheDog();
 			labelDMI.Text = Messages.MessageData.Dmi.UserText;
 			labelStationUnit.Text = Messages.MessageData.Dmi.UnitLabel();
-			labelStatus.Text = Equipment.Status.ToString();
+			labelStatus.Text = Messages.StatusName(Equipment.Status);
 			labelState.Text = MainApplication.State.ToString();
 			WatchDog.Start();
 		}

@@ -69,7 +69,7 @@ namespace Applets
 			Program.Applet.WalkingTheDog();
 			labelDMI.Text = Messages.MessageData.Dmi.UserText;
 			labelStationUnit.Text = Messages.MessageData.Dmi.UnitLabel();
-			labelStatus.Text = Equipment.Status.ToString();
+			labelStatus.Text = Messages.StatusName(Equipment.Status);
 			labelState.Text = MainApplication.State.ToString();
 			labelAnalyser.Text = ObsiApplet.Client.Connected ? "Analyser" : "No analyser";
 			WatchDog.Start();

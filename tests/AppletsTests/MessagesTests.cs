@@ -110,5 +110,20 @@ namespace AppletsTests
             Assert.Equal(SystemType.Fwd, Messages.MessageData.SystemType);
             Assert.Equal("8082-007", Messages.MessageData.EquipmentDataBaseName);
         }
+
+        [Fact]
+        public void KeyEventsTemperaturesAndStatusesAreKeptAsTheirLinesName()
+        {
+            Messages.ParseMessage("EVENT KEYCODE 7");
+            Messages.ParseMessage("TEMPERATURE PAVEMENT 31");
+            Messages.ParseMessage("TEMPERATURE ASPHALT 42");
+            Messages.ParseMessage("STATUS RUNNING");
+            Messages.ParseMessage("STATUS IDLE");
+            Assert.Equal("7", Messages.MessageData.KeyEvent.Text);
+            Assert.Equal(31, App.Devices.PavementTemperatureDevice.Temperature.Default);
+            Assert.Equal(42, Messages.MessageData.TemperatureAsphalt.Default);
+            Assert.Equal("Running", Messages.StatusName(Status.Recording));
+            Assert.Equal("Idle", Messages.StatusName(Status.Idle));
+        }
     }
 }

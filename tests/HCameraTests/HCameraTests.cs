@@ -28,13 +28,12 @@ namespace HCameraTests
 
         static CameraHalcon Camera { get { return (CameraHalcon)HCameraApplet.Display.Camera; } }
 
-        /// <summary>Opens a session as Control does; the name is new for each run</summary>
+        /// <summary>Names a session as the hubs do; the name is new for each run</summary>
         string OpenSession(string path)
         {
             string name = "Run" + Guid.NewGuid().ToString("N").Substring(0, 6);
             app.Writer.WriteLine("FILE PATH " + path);
             app.Writer.WriteLine("FILE NAME " + name);
-            app.Writer.WriteLine("FILE OPEN 0.000");
             HCameraFixture.WaitFor(() => HCameraApplet.FileNamePrefix != null && HCameraApplet.FileNamePrefix.EndsWith(name));
             return name;
         }
