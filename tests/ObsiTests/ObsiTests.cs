@@ -97,7 +97,7 @@ namespace ObsiTests
                 var lines = ReadBack(path);
                 Assert.Equal("Speed corrected", ((PrimarySetupNames5002)lines[1]).Text2);
                 var overall = lines.OfType<Teldevia5469OverallIntensity>().First();
-                Assert.Equal(overall.Average - 30 * Math.Log10(80 / 96.56), overall.NormalizedAverage, 1);
+                Assert.Equal(overall.Average - 30 * Math.Log10(80 / 96.56), overall.NormalizedAverage, 0.02);
                 Assert.IsType<Stop5429>(lines.Last());
             }
             finally
