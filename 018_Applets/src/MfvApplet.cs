@@ -5,9 +5,14 @@ namespace Applets {
     /// turn the DMI direction only when stopped.
     /// </summary>
     public class MfvApplet : AppletBase {
-        public MfvApplet() {
-            MainStart();
+        public static MfvNewFile Display;
+
+        public override bool MainStart() {
+            Display = new MfvNewFile();
+            Messages.DisplayWindowHandle = Display.Handle;
+            bool Result = base.MainStart();
             Messages.Requested = "STATUS DMI SET FACILITY SECTION";
+            return Result;
         }
 
         public override void Messages_StatusChanged(Status newStatus) {

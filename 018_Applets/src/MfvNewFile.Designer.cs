@@ -285,7 +285,10 @@ namespace Applets {
 
         private void WatchDog_Tick(object sender, EventArgs e) {
             WatchDog.Stop();
-            if (App.ExitFlag) return;
+            if (App.ExitFlag) {
+                Program.MainExit();
+                return;
+            }
 
             UpdateGUI();
 

@@ -10,8 +10,8 @@ using Xunit;
 namespace MfvNewFileTests
 {
     /// <summary>
-    /// Starts the MFV program's applet side as the program would, with a listener standing in for
-    /// the message hub on 127.0.0.18:15959 (the ControlAddress setting).
+    /// Starts the MfvNewFile program as its Main does, with a listener standing in for the message
+    /// hub on 127.0.0.18:15959 (the ControlAddress setting).
     /// </summary>
     public class MfvNewFileFixture : IDisposable
     {
@@ -23,18 +23,19 @@ namespace MfvNewFileTests
         public MfvNewFileFixture()
         {
             listener.Start();
-            App.Identity = "MfvWin";
-            App.DataBaseName = "MfvWin";
+            App.Identity = "MfvNewFile";
+            App.DataBaseName = "MfvNewFile";
             App.ControlAddress = "127.0.0.18";
             Assert.True(App.MainStart(new[] { "5041-123", "/8", "/N:1", "/UA", "/L:English" }, true));
             Program.Applet = new MfvApplet();
+            Program.Applet.MainStart();
             var accept = listener.AcceptTcpClientAsync();
             Assert.True(accept.Wait(5000));
             peer = accept.Result;
             var reader = new StreamReader(peer.GetStream(), Encoding.UTF8);
             new System.Threading.Thread(() => { try { string l; while ((l = reader.ReadLine()) != null) lines.Add(l); } catch (IOException) { } }) { IsBackground = true }.Start();
             Writer = new StreamWriter(peer.GetStream(), new UTF8Encoding(false)) { AutoFlush = true, NewLine = "\r\n" };
-            Expect("MESSAGE MfvWin STATUS DMI SET FACILITY SECTION");
+            Expect("MESSAGE MfvNewFile STATUS DMI SET FACILITY SECTION");
         }
 
         /// <summary>The next line that starts so, skipping others; null after 5 s without one</summary>

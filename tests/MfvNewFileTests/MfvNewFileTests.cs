@@ -47,7 +47,7 @@ namespace MfvNewFileTests
             hub.Writer.WriteLine("FACILITY NAME Highway 1");
             hub.Writer.WriteLine("SECTION NAME S12");
             WaitFor(() => Messages.MessageData.Section.Name == "S12");
-            var form = new MfvNewFile();
+            var form = MfvApplet.Display;
             form.Show();
             Assert.Equal("FILE NAME Run009", hub.Expect("FILE NAME"));
             Find<TextBox>(form, "DmiTextBox").Text = "2.5";
