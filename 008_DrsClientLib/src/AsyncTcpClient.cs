@@ -135,6 +135,19 @@ namespace DrsClientLib
 			Logger.I.WriteDebug("AsyncTcpClient {0} disconnected", name);
 		}
 
+		/// <summary>
+		/// Closes the connection; its receive ends.
+		/// </summary>
+		public void Close()
+		{
+			lock (sendLock)
+			{
+				client?.Close();
+				client = null;
+				stream = null;
+			}
+		}
+
 		// sends text followed by \n
 		public void SendLine(Encoding encoding, string line)
 		{

@@ -65,11 +65,12 @@ namespace WpfApplet
         }
 
         /// <summary>
-        /// AsyncAppletClient cannot close its connection: a new client takes its place, and what
-        /// the old one still receives is not handled.
+        /// Closes the connection; a new client takes its place, and what the old one still
+        /// receives is not handled.
         /// </summary>
         protected void Disconnect()
         {
+            client.Close();
             client = NewClient();
         }
 

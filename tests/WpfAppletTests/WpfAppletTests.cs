@@ -45,6 +45,8 @@ namespace WpfAppletTests
                 vm.CommandDisconnect.Execute(null);
                 DrsServer.WaitFor(() => vm.ConnectState == SyvoVio.ConnectState.Disconnected && vm.CommandConnect.CanExecute(null));
                 Assert.False(vm.CommandStop.CanExecute(null));
+                // the hub's side sees the connection closed
+                Assert.Null(server.ReadLine());
             }
         }
 
