@@ -140,6 +140,13 @@ namespace Applets
                 {
                     Messages.NmeaMessage = "";
                     Messages.SendMessage(gm);
+                    // A recording program has no processor to make GPS lines of the receiver's
+                    // fixes, so the applet makes them.
+                    if (Equipment.SystemType == SystemType.Rpt || Equipment.SystemType == SystemType.Mfv)
+                    {
+                        string line = GpsLine(gm);
+                        if (line != null) Messages.SendMessage(line);
+                    }
                 }
                 WriteGpx();
                 // Altitude is buffered only during a qualifying roughness run and not while
@@ -632,6 +639,21 @@ namespace Applets
             #endregion
         }
 
+        /// <summary>
+        /// A GGA sentence's fix as "GPS utc latitude longitude altitude status satellites station
+        /// hdop age beacon", at the station of the last DMI line; null for other sentences and
+        /// for no fix.
+        /// </summary>
+        static string GpsLine(string nmea)
+        {
+            string[] f = nmea.Split('*')[0].Split(',');
+            if (f.Length < 15 || !f[0].EndsWith("GGA") || f[2].Length < 4 || f[4].Length < 5) return null;
+            double latitude = Util.ToD(f[2].Substring(0, 2)) + Util.ToD(f[2].Substring(2)) / 60;
+            double longitude = Util.ToD(f[4].Substring(0, 3)) + Util.ToD(f[4].Substring(3)) / 60;
+            return string.Format(CultureInfo.InvariantCulture, "GPS {0} {1:0.000000000} {2:0.000000000} {3} {4} {5} {6:0.000000} {7} {8} {9}",
+                f[1], f[3] == "S" ? -latitude : latitude, f[5] == "W" ? -longitude : longitude, f[9], f[6], f[7], Messages.CurrentDmi, f[8], f[13], f[14]).TrimEnd();
+        }
+
         #region Lock Unlock Forms
         public override void Lock_Forms()
         {
@@ -691,6 +713,8 @@ namespace Applets
                     switch (SystemType)
                     {
                         case SystemType.Lrcs:
+                        case SystemType.Rpt:
+                        case SystemType.Mfv:
                             Messages.Requested = "GPS NMEA SET CTRL STATUS FILE EVENT DMI VELOCITY";
                             break;
                         case SystemType.CircCal:

@@ -204,6 +204,44 @@ namespace MfvTests
         }
 
         [Fact]
+        public void TheGpsAppletItStartsRecordsTheReceiversFixesAtTheStationsOfTheDmi()
+        {
+            // the receiver on TCP, as set in GPS Setup
+            var mdb = SyvoVio.Util.LocalPath(@"c:\Evredor\Elements\MDB\GPS.mdb");
+            Directory.CreateDirectory(Path.GetDirectoryName(mdb));
+            File.WriteAllText(mdb, "CREATE TABLE Parameters (Section TEXT(64), ParameterKey TEXT(64), ParameterValue MEMO); INSERT INTO Parameters VALUES ('Gps', 'Type', '4');");
+            var receiver = new TcpListener(IPAddress.Loopback, 15919);
+            receiver.Start();
+            Start();
+            var mfv = form.Mfv;
+            var filename = Path.Combine(SyvoVio.Util.LocalPath(@"C:\Evredor\Data"), "gps.mfv");
+            Directory.CreateDirectory(Path.GetDirectoryName(filename));
+            var setupControl = (SetupControl)typeof(MfvForm).GetField("setupControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Item(setupControl, "CS_GPS.exe").Enable(true);
+            Click("controlPanel1_ConnectClick");
+            var accept = receiver.AcceptTcpClientAsync();
+            Assert.True(accept.Wait(30000));
+            var dmi = new Applet("DMI", "ACK");
+            dmi.Send("DMI 0.25");
+            WaitFor(() => mfv.GetStation() == 250);
+
+            mfv.PrepareRecording(new PrepareInfo(filename) { SenderId = 1 });
+            mfv.DmiSetup.Start = double.NaN;
+            Click("controlPanel1_ArmClick");
+            Click("controlPanel1_RecordClick");
+            dmi.WaitFor("ACK GPS CTRL START");
+            var fix = Encoding.ASCII.GetBytes("$GPGGA,120000.00,4657.00000,N,00727.00000,E,2,09,0.9,540.00,M,48.0,M,1.0,0001*7C\r\n");
+            accept.Result.GetStream().Write(fix, 0, fix.Length);
+            WaitFor(() => mfv.GetLocation(0).Gps != null);
+            Thread.Sleep(100);
+            Click("controlPanel1_StopClick");
+            Click("controlPanel1_DisconnectClick");
+            receiver.Stop();
+
+            Assert.Contains("5280,0+250.000,0+250.000,0,120000,46.95,7.45,540,2,9,0001,1.0,0.9", File.ReadAllLines(filename));
+        }
+
+        [Fact]
         public void SetupListTurnsTriggerOffWithTheCameraAndLocksWhileConnected()
         {
             var config = new MfvRecordConfig { Applets = new System.Collections.Generic.List<AppletConfig> { new AppletConfig { Name = "Trigger.exe", Enabled = 1, Instance = 1 } } };
