@@ -113,6 +113,28 @@ namespace RptTests
         }
 
         [Fact]
+        public void AnAutoStartOnAFileNotArmedIsLoggedAndTheRecordingStartsOnceArmed()
+        {
+            var rpt = Connected(simulation: false);
+            try
+            {
+                rpt.DmiSetup = new DmiSetup { Start = 100, StartDmiMode = DmiMode.Auto };
+                rpt.PrepareRecording(new PrepareInfo(Path.Combine(DataFolder, "unarmed.rpt")) { SenderId = 1 });
+                rpt.SetDmi(150);
+                Call(rpt, "SlowTimerTick");
+                Assert.False(rpt.Recording);
+                rpt.ArmRecording(new ArmInfo { SenderId = 1 });
+                rpt.SetDmi(150);
+                Call(rpt, "SlowTimerTick");
+                Assert.True(rpt.Recording);
+            }
+            finally
+            {
+                Stop(rpt);
+            }
+        }
+
+        [Fact]
         public void DigitKeysAndRemarksBecomeEventsAndAreBroadcast()
         {
             var rpt = Connected();

@@ -695,7 +695,16 @@ namespace RptMain
 
 		    var dmi = GetStation();
 
-            CheckForAutoStopOrStart(dmi);
+            // An auto start on a file that is not armed throws; it is logged, as MfvWin's hub
+            // logs it.
+            try
+            {
+                CheckForAutoStopOrStart(dmi);
+            }
+            catch (Exception e)
+            {
+                Logger.I.WriteException(1, e, "CheckForAutoStopOrStart {0}m", dmi);
+            }
 
             if(lastDmiTimer == null)
             {
