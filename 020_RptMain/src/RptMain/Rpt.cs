@@ -695,16 +695,7 @@ namespace RptMain
 
 		    var dmi = GetStation();
 
-            // An auto start on a file that is not armed throws; it is logged, as MfvWin's hub
-            // logs it.
-            try
-            {
-                CheckForAutoStopOrStart(dmi);
-            }
-            catch (Exception e)
-            {
-                Logger.I.WriteException(1, e, "CheckForAutoStopOrStart {0}m", dmi);
-            }
+            CheckForAutoStopOrStart(dmi);
 
             if(lastDmiTimer == null)
             {
@@ -780,7 +771,14 @@ namespace RptMain
                 // "passed the start point" in either driving direction. Auto start and stop need a
                 // prepared file.
                 if (DmiSetup.StartDmiMode == DmiMode.Auto && dmi * direction > DmiSetup.Start * direction && !Recording)
-                    StartRecording(new StartInfo { SenderId = 0 });
+                {
+                    // A file not armed is not started: that is logged, as MfvWin logs it, and the
+                    // program goes on.
+                    if (RecordingState.MainState == MainState.Armed)
+                        StartRecording(new StartInfo { SenderId = 0 });
+                    else
+                        Logger.I.WriteError("Auto start at {0:F1}m: the file is not armed", dmi);
+                }
 
                 // A stop fired here is marked AutoStop, so StopRecording records its stop location
                 // at DmiSetup.Stop rather than at the current distance.
