@@ -104,9 +104,10 @@ namespace Applets
             oResource.sRemoteName = sRemoveSlash;
 
             //Map the drive.
-            WNetAddConnection2(ref oResource, null, null, 0);
-            // The result code is not read. Success is judged by whether the letter is among the
-            // logical drives, so a letter that was already in use also yields true.
+            if (WNetAddConnection2(ref oResource, null, null, 0) != 0)
+                return false;
+            // A zero result code is confirmed by checking that the letter is among the
+            // logical drives.
             return IsDriveMapped(sDriveLetter);
         }
 
