@@ -159,7 +159,7 @@ namespace Applets
                         GPSMetadata, decoder.Frames[0].ColorContexts));
                 }
 
-                using (Stream fileRW = System.IO.File.Open(FileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite))
+                using (Stream fileRW = System.IO.File.Open(FileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite))
                 {
                     encoder.Save(fileRW);
 
