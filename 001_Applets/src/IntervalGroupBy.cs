@@ -65,7 +65,7 @@ namespace Applets
 
             var marker = Double.MinValue;
 
-            while (marker <= end && MoreData)
+            while (marker < end && MoreData)
             {
                 if (this.lineEnumerator.MoveNext())
                 {
