@@ -188,8 +188,7 @@ namespace Applets
 						}
 						index += required;
 	            
-						DraleTra.CoreProtocol unused;
-						required = DraleTra.CoreMessageUtil.GetMessageLength(block, index, count, out unused );
+						required = GetMessageLength( block, index, count );
 					}
 	    
 					int remaining = count - index;
