@@ -294,7 +294,8 @@ namespace Applets
 
         public void BroadcastMessage(string msg, int excludeId, int excludeId2 = ServerId)
         {
-            BroadcastMessage(msg, msg.Substring(0, msg.IndexOf(' ')), excludeId, excludeId2);
+            int sp = msg.IndexOf(' ');
+            BroadcastMessage(msg, sp < 0 ? msg : msg.Substring(0, sp), excludeId, excludeId2);
         }
 
         public void BroadcastString(int excludeId, string format, params object[] values)
