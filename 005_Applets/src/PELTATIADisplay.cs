@@ -635,7 +635,7 @@ namespace Applets
                         LedYellow.Image = Util.GetLedImage32(false, false, false);
                         LedGreen.Image = Util.GetLedImage32(false, false, false);
                     }
-                    if (WDC == 10)
+                    if (WDC >= 10)
                     {
                         LedRed.Image = Util.GetLedImage32(false, false, false);
                         LedYellow.Image = Util.GetLedImage32(false, true, false);
@@ -657,7 +657,7 @@ namespace Applets
                     labelImagesRight.Text = PELTATIALcms.MissedProfilesRightBase.ToString();
                     // While recording, green is restored only every 10 ticks. A red LED lit by a
                     // missed section therefore stays on for up to 10 ticks after the last change.
-                    if (WDC == 10)
+                    if (WDC >= 10)
                     {
                         LedRed.Image = Util.GetLedImage32(false, false, false);
                         LedYellow.Image = Util.GetLedImage32(false, false, false);
@@ -853,6 +853,11 @@ namespace Applets
             Messages.ReleaseFocus();
         }
 
+        private void PopUpMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (PELTATIALcms.Status != Status.PeltatiaIdle) e.Cancel = true;
+        }
+
         private void AboutStripMenuItem_Click(object sender, System.EventArgs e)
         {
             Util.AboutMenu_Click(this);
@@ -975,6 +980,7 @@ namespace Applets
             this.PopUpMenu.Name = "PopUpMenu";
             this.PopUpMenu.Size = new System.Drawing.Size(184, 202);
             this.PopUpMenu.Closing += new System.Windows.Forms.ToolStripDropDownClosingEventHandler(this.PopUpMenu_Closing);
+            this.PopUpMenu.Opening += new System.ComponentModel.CancelEventHandler(this.PopUpMenu_Opening);
             // 
             // OptionstoolStripMenuItem
             // 
