@@ -1254,10 +1254,10 @@ namespace Applets
                     else
                     {
                         char[] separator = new char[] { '_', '.' };
-                        // The split runs over the full path from Directory.GetFiles, so '_' or '.'
-                        // in directory names shift the tokens. Example:
+                        // The split runs over the file name only, so directory names do not shift
+                        // the tokens. Example:
                         // "C:\App\LCMSCFG\LcmsCalib_x_y_17.xml" gives "17" at index 3.
-                        string[] strArray = CalibFileName.Split(separator, 5);
+                        string[] strArray = Path.GetFileName(CalibFileName).Split(separator, 5);
                         SCSCalibId = 0;
                         if (strArray.Length >= 4)
                         {
