@@ -35,7 +35,8 @@ namespace Applets
         {
             // Starts as NO_ERROR and is only replaced by the native result, so if the call throws,
             // NO_ERROR is returned and the failure shows only in the log. The same holds for every
-            // LcmsError wrapper below except SetCalibFilePath and GetCalibrationIDs.
+            // LcmsError wrapper below except SetCalibFilePath, GetCalibrationIDs, StartAcquisition,
+            // GetSensorImage and GetProfile.
             LcmsError sucess = LcmsError.NO_ERROR;
             try
             {
@@ -119,7 +120,8 @@ namespace Applets
             }
             catch (Exception e)
             {
-                // Only this wrapper and GetCalibrationIDs turn an exception into
+                // Only this wrapper, GetCalibrationIDs, StartAcquisition, GetSensorImage and
+                // GetProfile turn an exception into
                 // Function_Not_Found. Any exception does so, not just a missing entry point. The
                 // other LcmsError wrappers keep NO_ERROR when the call throws, so their callers
                 // cannot tell a throw from success by the result.
@@ -191,6 +193,7 @@ namespace Applets
             }
             catch (Exception e)
             {
+                sucess = LcmsError.Function_Not_Found;
                 SyvoVio.Logger.I.WriteError("StartAcquisition: {0}", e.Message);
             }
             return sucess;
@@ -620,7 +623,7 @@ namespace Applets
             try
             {
                 // As in DGetRoadImage, a throw leaves SensorImage, ImgWidth and ImgHeight as the
-                // caller passed them, with NO_ERROR returned.
+                // caller passed them, but Function_Not_Found is returned.
                 sucess = NativeMethods.LcmsGetSensorImage(SensorId, Milliseconds, ref SensorImage, ref ImgWidth, ref ImgHeight);
                 if (sucess != LcmsError.NO_ERROR)
                 {
@@ -629,6 +632,7 @@ namespace Applets
             }
             catch (Exception e)
             {
+                sucess = LcmsError.Function_Not_Found;
                 SyvoVio.Logger.I.WriteError("GetSensorImage: {0}", e.Message);
             }
             return sucess;
@@ -644,8 +648,8 @@ namespace Applets
             LcmsError sucess = LcmsError.NO_ERROR;
             try
             {
-                // A throw leaves Profile holding whatever the caller passed in, with NO_ERROR
-                // returned.
+                // A throw leaves Profile holding whatever the caller passed in, with
+                // Function_Not_Found returned.
                 sucess = NativeMethods.LcmsGetProfile(SensorId, Milliseconds, ref Profile);
                 if (sucess != LcmsError.NO_ERROR)
                 {
@@ -654,6 +658,7 @@ namespace Applets
             }
             catch (Exception e)
             {
+                sucess = LcmsError.Function_Not_Found;
                 SyvoVio.Logger.I.WriteError("GetProfile: {0}", e.Message);
             }
             return sucess;
