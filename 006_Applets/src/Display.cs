@@ -1251,7 +1251,7 @@ using System.Data.OleDb;
 					// The column is found from the control's name. Renaming a text box or combo
 					// breaks its binding to "Sections".
 					item=Util.StripTypeTextFromControlName(ctrl.Name);
-					ctrl.DataBindings.Add("Text",bindingSource,item);
+					ctrl.DataBindings.Add("Text",bindingSource,item,false,DataSourceUpdateMode.Never);
 					ctrl.DataBindings.DefaultDataSourceUpdateMode=DataSourceUpdateMode.Never;
 					if (ctrl is ComboBox)
 						{
@@ -1520,8 +1520,8 @@ using System.Data.OleDb;
 					EndLatitude,Messages.MessageData.Section.EndLatitude,
 					EndLongitude,Messages.MessageData.Section.EndLongitude,
 					EndAltitude,Messages.MessageData.Section.EndAltitude);
-				// The endpoint message is sent only inside the live-GPS branch. The startpoint
-				// message in StartJob is sent either way.
+				// The endpoint message goes ahead of the heading. Without live GPS it is sent
+				// below with the station alone, as the startpoint message in StartJob is.
 				Messages.SendMessage("SECTION ENDPOINT "+msg);
 				// A heading is worked out from the start and end GPS points only when live GPS is
 				// present and the user left Heading blank.
@@ -1547,6 +1547,8 @@ using System.Data.OleDb;
 						}
 					}
 				}
+			else
+				Messages.SendMessage("SECTION ENDPOINT "+msg);
 			//********************************
 
 			WriteNewSection();
