@@ -330,6 +330,12 @@ namespace ch.norlavik.edi.dmd.v40
 
 
 		/**
+		 * Instance whose handle is shared by this copy, kept referenced so it outlives the copy
+		 */
+		private DmdData source;
+
+
+		/**
 		 * Public constructor for device card
 		 *
 		 * @param dProd device product code
@@ -376,9 +382,10 @@ namespace ch.norlavik.edi.dmd.v40
 			// the same native description.
 			handle = data.getHandle();
 			// The copy must not release the shared handle, or the source would be left holding a
-			// destroyed handle; the source must therefore stay alive for as long as the copy is in
-			// use.
+			// destroyed handle; the source is kept referenced so it stays alive for as long as the
+			// copy is in use.
 			destroy = false;
+			source = data;
 		}
 		
 
