@@ -282,6 +282,7 @@ namespace ch.norlavik.edi.dsa.v40
       [DllImport(dsaName, CallingConvention=CallingConvention.Cdecl)] protected internal static extern int dsa_get_ctrl_gain_ex_a(nuint handle, int sidx, int kind, MulticastDelegate handler, int idx);
       [DllImport(dsaName, CallingConvention=CallingConvention.Cdecl)] protected internal static extern int dsa_get_ctrl_gain_ex_s(nuint handle, int sidx, ref double @value, int kind, int timeout);
       [DllImport(dsaName, CallingConvention=CallingConvention.Cdecl)] protected internal static extern int dsa_get_ctrl_gain_s(nuint handle, ref double @value, int kind, int timeout);
+      [DllImport(dsaName, CallingConvention=CallingConvention.Cdecl)] protected internal static extern int dsa_get_ctrl_offset_a(nuint handle, int kind, MulticastDelegate handler, int idx);
       [DllImport(dsaName, CallingConvention=CallingConvention.Cdecl)] protected internal static extern int dsa_get_ctrl_offset_ex_a(nuint handle, int sidx, int kind, MulticastDelegate handler, int idx);
       [DllImport(dsaName, CallingConvention=CallingConvention.Cdecl)] protected internal static extern int dsa_get_ctrl_offset_ex_s(nuint handle, int sidx, ref long @value, int kind, int timeout);
       [DllImport(dsaName, CallingConvention=CallingConvention.Cdecl)] protected internal static extern int dsa_get_ctrl_offset_s(nuint handle, ref long @value, int kind, int timeout);

@@ -57,7 +57,7 @@ public partial class DsaDrive : DsaDriveBase {
 
     public void getCtrlOffset(int kind, Dsa.LongHandler handler, object param) {
         int idx = dsaPin.pin(handler, param);
-        Dsa.checkError(DsaCIface.dsa_get_position_window_a(handle, kind, dsaPin.localDsaLongHandler, idx));
+        Dsa.checkError(DsaCIface.dsa_get_ctrl_offset_a(handle, kind, dsaPin.localDsaLongHandler, idx));
     }
     public void getCtrlOffset(int kind, Dsa.LongHandler handler) {getCtrlOffset(kind, handler, null);}
     public void getCtrlOffset(Dsa.LongHandler handler) {getCtrlOffset(0, handler, null);}
