@@ -568,13 +568,13 @@ namespace ch.norlavik.edi.dsa.v40 {
 		public void waitStatusNotEqual(DsaStatus mask, DsaStatus reference, Dsa.StatusHandler handler, object param) {
 			int pinHandle = dsaPin.pin(handler, param);
 
-			Dsa.checkError(DsaCIface.dsa_wait_status_equal_a(handle, mask, reference, dsaPin.localDsaStatusHandler, pinHandle));
+			Dsa.checkError(DsaCIface.dsa_wait_status_not_equal_a(handle, mask, reference, dsaPin.localDsaStatusHandler, pinHandle));
 		}
 
 		public void waitStatusNotEqual(DsaStatus mask, DsaStatus reference, Dsa.StatusHandler handler) {
 			int pinHandle = dsaPin.pin(handler, null);
 
-			Dsa.checkError(DsaCIface.dsa_wait_status_equal_a(handle, mask, reference, dsaPin.localDsaStatusHandler, pinHandle));
+			Dsa.checkError(DsaCIface.dsa_wait_status_not_equal_a(handle, mask, reference, dsaPin.localDsaStatusHandler, pinHandle));
 		}
 
 		// --------------------------------------------------------------------------
