@@ -2719,10 +2719,10 @@ namespace ch.norlavik.edi.dsa.v40
 		{
 			double oldTime = 0;
 
-			// The native call writes the previous sample time into oldTime. The method returns its
-			// time argument.
+			// The native call writes the previous sample time into oldTime. The method returns that
+			// value.
 			Dsa.checkError(DsaCIface.dsa_query_sample_time(handle, time, ref oldTime));
-			return time;
+			return oldTime;
 		}
 
 		//----------------Functions in dsa_master_variables.h-------------------
@@ -3163,13 +3163,13 @@ namespace ch.norlavik.edi.dsa.v40
 		public void waitStatusNotEqual(DsaStatus mask, DsaStatus reference, Dsa.StatusHandler handler, Object param)
 		{
 			int localParam = dsaPin.pin(handler, param);
-			Dsa.checkError(DsaCIface.dsa_wait_status_equal_a(handle, mask, reference, dsaPin.localDsaStatusHandler, localParam));
+			Dsa.checkError(DsaCIface.dsa_wait_status_not_equal_a(handle, mask, reference, dsaPin.localDsaStatusHandler, localParam));
 		}
 
 		public void waitStatusNotEqual(DsaStatus mask, DsaStatus reference, Dsa.StatusHandler handler)
 		{
 			int localParam = dsaPin.pin(handler, null);
-			Dsa.checkError(DsaCIface.dsa_wait_status_equal_a(handle, mask, reference, dsaPin.localDsaStatusHandler, localParam));
+			Dsa.checkError(DsaCIface.dsa_wait_status_not_equal_a(handle, mask, reference, dsaPin.localDsaStatusHandler, localParam));
 		}
 
 		public DsaStatus waitStatusChange(DsaStatus mask, int timeout)
