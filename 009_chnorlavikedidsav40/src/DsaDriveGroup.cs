@@ -64,7 +64,7 @@ namespace ch.norlavik.edi.dsa.v40
 				this.devs[j] = d;
 				// Only the member's native handle is passed down; the managed reference kept in
 				// devs is what holds the member object alive for the lifetime of the group.
-				DsaCIface.dsa_set_group_item(handle, j++, d.getHandle() );
+				Dsa.checkError( DsaCIface.dsa_set_group_item(handle, j++, d.getHandle() ) );
 			}
 			// The pin is bound to the group handle only after all items are set, and every
 			// asynchronous overload below goes through it to keep its handler and user parameter

@@ -36,7 +36,7 @@ namespace ch.norlavik.edi.dsa.v40
       {
         this.devs[i] = d;
         // Each device's native handle is bound to slot i before i is incremented.
-        DsaCIface.dsa_set_group_item(handle,i++,d.getHandle());
+        Dsa.checkError(DsaCIface.dsa_set_group_item(handle,i++,d.getHandle()));
       }
       // Created only after the native handle exists. Every asynchronous overload registers its
       // callback through this instance against that handle.
