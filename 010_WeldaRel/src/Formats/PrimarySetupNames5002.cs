@@ -45,7 +45,10 @@ namespace WeldaRel.Formats
             Text1 = values[1];
             Text2 = values[2];
             Text3 = values[3];
-            // Text4 is never assigned here, so Write outputs it as null.
+            if (values.Length > 4)
+                Text4 = values[4];
+            else
+                Text4 = "";
             if (values.Length > 5)
                 Text5 = values[5];
             else
