@@ -8,9 +8,9 @@ namespace WeldaRel
 		DarkRed     = 0xff8b0000,
 		DarkGreen   = 0xff008b00,
 		/// <summary>
-		/// Unlike the other colours, this value does not start with an 0xff top byte.
+		/// Like the other opaque colours, this value starts with an 0xff top byte.
 		/// </summary>
-		DarkYellow  = 0x8b8b0000,
+		DarkYellow  = 0xff8b8b00,
 		DarkBlue    = 0xff00008b,
 		DarkMagenta = 0xff8b008b,
 		DarkCyan    = 0xff008b8b,
