@@ -201,6 +201,8 @@ namespace WeldaRel
                 // converted, so they stay in the file's own units.
                 if (!errorParsingLine)
                 {
+                    try
+                    {
                     // Calc first-min-max station
                     if (code.StartsWith("54") && code != "5425" && code != "5416" && code != "5418")
                     {
@@ -227,6 +229,10 @@ namespace WeldaRel
                                 MaxStation = station2;
                         }
 
+                    }
+                    }
+                    catch (Exception) when (ignoreerrors)
+                    {
                     }
                 }
             }
