@@ -39,9 +39,9 @@ namespace TalmeTo.Codecs
                     signBit = (Int16)(difference << 1);
                 }
 
-                // Stops with 0 when fewer than four bytes remain ahead. That is the same result an
+                // Stops with 0 when fewer than three bytes remain ahead. That is the same result an
                 // empty input gives.
-                if (!(outIndex + 3 < outputMaxSize))
+                if (!(outIndex + 3 <= outputMaxSize))
                 {
                     return 0; // No more room in output[]
                 }
