@@ -133,10 +133,10 @@ namespace TalmeTo
 
         public void InitializeDataPath()
         {
-            // Directory.Delete without recursion throws if the folder still holds anything.
+            // The folder is removed together with everything it holds before it is created again.
             if (DataPathExists)
             {
-                Directory.Delete(DataPath);
+                Directory.Delete(DataPath, true);
             }
             Directory.CreateDirectory(DataPath);
         }
