@@ -33,9 +33,9 @@ namespace Applets
                 MessageBox.Show(e.Message, "Error");
                 isStarted = false;
             }
-            // This runs even when the setup above failed. If Display was never created, it throws
-            // here.
-            Messages.DisplayWindowHandle = Display.Handle;
+            // The handle is only taken when the setup above succeeded and Display was created.
+            if( isStarted )
+                Messages.DisplayWindowHandle = Display.Handle;
             if( Command.SimulationMode ) {
                 Messages.Requested = "FWD INPUTS";
             } else {
