@@ -859,8 +859,15 @@ namespace Applets
 			// after writing, so the caller must not use or dispose it afterwards.
 			ThreadPool.QueueUserWorkItem(himage_object =>
 			{
-				using (HImage image = himage_object as HImage)
-				HOperatorSet.WriteImage(image, "jpeg " + quality, 0, fullpath);
+				try
+				{
+					using (HImage image = himage_object as HImage)
+					HOperatorSet.WriteImage(image, "jpeg " + quality, 0, fullpath);
+				}
+				catch (Exception ex)
+				{
+					Logger.I.WriteException(1, ex, "SaveHalconImageThreaded " + fullpath);
+				}
 			}, himage);
 		}
 
