@@ -47,8 +47,8 @@ namespace Applets
             hv_values = null;
             HalconDotNet.HOperatorSet.InfoFramegrabber(hv_name, "parameters", out hv_parameters, out hv_values);
             HalconDotNet.HOperatorSet.InfoFramegrabber(hv_name, "revision", out hv_parameters, out hv_values);
-            // The revision is taken as the single string value of the reply.
-            Revision = hv_values.S;
+            // The revision is taken as the string in the information output of the reply.
+            Revision = hv_parameters.S;
             HalconDotNet.HOperatorSet.InfoFramegrabber(hv_name, "defaults", out hv_parameters, out hv_values);
             this.Defaults = hv_values.ToOArr();
         }

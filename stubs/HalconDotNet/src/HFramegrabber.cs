@@ -126,7 +126,8 @@ namespace HalconDotNet
                     using (HFramegrabber grabber = new HFramegrabber(name, 1, 1, 0, 0, 0, 0, "default", -1, "default", -1.0, "false", "default", "default", 0, -1))
                         return new HTuple(grabber.features.Keys.ToArray());
                 case "revision":
-                    return "1.0";
+                    information = "1.0";
+                    return new HTuple();
                 case "defaults":
                     return HTuple.Of(1, 1, 0, 0, 0, 0, "default", -1, "default", -1.0, "false", "default", device, 0, -1);
             }
