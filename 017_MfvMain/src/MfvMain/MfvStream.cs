@@ -120,6 +120,7 @@ namespace MfvMain
         private void CloseStream()
         {
             Logger.I.Write($"MfvStream CloseStream");
+            if (stream == null) return;
             stream.Close();
             stream.Dispose();
             stream = null;
