@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 using SyvoVio;
 using System.Windows.Forms;
 
@@ -67,9 +68,9 @@ namespace RptMain
                 var p1 = cols["Param1"][ii];
                 var p2 = cols["Param2"][ii];
                 Logger.I.WriteTrace("Calibration \"{0}\" \"{1}\" \"{2}\"", names[ii], p1, p2);
-                // double.Parse follows the current culture, so a value like "1.5" may fail to
-                // parse or parse differently on a machine whose decimal separator is a comma.
-                Func<string, double> d = double.Parse;
+                // Values are parsed with the invariant culture, so a value like "1.5" reads the
+                // same on every machine whatever its decimal separator.
+                Func<string, double> d = s => double.Parse(s, CultureInfo.InvariantCulture);
                 // A bad value on one row shows a message and moves on to the next row; fields
                 // assigned earlier for that row keep their new values, and the rest keep their
                 // previous ones.
