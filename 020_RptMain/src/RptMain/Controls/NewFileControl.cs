@@ -117,13 +117,13 @@ namespace RptMain.Controls
             {
                 // look for numeric suffix
                 Match m = Regex.Match(previousFilename, @"(\d+)$");
+                int k1;
 
-                if (m.Success)
+                if (m.Success && int.TryParse(m.Groups[1].Value, out k1))
                 {
                     // The numeric suffix is replaced by the next number, padded to at least three
                     // digits. "Run7" becomes "Run008" and "Run012" becomes "Run013". A suffix too
-                    // large for int makes int.Parse throw here.
-                    int k1 = int.Parse(m.Groups[1].Value);
+                    // large for int is handled by the branch below instead.
 
                     int l = previousFilename.Length - m.Groups[1].Value.Length;
 
