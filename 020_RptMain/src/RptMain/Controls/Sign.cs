@@ -363,6 +363,11 @@ namespace RptMain.Controls
             {
                 components.Dispose();
             }
+            if (disposing && port != null)
+            {
+                port.Dispose();
+                port = null;
+            }
             base.Dispose(disposing);
         }
 
