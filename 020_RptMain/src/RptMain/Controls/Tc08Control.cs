@@ -168,8 +168,8 @@ namespace RptMain.Controls
                 // Channel 0 is skipped, and channel n goes to series n-1.
                 for (int series = 1; series < tc08system.ChannelNames.Count; series++)
                 {
-                    tooltipText += ", " + tc08system.ChannelNames[series] + " " + args.Values[series].ToString("F1");
-                    chart1.Series[series - 1].Points.AddXY(DateTime.Now, args.Values[series]);
+                    tooltipText += ", " + tc08system.ChannelNames[series] + " " + (args.Values[series] - calibrationTemperature).ToString("F1");
+                    chart1.Series[series - 1].Points.AddXY(DateTime.Now, args.Values[series] - calibrationTemperature);
                 }
                 toolTip1.SetToolTip(chart1, DateTime.Now.ToLongTimeString() + tooltipText);
                 RecalculateChartAxes(chart1.ChartAreas[0]);
