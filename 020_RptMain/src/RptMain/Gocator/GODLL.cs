@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Text;
 
 namespace RptMain.Gocator
 {
@@ -414,19 +415,18 @@ namespace RptMain.Gocator
         public static extern kStatus GoSetup_SetTrackingSearchThreshold(IntPtr setup, GoRole role, double threshold);
 
         /// <summary>
-        /// The string is passed as an input buffer with the given capacity, yet native code writes
-        /// the job name into it. A .NET string is immutable, so anything written back is not seen
-        /// by the caller.
+        /// The buffer is passed with the given capacity, and native code writes the job name into
+        /// it, so the caller sees the written name.
         /// </summary>
         [DllImport("GoSdk.dll", CharSet = CharSet.Ansi)]
-        public static extern kStatus GoSensor_DefaultJob(IntPtr sensor, string fileName, uint capacity);
+        public static extern kStatus GoSensor_DefaultJob(IntPtr sensor, StringBuilder fileName, uint capacity);
 
         /// <summary>
         /// changed is an out flag set by native code; nonzero means the loaded job has unsaved
         /// changes.
         /// </summary>
         [DllImport("GoSdk.dll", CharSet = CharSet.Ansi)]
-        public static extern kStatus GoSensor_LoadedJob(IntPtr sensor, string fileName, uint capacity, ref int changed);
+        public static extern kStatus GoSensor_LoadedJob(IntPtr sensor, StringBuilder fileName, uint capacity, ref int changed);
 
         /// <summary>
         /// If wait is true, the call blocks until the sensor has reset; any sensor handles need to
