@@ -170,7 +170,7 @@ namespace RptMain.Gocator
             // A fresh pool object is taken before the old one is queued, so later rows never go
             // into a buffer the writer thread is reading.
             poolObject = writer.GetPoolObject(RowsPerFile);
-            oldPoolObject.Filename = Path.Combine(DataFolder, filename);
+            oldPoolObject.Filename = Path.Combine(DataFolder ?? string.Empty, filename);
             oldPoolObject.BinningWidth = BinningWidth;
             writer.EnqueuePoolObject(oldPoolObject);
         }
