@@ -66,7 +66,15 @@ namespace RptMain.Gocator
                 // every 10 ms.
                 if (fileQueue.TryDequeue(out obj))
                 {
-                    this.SerializePoolObject(obj);
+                    try
+                    {
+                        this.SerializePoolObject(obj);
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.I.Write("GocatorBinFileWriterThread write failed for {0}: {1}", obj, ex);
+                        ReturnToPool(obj);
+                    }
                 }
                 else
                 {
