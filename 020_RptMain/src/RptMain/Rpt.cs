@@ -607,8 +607,8 @@ namespace RptMain
             Logger.I.Write("Rpt.StartRecording {0:F1}m DmiSetup.Start={1} dmiOffset={2}", start, DmiSetup.Start, offset);
             rptStream.Write(new DmiOffset5282 { Station = start, DmiOffset = offset });
 
-			// When nothing was prepared, a default file is prepared here. A failure is only
-			// logged, and the recording state still starts.
+			// When nothing was prepared, a default file is prepared here. A failure is
+			// logged, and the recording does not start.
 			if(RecordingState.PrepareInfo == null)
 			{
                 try
@@ -618,6 +618,7 @@ namespace RptMain
                 catch (Exception e)
                 {
                     Logger.I.WriteException(1, e, "Prepare default failed: {0}", e.Message);
+                    return;
                 }
 			}
 
