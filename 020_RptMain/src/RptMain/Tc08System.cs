@@ -235,6 +235,7 @@ namespace RptMain
             if (rc == 0)
             {
                 Logger.I.WriteError("TC08GetSingle {0} lasterror={1}", rc, PICODLL.TC08GetLastError(handle));
+                return;
             }
             else
             {
