@@ -11,7 +11,7 @@ namespace CaltaRio
         Black = 0xff000000u,
         DarkRed = 0xff8b0000u,
         DarkGreen = 0xff008b00u,
-        DarkYellow = 0x8B8B0000u,  // Yellow
+        DarkYellow = 0xff8b8b00u,  // Yellow
         DarkBlue = 0xff00008bu,
         DarkMagenta = 0xff8b008bu,
         DarkCyan = 0xff008b8bu,
