@@ -47,10 +47,10 @@ namespace Applets
 
         public override void Read(string[] values)
         {
-            // Twelve fields are required though only indices 0 to 10 are read; field 11 is never
-            // stored and Write emits only eleven fields.
-            if (values.Length < 12)
-                throw new System.ArgumentException("5420 needs 12 fields");
+            // Eleven fields are required, indices 0 to 10, matching what Write emits; any further
+            // field is not stored.
+            if (values.Length < 11)
+                throw new System.ArgumentException("5420 needs 11 fields");
             From.FileText = values[1];
             To.FileText = values[2];
             ImsData.Bank = ToD(values[3]);

@@ -50,9 +50,9 @@ namespace WeldaRel.Formats
 
         public override void Read(IUnitConverter convert, string[] values)
         {
-	      // The check requires 12 fields, although only indexes up to 10 are read.
-	      if (values.Length < 12)
-		    throw new ArgumentException("5420 needs 12 fields");
+	      // Eleven fields are required, indexes 0 to 10, matching what Write emits.
+	      if (values.Length < 11)
+		    throw new ArgumentException("5420 needs 11 fields");
           From             = convert.Station(values[1]);
           To               = convert.Station(values[2]);
           ImsData.Bank     = ToDouble(values[3]);
