@@ -199,7 +199,18 @@ namespace WpfApplet
                 {
                     // Lines that match the filter pattern are hidden; only non-matching lines are
                     // listed.
-                    bool matches = Regex.Match(line, FilterMessages).Success;
+                    bool matches = false;
+                    if (!String.IsNullOrEmpty(FilterMessages))
+                    {
+                        try
+                        {
+                            matches = Regex.Match(line, FilterMessages).Success;
+                        }
+                        catch (ArgumentException)
+                        {
+                            matches = false;
+                        }
+                    }
                     if (!matches)
                         MessageListInsert(line);
                 }
