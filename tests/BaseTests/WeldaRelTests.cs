@@ -126,6 +126,17 @@ namespace BaseTests
         }
 
         [Theory]
+        [InlineData(typeof(IMS5420), "5420,100,200,1.5,-2.25,90,0.5,0.25,60,21.5,3")]
+        [InlineData(typeof(SecondarySetupNames5003), "5003,Operator,Driver,Van 9,Lane 1,Wet")]
+        public void RecordsReadBackTheLinesTheyWrite(Type record, string line)
+        {
+            var dataLine = (IDataLine)Activator.CreateInstance(record);
+            var converter = new PassThroughUnitConverter();
+            dataLine.Read(converter, line.Split(','));
+            Assert.Equal(line, string.Join(",", dataLine.Write(converter)));
+        }
+
+        [Theory]
         [InlineData(typeof(PrimarySetupNames5002), "5002,A,B")]
         [InlineData(typeof(TeldeviaMicrophoneCalibration5017), "5017,15,3,2021,10,30,5,50.1,50.2,50.3,50.4")]
         [InlineData(typeof(Dmi5023), "5023,1000")]
