@@ -30,5 +30,19 @@ namespace TalmeToTests
             Assert.True(bytes > 0);
             Assert.Equal(profile, unpacked.Take(count).ToArray());
         }
+
+        [Fact]
+        public void Codec01FillsAnOutputOfThreeBytesASample()
+        {
+            // Every difference takes the three-byte form, so the output ends exactly full.
+            var profile = Enumerable.Range(0, 100).Select(i => (short)(i % 2 == 0 ? 5000 : -5000)).ToArray();
+            var packed = new byte[3 * profile.Length];
+            int bytes = new Codec01().Compress(profile, packed);
+            var unpacked = new short[profile.Length];
+
+            Assert.Equal(packed.Length, bytes);
+            Assert.Equal(profile.Length, new Codec01().Decompress(packed, bytes, unpacked));
+            Assert.Equal(profile, unpacked);
+        }
     }
 }
