@@ -101,9 +101,12 @@ namespace ControlTests
             using (Peer gps = Peer.Applet("GPS", "DMI PROBE"))
             using (Peer net = Peer.Applet("Network", "FACILITY"))
             {
+                // A line of one word goes to the subscribers of that word.
+                dmi.Send("PROBE");
                 dmi.Send("DMI 12.5");
                 dmi.Send("$GPGGA,120000,5930.000,N,01015.000,E,2,11,0.8,46.4,M,,,,*00");
                 dmi.Send("FACILITY NAME Main Road");
+                Assert.Equal("PROBE", gps.ReadLine());
                 Assert.Equal("DMI 12.5", gps.ReadLine());
                 // NMEA from any other program goes to the GPS program
                 Assert.StartsWith("$GPGGA,120000", gps.ReadLine());
