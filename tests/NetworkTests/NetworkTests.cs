@@ -106,6 +106,19 @@ namespace NetworkTests
         }
 
         [Fact]
+        public void ASectionWithoutLiveGpsEndsAtItsStation()
+        {
+            net.OnDisplay(d => Messages.GpsData.Live = false);
+            net.Send("SET SYSTEM 5051-123 DPU");
+            net.Send("SECTION NAME Moss");
+            net.Forget();
+            net.Send("CTRL START 4.000");
+            Assert.Equal("SECTION STARTPOINT 4.000000", net.WaitFor("SECTION STARTPOINT"));
+            net.Send("CTRL STOP 4.500");
+            Assert.Equal("SECTION ENDPOINT 4.500000", net.WaitFor("SECTION ENDPOINT"));
+        }
+
+        [Fact]
         public void OptionsClearTheMarkedFieldsAfterASection()
         {
             net.OnDisplay(d =>
