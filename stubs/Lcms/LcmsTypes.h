@@ -1,6 +1,6 @@
 /* Return codes and packed structures shared by the two sensor-library stand-ins
    (libLcmsAcquisitionLib.c, libPELTATIALcmsWrap.c); the layouts are those of
-   005_Applets/src/LcmsAcquisitionLibAPI.cs, and the C# declarations of the ones missing there
+   CS_PELTATIA/src/LcmsAcquisitionLibAPI.cs, and the C# declarations of the ones missing there
    must match the ones below field for field (Pack = 1). */
 #ifndef LCMS_TYPES_H
 #define LCMS_TYPES_H

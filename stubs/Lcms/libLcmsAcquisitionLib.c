@@ -1,5 +1,5 @@
 /* Stand-in for LcmsAcquisitionLib.dll, the acquisition library of the left/right laser road
-   profiling sensor pair that 005_Applets drives (NativeMethods.cs). No sensor is attached: the
+   profiling sensor pair that CS_PELTATIA drives (NativeMethods.cs). No sensor is attached: the
    pair is simulated. It takes its paths and AcquisitionParams.cfg, initialises two sensors with
    serial numbers, keeps every setting it is given, and while acquiring makes profiles, road
    sections and images of a synthetic road from the distance driven at a steady speed

@@ -1,5 +1,5 @@
 /* Stand-in for PELTATIALcmsWrap.dll, the wrapper over LcmsAcquisitionLib.dll that hands the
-   acquisition status and the road images to 005_Applets (NativeMethods.cs) as separate values.
+   acquisition status and the road images to CS_PELTATIA (NativeMethods.cs) as separate values.
    It calls the LcmsAcquisitionLib stand-in lying beside it (libLcmsAcquisitionLib.so). */
 #define _GNU_SOURCE
 #include <dlfcn.h>

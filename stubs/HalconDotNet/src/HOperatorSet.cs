@@ -1,4 +1,4 @@
-// Stand-in for HALCON's HalconDotNet.HOperatorSet: the operators 016_Applets calls, computed on the
+// Stand-in for HALCON's HalconDotNet.HOperatorSet: the operators HCamera calls, computed on the
 // stand-in's regions and byte images; the acquisition operators go to the simulated cameras.
 using System;
 using System.Collections.Generic;
