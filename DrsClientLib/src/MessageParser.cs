@@ -213,8 +213,9 @@ namespace DrsClientLib
 		}
 
 		/// <summary>
-		/// Layout is "SET DMI direction ? value ? calibration"; fields 4 and 6 are optional. Only a
-		/// direction of 1 or -1 produces a message.
+		/// Layout is "SET DMI STATION direction value change calibration", or "SET DMI DIRECTION
+		/// direction"; value and calibration are optional. Only a direction of 1 or -1 produces a
+		/// message.
 		/// </summary>
 		private void HandleSetDmi(int senderid, string line)
 		{
