@@ -234,7 +234,7 @@ namespace Applets
         {
             get
             {
-                return (int) ((((NumericBase) OptionParameters.I.MeasuringRange[OptionParameters.I.Index]).Default / RowHeight) + 0.5);
+                return (int) ((OptionParameters.I.MeasuringRange[OptionParameters.I.Index].Default / RowHeight) + 0.5);
             }
         }
 
@@ -303,12 +303,12 @@ namespace Applets
             // Section length is in metres and resolution in millimetres, matching the CFG keys.
             // The length is capped at 1 m, so 1.0 m at 1 mm resolution gives 1000 rows and
             // 2,080,000 bytes.
-            sectionLength = ((NumericBase) OptionParameters.I.SectionLength[OptionParameters.I.Index]).Default;
+            sectionLength = OptionParameters.I.SectionLength[OptionParameters.I.Index].Default;
             if (sectionLength > 1.0)
             {
                 sectionLength = 1.0;
             }
-            int height = (int) ((sectionLength * 1000.0) / ((NumericBase) OptionParameters.I.LongitudinalResolution[OptionParameters.I.Index]).Default);
+            int height = (int) ((sectionLength * 1000.0) / OptionParameters.I.LongitudinalResolution[OptionParameters.I.Index].Default);
             ImageHeight = height;
             int size = ImageWidth * height;
             Pixelbuffer = new byte[size];
@@ -514,7 +514,7 @@ namespace Applets
                 // The position for that upcoming section is staged in sGPS[1], while the DLL gets
                 // sGPS[0]. SaveSection moves slot 1 into slot 0 after each section. Example: start
                 // 5.000, length 0.010, last id 42, base 40 gives index 3 and station 5.030.
-                double station = ((NumericBase) Messages.MessageData.StatusStartStation).Default + (iSectionId * PELTATIAApplet.SignedSectionLengthKm);
+                double station = Messages.MessageData.StatusStartStation.Default + (iSectionId * PELTATIAApplet.SignedSectionLengthKm);
                 PopulateGpsArray(station, 1);
                 error = PELTATIALcmsAcq.SetGPSdata(1, ref sGPS[0]);
             }
@@ -606,8 +606,8 @@ namespace Applets
                 MissedSections += (uint) ((SecIdN - SecIdP) - 1);
                 SyvoVio.Logger.I.WriteDebug("Missed {0} Sections at ID:{1}", new object[] { (SecIdN - SecIdP) - 1, SecIdP + 1 });
             }
-            ((NumericBase) RoadSectionStation).Default = ((NumericBase) Messages.MessageData.StatusStartStation).Default + ((RoadSectionData.iSectionId - SectionIdBase) * PELTATIAApplet.SignedSectionLengthKm);
-            fileText = ((NumericBase) RoadSectionStation).FileText;
+            RoadSectionStation.Default = Messages.MessageData.StatusStartStation.Default + ((RoadSectionData.iSectionId - SectionIdBase) * PELTATIAApplet.SignedSectionLengthKm);
+            fileText = RoadSectionStation.FileText;
             SyvoVio.Logger.I.WriteDebug("GetRoadSection:{0} Stn:{1}", new object[] { SecIdN, fileText });
             // Strings handed to PELTATIALcmsAcq in this class carry an explicit "\0" terminator.
             fileName = PELTATIAApplet.FilePrefix + fileText + ".fis\0";
@@ -713,7 +713,7 @@ namespace Applets
             }
             // An acquisition timeout while Velocity is below 5 is expected when barely moving. It
             // is hidden and LastResult cleared, but the call still returns false.
-            if ((((NumericBase) Messages.MessageData.Velocity).Default < 5.0) && (Result == LcmsError.Acquisition_TIMEOUT))
+            if ((Messages.MessageData.Velocity.Default < 5.0) && (Result == LcmsError.Acquisition_TIMEOUT))
             {
                 LastResult = LcmsError.NO_ERROR;
                 LastResultText = "";
@@ -1513,15 +1513,15 @@ namespace Applets
             {
                 return false;
             }
-            if (!CFGFileHelper(cFGWrite, cFGRead, string.Format("AcquisitionResolution_mm {0:0.000000000}", ((NumericBase) OptionParameters.I.LongitudinalResolution[OptionParameters.I.Index]).Default)))
+            if (!CFGFileHelper(cFGWrite, cFGRead, string.Format("AcquisitionResolution_mm {0:0.000000000}", OptionParameters.I.LongitudinalResolution[OptionParameters.I.Index].Default)))
             {
                 return false;
             }
-            if (!CFGFileHelper(cFGWrite, cFGRead, string.Format("RoadSectionLength_m {0:0.000000000}", ((NumericBase) OptionParameters.I.SectionLength[OptionParameters.I.Index]).Default)))
+            if (!CFGFileHelper(cFGWrite, cFGRead, string.Format("RoadSectionLength_m {0:0.000000000}", OptionParameters.I.SectionLength[OptionParameters.I.Index].Default)))
             {
                 return false;
             }
-            if (!CFGFileHelper(cFGWrite, cFGRead, string.Format("InterSensorDistance_um {0}", ((NumericBase) SetupParameters.I.SensorDistance).Default * 1000.0)))
+            if (!CFGFileHelper(cFGWrite, cFGRead, string.Format("InterSensorDistance_um {0}", SetupParameters.I.SensorDistance.Default * 1000.0)))
             {
                 return false;
             }

@@ -89,8 +89,8 @@ namespace Applets
             SetDataVal("Acceleration", string.Format(CultureInfo.InvariantCulture, "{0:F2}", info.DriveInfo.DemandAcceleration));
             SetDataVal("Debug", info.DriveInfo.Debug);
             SetDataVal("IO", info.DriveInfo.IO);
-            SetDataVal("DropHeight", ((NumericBase)FwdFast.DropHeight).DefaultText);
-            SetDataVal("NextDropHeight", ((NumericBase)FwdFast.NextDropHeight).DefaultText);
+            SetDataVal("DropHeight", FwdFast.DropHeight.DefaultText);
+            SetDataVal("NextDropHeight", FwdFast.NextDropHeight.DefaultText);
             SetDataVal("Operation", FwdFast.Operation.ToString());
             SetDataVal("Last Operation", FwdFast.LastOperation.ToString());
             SetDataVal("ULExtended", fastSensors.IsUpperLocksExtended().ToString());

@@ -536,8 +536,8 @@ namespace Applets
                 info.getForce = GetMF(31);
                 if (Equipment.SerialNumber == "8012-999")
                 {
-                    double motorTemp1 = ((NumericBase)Messages.MessageData.TemperatureMotor1).Default;
-                    double motorTemp2 = ((NumericBase)Messages.MessageData.TemperatureMotor2).Default;
+                    double motorTemp1 = Messages.MessageData.TemperatureMotor1.Default;
+                    double motorTemp2 = Messages.MessageData.TemperatureMotor2.Default;
                     // Above 100 degrees on either motor is an alarm, and above 130 is an error.
                     info.AlarmMotor = motorTemp1 > 100 || motorTemp2 > 100;
                     info.ErrorMotor = motorTemp1 > 130 || motorTemp2 > 130;
