@@ -27,7 +27,7 @@ namespace Applets {
       }
       // Only the 15959 connection announces identity and window handle; any other port gets just
       // the optional user id.
-      if (Port == 15959) {
+      if (Port == App.ControlPort) {
         this.SendIdentity();
         System.IntPtr dwh = Messages.DisplayWindowHandle;
         if (dwh != System.IntPtr.Zero) this.SendMessage("HWND " + App.Identity + " " + dwh.ToString());

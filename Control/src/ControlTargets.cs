@@ -81,7 +81,7 @@ namespace Applets
             Elec = Util.InitializeArray<ElecTarget>(32);
             // Master
             // port for inputs to master
-            Elec[(int)ElecName.Master].Initialize(ElecName.Master, "ALL", AppName.None, "Master", 0, 15959, ControlApplet.Display.LedMaster, null, ControlApplet.Setup.LedMaster, ControlApplet.Setup.labelMaster);
+            Elec[(int)ElecName.Master].Initialize(ElecName.Master, "ALL", AppName.None, "Master", 0, App.ControlPort, ControlApplet.Display.LedMaster, null, ControlApplet.Setup.LedMaster, ControlApplet.Setup.labelMaster);
             // Response
             // Ethernet port (forwarded from 15901): 15903 (DPU), 15904 (EPU), 15905 (gs9316 out 5), 15906 (rptDaq), 15921 (Vcu), 15922 (rptDio)
             // IP: 23 (Sira), 3 (DPU), 4 (EPU), 17 (Aux), 6 (rptDAQ), 7 (FPIO/FEIO), 8 (FDAQ), 15 (CP15), 17 (AUX), 18 (NORLAVIK), 20 (Park), 21 (Vcu), 22 (rptDio)

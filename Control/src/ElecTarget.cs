@@ -82,7 +82,7 @@ namespace Applets
                 // Only a SLAVE console links to the master; elsewhere the master entry returns
                 // early and gets no IP or client.
                 if (App.AppRole != AppRole.Slave) return;
-                Port = 15959;
+                Port = App.ControlPort;
                 string text = ControlApplet.Setup.textBoxMasterIP.Text.Trim();
                 if (text == "") return;
                 // The master address is typed as the last octet only; a text that yields 0 leaves
@@ -122,7 +122,7 @@ namespace Applets
         public void Exit()
         {
             // should always be an applet exit message
-            if (Port == 15959) return; // not master
+            if (Port == App.ControlPort) return; // not master
             SendMessage("CTRL EXIT");
         }
 
