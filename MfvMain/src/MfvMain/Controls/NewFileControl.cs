@@ -53,12 +53,11 @@ namespace MfvMain.Controls
                 // example, "road_007" becomes "road_008", "run9" becomes "run010", and "run999"
                 // becomes "run1000".
                 System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(previousFilename, @"(\d+)$");
-                if (m.Success)
+                if (m.Success && int.TryParse(m.Groups[1].Value, out int suffix))
                 {
-                    int num = int.Parse(m.Groups[1].Value);
                     int nonDigits = previousFilename.Length - m.Groups[1].Value.Length;
                     string head = previousFilename.Substring(0, nonDigits);
-                    filenameTextBox.Text = head + (num + 1).ToString("D3");
+                    filenameTextBox.Text = head + (suffix + 1).ToString("D3");
                 }
                 else
                 {
