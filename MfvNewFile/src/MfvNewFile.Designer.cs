@@ -89,9 +89,8 @@ namespace Applets {
                     if (File.Exists(Path.Combine(directoryTextBox.Text, previousFilename + ".mfv"))) {
                         //  Default is previous file name, there is a file, new name
                         int fileNum = 1;
-                        int parsedNum;
                         var numberMatch = Regex.Match(previousFilename, @"(\d+)$");
-                        if (numberMatch.Success && int.TryParse(numberMatch.Groups[1].Value, out parsedNum)) {
+                        if (numberMatch.Success && int.TryParse(numberMatch.Groups[1].Value, out int parsedNum)) {
                             fileNum = parsedNum + 1;
                             int trimLength = previousFilename.Length - numberMatch.Groups[1].Value.Length;
                             previousFilename = previousFilename.Substring(0, trimLength);

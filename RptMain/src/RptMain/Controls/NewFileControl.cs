@@ -117,9 +117,8 @@ namespace RptMain.Controls
             {
                 // look for numeric suffix
                 Match m = Regex.Match(previousFilename, @"(\d+)$");
-                int k1;
 
-                if (m.Success && int.TryParse(m.Groups[1].Value, out k1))
+                if (m.Success && int.TryParse(m.Groups[1].Value, out int k1))
                 {
                     // The numeric suffix is replaced by the next number, padded to at least three
                     // digits. "Run7" becomes "Run008" and "Run012" becomes "Run013". A suffix too
