@@ -61,10 +61,11 @@ namespace Applets
             if (!File.Exists(MDBName))
             {
                 // A missing data file is copied from the template when there is one. Otherwise an
-                // empty file is created, and its folder first, because Catalog.Create needs the
-                // folder to exist.
+                // empty file is created. Its folder is made first in both cases, because File.Copy
+                // and Catalog.Create need the folder to exist.
                 if (!string.IsNullOrEmpty(DDBName) && File.Exists(DDBName))
                 {
+                    Directory.CreateDirectory(Path.GetDirectoryName(MDBName));
                     File.Copy(DDBName, MDBName);
                 }
                 else

@@ -233,13 +233,11 @@ namespace Applets
         }
         public static string DateTimingFormatMetric
         {
-            // Lowercase "sss" repeats the seconds rather than giving milliseconds, so "12:30:05"
-            // appears as 05.05; parsing and formatting both use this same pattern.
-            get { return "yyyy-MM-dd HH:mm:ss.sss"; }
+            get { return "yyyy-MM-dd HH:mm:ss.fff"; }
         }
         public static string DateTimingFormatUs
         {
-            get { return "MM/dd/yyyy HH:mm:ss.sss"; }
+            get { return "MM/dd/yyyy HH:mm:ss.fff"; }
         }
         public static DateTime StringIsoToDate(string dt)
         {
@@ -267,8 +265,8 @@ namespace Applets
         }
         /// <summary>
         /// Any parse failure, including null, returns the current time instead of throwing, so a
-        /// bad date cannot be told from a valid one. A null provider means the current culture is
-        /// used.
+        /// bad date cannot be told from a valid one. The invariant culture keeps "/" and ":" as
+        /// they are written, whatever the current culture's separators.
         /// </summary>
         public static DateTime StringToDateTime(string dt, string format)
         {
@@ -276,7 +274,7 @@ namespace Applets
             {
                 DateTime r;
                 r = new DateTime();
-                r = DateTime.ParseExact(dt, format, null);
+                r = DateTime.ParseExact(dt, format, CultureInfo.InvariantCulture);
                 return r;
             }
             catch { }
@@ -284,27 +282,27 @@ namespace Applets
         }
         public static string DateToStringIso(DateTime dt)
         {
-            return dt.ToString(DateFormatMetric);
+            return dt.ToString(DateFormatMetric, CultureInfo.InvariantCulture);
         }
         public static string DateTimeToStringIso(DateTime dt)
         {
-            return dt.ToString(DateTimeFormatMetric);
+            return dt.ToString(DateTimeFormatMetric, CultureInfo.InvariantCulture);
         }
         public static string DateTimingToStringIso(DateTime dt)
         {
-            return dt.ToString(DateTimingFormatMetric);
+            return dt.ToString(DateTimingFormatMetric, CultureInfo.InvariantCulture);
         }
         public static string DateToStringUs(DateTime dt)
         {
-            return dt.ToString(DateFormatUs);
+            return dt.ToString(DateFormatUs, CultureInfo.InvariantCulture);
         }
         public static string DateTimeToStringUs(DateTime dt)
         {
-            return dt.ToString(DateTimeFormatUs);
+            return dt.ToString(DateTimeFormatUs, CultureInfo.InvariantCulture);
         }
         public static string DateTimingToStringUs(DateTime dt)
         {
-            return dt.ToString(DateTimingFormatUs);
+            return dt.ToString(DateTimingFormatUs, CultureInfo.InvariantCulture);
         }
 
         #region drawing leds
@@ -852,6 +850,7 @@ namespace Applets
                 return false;
             }
             string responseUri = z.ResponseUri.ToString();
+            z.Close();
             if (String.Compare(responseUri, u.ToString(), true) == 0)
                 return true;
             return (responseUri.IndexOf("404.php") <= -1 &&

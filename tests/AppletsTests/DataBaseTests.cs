@@ -119,6 +119,17 @@ namespace AppletsTests
         }
 
         [Fact]
+        public void ADataFileInAFolderNotYetMadeIsCopiedFromItsTemplate()
+        {
+            var db = new DataBaseBase();
+            db.DDBName = SyvoVio.Util.LocalPath(@"C:\Evredor\Elements\DDB\SectionLog.DDB");
+            db.MDBName = SyvoVio.Util.LocalPath(@"C:\Evredor\Elements\NewFolder\SectionLog.mdb");
+            Assert.True(db.Open());
+            Assert.True(File.Exists(db.MDBName));
+            db.Close();
+        }
+
+        [Fact]
         public void MissingTableDoesNotOpen()
         {
             string file = SyvoVio.Util.LocalPath(@"C:\Evredor\Elements\SectionLogs\Other.mdb");

@@ -1,4 +1,7 @@
+using System;
 using System.Globalization;
+using System.Net;
+using System.Threading.Tasks;
 using System.Threading;
 using Applets;
 using Xunit;
@@ -55,6 +58,52 @@ namespace AppletsTests
                 Thread.CurrentThread.CurrentCulture = culture;
                 Unit.UserMetric = Unit.FileWriteMetric = Unit.FileReadMetric = true;
                 Unit.UserStationUnit = Unit.FileWriteStationUnit = Unit.ReadWriteStationUnit = StationUnits.kilometers;
+            }
+        }
+
+        [Fact]
+        public void DatesKeepTheirFormUnderACultureWithOtherSeparators()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Unit.UserMetric = false;
+                var date = new Date(new DateTime(2026, 12, 17));
+                Assert.Equal("12/17/2026", date.UserText);
+                date.UserText = "12/18/2026";
+                Assert.Equal(new DateTime(2026, 12, 18), date.Default);
+                // Timings carry milliseconds.
+                var time = new DateTime(2026, 12, 17, 12, 30, 5, 734);
+                Assert.Equal("2026-12-17 12:30:05.734", Util.DateTimingToStringIso(time));
+                Assert.Equal(time, Util.StringUsToDateTiming(Util.DateTimingToStringUs(time)));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Unit.UserMetric = true;
+            }
+        }
+
+        [Fact]
+        public void UrlCheckAnswersEveryCallToTheSameHost()
+        {
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:15980/");
+            listener.Start();
+            var server = Task.Run(() =>
+            {
+                while (listener.IsListening)
+                    try { listener.GetContext().Response.Close(); } catch (HttpListenerException) { }
+            });
+            try
+            {
+                for (int i = 0; i < 4; i++)
+                    Assert.True(Util.CheckUrl("http://127.0.0.1:15980/status"));
+            }
+            finally
+            {
+                listener.Stop();
             }
         }
 
