@@ -830,6 +830,7 @@ namespace Applets
                 StopTheShow();
                 // After a stop the port scan stays idle until the next counter-0 rebuild.
                 ComIxMax = -1;
+                ComPorts = null;
             }
 
             if (!Started)
