@@ -1286,7 +1286,6 @@ namespace Applets
                 SerialPortLive = false;
                 if (!OpenSerialPort(ComPort))
                 {
-                    ComIx++;
                     return;
                 }
             }
@@ -1334,7 +1333,6 @@ namespace Applets
                 SerialPortLive = false;
                 if (!OpenSerialPort(ComPort))
                 {
-                    ComIx++;
                     return;
                 }
             }
