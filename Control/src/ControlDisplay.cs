@@ -1038,7 +1038,11 @@ namespace Applets
                 {
                     Post("Done\n");
                     Post("Copy " + AscName + " to the " + FirmwareTarget.Label + " ... ");
-                    File.Copy(source + AscName, fullName);
+                    try
+                    {
+                        File.Copy(source + AscName, fullName);
+                    }
+                    catch { }
                     if (!File.Exists(fullName))
                     {
                         Post("FAILED!\n");
@@ -1059,7 +1063,11 @@ namespace Applets
             }
             Post("Done\n");
             Post("Copy " + BootName + " to the " + FirmwareTarget.Label + " ... ");
-            File.Copy(source + BootName, fullName);
+            try
+            {
+                File.Copy(source + BootName, fullName);
+            }
+            catch { }
             if (!File.Exists(fullName))
             {
                 Post("FAILED!\n");
