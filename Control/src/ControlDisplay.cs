@@ -830,6 +830,7 @@ namespace Applets
                 StopTheShow();
                 // After a stop the port scan stays idle until the next counter-0 rebuild.
                 ComIxMax = -1;
+                ComPorts = null;
             }
 
             if (!Started)
@@ -1037,7 +1038,11 @@ namespace Applets
                 {
                     Post("Done\n");
                     Post("Copy " + AscName + " to the " + FirmwareTarget.Label + " ... ");
-                    File.Copy(source + AscName, fullName);
+                    try
+                    {
+                        File.Copy(source + AscName, fullName);
+                    }
+                    catch { }
                     if (!File.Exists(fullName))
                     {
                         Post("FAILED!\n");
@@ -1058,7 +1063,11 @@ namespace Applets
             }
             Post("Done\n");
             Post("Copy " + BootName + " to the " + FirmwareTarget.Label + " ... ");
-            File.Copy(source + BootName, fullName);
+            try
+            {
+                File.Copy(source + BootName, fullName);
+            }
+            catch { }
             if (!File.Exists(fullName))
             {
                 Post("FAILED!\n");
@@ -1285,7 +1294,6 @@ namespace Applets
                 SerialPortLive = false;
                 if (!OpenSerialPort(ComPort))
                 {
-                    ComIx++;
                     return;
                 }
             }
@@ -1333,7 +1341,6 @@ namespace Applets
                 SerialPortLive = false;
                 if (!OpenSerialPort(ComPort))
                 {
-                    ComIx++;
                     return;
                 }
             }
