@@ -11,11 +11,9 @@ namespace DraleTra
         {
             protocol = CoreProtocol.Unknown;
             var length = endIndex - beginIndex;
-            // The first byte is read before the empty check, so beginIndex must still index inside
-            // the buffer even when the range is empty.
-            var firstByte = buffer[beginIndex];
             if (length == 0)
                 return 0;
+            var firstByte = buffer[beginIndex];
             // First bytes 0x00 to 0x08 mark a binary DRS message; anything higher is treated as
             // text.
             if (firstByte > 0x08)

@@ -39,6 +39,8 @@ namespace BaseTests
             Assert.Equal(CoreProtocol.Http, protocol);
             // a message not yet whole waits for more bytes
             Assert.Equal(0, CoreMessageUtil.GetMessageLength(stream, 0, frame.Length - 1, out protocol));
+            // once every byte is taken, the empty range at the buffer's end waits for more
+            Assert.Equal(0, CoreMessageUtil.GetMessageLength(stream, stream.Length, stream.Length, out protocol));
 
             int p;
             Assert.Equal(frame.Length, CoreMessageUtil.GetFrameLength(1, stream, stream.Length, out p));
