@@ -126,12 +126,12 @@ namespace BaseTests
         }
 
         [Theory]
-        [InlineData(typeof(IMS5420), "5420,100,200,1.5,-2.25,90,0.5,0.25,60,21.5,3")]
+        [InlineData(typeof(IMS5420), "5420,0+100.000,0+200.000,1.5,-2.25,90,0.5,0.25,60,21.5,3")]
         [InlineData(typeof(SecondarySetupNames5003), "5003,Operator,Driver,Van 9,Lane 1,Wet")]
         public void RecordsReadBackTheLinesTheyWrite(Type record, string line)
         {
             var dataLine = (IDataLine)Activator.CreateInstance(record);
-            var converter = new PassThroughUnitConverter();
+            var converter = new UnitConverter { Metric = false };
             dataLine.Read(converter, line.Split(','));
             Assert.Equal(line, string.Join(",", dataLine.Write(converter)));
         }

@@ -60,11 +60,8 @@ namespace WeldaRel.Formats
           ImsData.Heading  = ToDouble(values[5]);
           ImsData.ZRate    = ToDouble(values[6]);
           ImsData.HRate    = ToDouble(values[7]);
-          // Velocity and Temperature are stored raw from the file but passed through the converter
-          // on Write, so a round trip converts them again unless the converter leaves them
-          // unchanged.
-          ImsData.Velocity = ToDouble(values[8]);
-          ImsData.Temperature = ToDouble(values[9]);
+          ImsData.Velocity = convert.Velocity(values[8]);
+          ImsData.Temperature = convert.Temperature(values[9]);
           ImsData.Crossfall   = ToDouble(values[10]);
         }
 
