@@ -49,29 +49,29 @@ namespace TalmeTo
 
         public string ToCsvString()
         {
-            return string.Format(@"{0},{1,10},{2,10},{3,10:F2},{4,12},{5,12},{6,12},{7,6},{8,6},{9},{10},{11,8}",
+            return string.Format(CultureInfo.InvariantCulture, @"{0},{1,10},{2,10},{3,10:F2},{4,12},{5,12},{6,12},{7,6},{8,6},{9},{10},{11,8}",
                                  SensorID, AlignX, AlignY, Temperature, AccelX, AccelY, AccelZ, Count, Status, SyncBit ? 1 : 0, SyncValue, Timestamp);
         }
 
         /// <summary>
-        /// Writes one line in header order. Temperature gets two decimals and the sync bit is
-        /// written as 1 or 0. Only the timestamp ends the line.
+        /// Writes one line in header order, numbers with a decimal point. Temperature gets two
+        /// decimals and the sync bit is written as 1 or 0. Only the timestamp ends the line.
         /// </summary>
         public void Write(System.IO.StreamWriter writer)
         {
             writer.Write(SensorID);
             writer.Write(',');
-            writer.Write(AlignX);
+            writer.Write(AlignX.DoubleToString());
             writer.Write(',');
-            writer.Write(AlignY);
+            writer.Write(AlignY.DoubleToString());
             writer.Write(',');
-            writer.Write("{0:F2}", Temperature);
+            writer.Write(Temperature.ToString("F2", CultureInfo.InvariantCulture));
             writer.Write(',');
-            writer.Write(AccelX);
+            writer.Write(AccelX.DoubleToString());
             writer.Write(',');
-            writer.Write(AccelY);
+            writer.Write(AccelY.DoubleToString());
             writer.Write(',');
-            writer.Write(AccelZ);
+            writer.Write(AccelZ.DoubleToString());
             writer.Write(',');
             writer.Write(Count);
             writer.Write(',');

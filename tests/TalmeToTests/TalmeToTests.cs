@@ -138,6 +138,23 @@ namespace TalmeToTests
             Assert.Equal(data.ToCsvHeader().Count, data.ToCsvLine().Count);
             Assert.Equal(SyvoVio.Util.ObjectToString(data).Replace("31.456", "31.46"), SyvoVio.Util.ObjectToString(back));
             Assert.Equal(long.MinValue, back.FromCsvLine("3,0,0,20,0,0,0,1,0,0,x").Timestamp);
+
+            // a culture with a decimal comma writes the same columns
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(line, string.Join(",", data.ToCsvLine()));
+                var ms = new MemoryStream();
+                using (var writer = new StreamWriter(ms))
+                    data.Write(writer);
+                var written = System.Text.Encoding.UTF8.GetString(ms.ToArray()).Trim();
+                Assert.Equal(SyvoVio.Util.ObjectToString(back), SyvoVio.Util.ObjectToString(data.FromCsvLine(written)));
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
