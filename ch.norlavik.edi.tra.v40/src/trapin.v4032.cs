@@ -181,6 +181,11 @@ namespace ch.norlavik.edi.tra.v40
 			return -1; /* pinned table is full */
 		}
 
+		internal void unPin (int idx)
+		{
+			pinned[idx].clearElement();
+		}
+
 		internal void unPinEtbIsoConverter ()
 		{
 			if (etbIsoConverterIdx != -1) {

@@ -32,12 +32,14 @@ namespace ch.norlavik.edi.tra.v40
 		}
 
 		/// <summary>
-		/// The writer's slot stays in use until it ends the upload or a callback fails.
+		/// The writer's slot is released when the upload returns, or earlier when the writer ends
+		/// it or a callback fails.
 		/// </summary>
 		public void etcomUploadStream (UInt64 amsk, byte[] typs, int from, int to, int maxSidx, TraEtcomLineWriter writer)
 		{
 			int idx = traPin.pin(writer, null);
 			Tra.checkError(TraCIface.tra_etcom_upload_register_stream_e(handle, amsk, typs.Length, typs, from, to, maxSidx, traPin.localTraEtcomLineWriter, idx));
+			traPin.unPin(idx);
 		}
 	}
 }
