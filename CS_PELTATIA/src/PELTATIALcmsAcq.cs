@@ -36,7 +36,7 @@ namespace Applets
             // Starts as NO_ERROR and is only replaced by the native result, so if the call throws,
             // NO_ERROR is returned and the failure shows only in the log. The same holds for every
             // LcmsError wrapper below except SetCalibFilePath, GetCalibrationIDs, StartAcquisition,
-            // GetSensorImage and GetProfile.
+            // DGetRoadImage, GetSensorImage and GetProfile.
             LcmsError sucess = LcmsError.NO_ERROR;
             try
             {
@@ -598,8 +598,7 @@ namespace Applets
             try
             {
                 // If the call throws, the section id, both image pointers and both sizes keep what
-                // the caller passed in while NO_ERROR is returned. Callers should seed them with
-                // values they can detect, such as IntPtr.Zero and 0, before trusting them.
+                // the caller passed in, and Function_Not_Found is returned.
                 sucess = NativeMethods.DLcmsGetRoadImage(ref _iSectionId, ref _ucImageLeft, ref _ucImageRight, ref _iImageWidth, ref _iImageHeight, ImageType);
                 if (sucess != LcmsError.NO_ERROR)
                 {
@@ -608,6 +607,7 @@ namespace Applets
             }
             catch (Exception e)
             {
+                sucess = LcmsError.Function_Not_Found;
                 SyvoVio.Logger.I.WriteError("DGetRoadImage: {0}", e.Message);
             }
             return sucess;
@@ -623,7 +623,7 @@ namespace Applets
             try
             {
                 // As in DGetRoadImage, a throw leaves SensorImage, ImgWidth and ImgHeight as the
-                // caller passed them, but Function_Not_Found is returned.
+                // caller passed them, and Function_Not_Found is returned.
                 sucess = NativeMethods.LcmsGetSensorImage(SensorId, Milliseconds, ref SensorImage, ref ImgWidth, ref ImgHeight);
                 if (sucess != LcmsError.NO_ERROR)
                 {
