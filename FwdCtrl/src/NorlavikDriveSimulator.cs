@@ -14,7 +14,7 @@ namespace Applets
         double target_v = 0.0;  // Velocity used while positioning
         double target_acc = 0;
 
-        double g = 7.82;        // Acceleration due to gravity in m/s^2
+        double g = 9.81;        // Acceleration due to gravity in m/s^2
 
         double p0;              // Position when drop is set from the start. (They will differ if drop is set while moving.)
         double v1;              // Velocity on first stage         -gt
@@ -65,8 +65,8 @@ namespace Applets
 
                 double g = this.g;
                 // Drop model in metres and seconds: free fall from p0, rebound at half the impact
-                // speed, rise to the apex p2, which is always p0/4. Example with g 7.82 and p0 0.5
-                // m: fall 0.358 s, impact -2.80 m/s, rebound 1.40 m/s, rise 0.179 s, apex 0.125 m.
+                // speed, rise to the apex p2, which is always p0/4. Example with g 9.81 and p0 0.5
+                // m: fall 0.319 s, impact -3.13 m/s, rebound 1.57 m/s, rise 0.160 s, apex 0.125 m.
                 double sqrt = Math.Sqrt(2 * p0 / g);
                 t1 = t0.AddSeconds(sqrt);
                 v1 = -g * sqrt;

@@ -78,6 +78,9 @@ namespace FwdTests
             Assert.NotNull(fwd.WaitFor("DRIVE DROP ", mark, 0));
             Assert.NotNull(fwd.WaitFor("DRIVE IDLE ", fwd.Mark, 10));
             Assert.Equal("43", fwd.OnDisplay(() => fwd.Panel.Controls["dropCountLabel"].Text));
+            // The last drop fell freely from p0 under Earth's gravity, so it hit at -sqrt(2 g p0).
+            Func<string, double> drop = f => (double)typeof(NorlavikDriveSimulator).GetField(f, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fwd.Panel.Master.GetDrive());
+            Assert.Equal(-Math.Sqrt(2 * 9.81 * drop("p0")), drop("v1"), 6);
         }
 
         [Fact]
