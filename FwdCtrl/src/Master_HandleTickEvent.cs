@@ -2516,8 +2516,8 @@ namespace Applets
           break;
 
         case FwdState.RFD_WaitForTriggerOff:
-          // The state returns while the trigger is on, so the error branch below is never reached.
-          if (CurrentStateTimeSpan().TotalMilliseconds < 300 || 
+          // The trigger gets 300 ms to go off; still on after that is an error.
+          if (CurrentStateTimeSpan().TotalMilliseconds < 300 && 
             IsTriggerON()) return;
           if (!IsTriggerON())
             SetState(FwdState.ReadyForDrop);

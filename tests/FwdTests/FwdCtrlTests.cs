@@ -41,6 +41,28 @@ namespace FwdTests
         }
 
         [Fact]
+        public void A_TriggerStillOnAbove20mmAfter300msSendsDriveError()
+        {
+            // The weight waits at 350 mm, where the trigger is held on. The error moves it down
+            // to 0, and MOVEHOME makes it ready again.
+            FieldInfo sensors = typeof(Master).GetField("sensors", BindingFlags.NonPublic | BindingFlags.Instance);
+            int mark = fwd.Mark;
+            fwd.OnDisplay(() =>
+            {
+                ISensors s = fwd.Panel.Master.GetSensors();
+                sensors.SetValue(fwd.Panel.Master, new FwdFastSensors(s.IsWeightHigh(), !s.IsWeightLocked1(), !s.IsWeightLocked2(), s.IsPlateHigh(), s.IsLowerLocksRetracted(), true, s.IsParked()));
+                return 0;
+            });
+            Assert.NotNull(fwd.WaitFor("DRIVE ERROR ", mark, 5, " " + (int)FwdErrorNumber.err_sp5230_unexpTrig));
+            Assert.NotNull(fwd.WaitFor("DRIVE IDLE ", fwd.Mark, 10));
+            Assert.Equal(FwdState.Error, FwdFast.State);
+            fwd.OnDisplay(() => { sensors.SetValue(fwd.Panel.Master, fwd.Panel.Master.GetFwdSimulator()); return 0; });
+            mark = fwd.Mark;
+            fwd.Send("FWD 3 MOVEHOME");
+            Assert.NotNull(fwd.WaitFor("DRIVE IDLE 3 ", mark, 10));
+        }
+
+        [Fact]
         public void B_JobEndingWithAnEndSensorOutOfPlaceSendsDriveError()
         {
             // The plate is down, so a raise that ends here has failed.
