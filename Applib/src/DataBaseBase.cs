@@ -61,17 +61,16 @@ namespace Applets
             if (!File.Exists(MDBName))
             {
                 // A missing data file is copied from the template when there is one. Otherwise an
-                // empty file is created. Its folder is made first in both cases, because File.Copy
-                // and Catalog.Create need the folder to exist.
+                // empty file is created. Its folder is made first, because File.Copy and
+                // Catalog.Create need the folder to exist.
+                Directory.CreateDirectory(Path.GetDirectoryName(MDBName));
                 if (!string.IsNullOrEmpty(DDBName) && File.Exists(DDBName))
                 {
-                    Directory.CreateDirectory(Path.GetDirectoryName(MDBName));
                     File.Copy(DDBName, MDBName);
                 }
                 else
                 {
                     SyvoVio.Logger.I.WriteDebug("DataBaseBase.Open()  MDBName:{0}  DDBName EMPTY!", MDBName);
-                    Directory.CreateDirectory(Path.GetDirectoryName(MDBName));
                     ADOX.Catalog cat = new ADOX.Catalog();
                     try
                     {

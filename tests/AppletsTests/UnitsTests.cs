@@ -91,7 +91,7 @@ namespace AppletsTests
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:15980/");
             listener.Start();
-            var server = Task.Run(() =>
+            Task.Run(() =>
             {
                 while (listener.IsListening)
                     try { listener.GetContext().Response.Close(); } catch (HttpListenerException) { }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using DraleTra;
@@ -140,8 +141,8 @@ namespace TalmeToTests
             Assert.Equal(long.MinValue, back.FromCsvLine("3,0,0,20,0,0,0,1,0,0,x").Timestamp);
 
             // a culture with a decimal comma writes the same columns
-            var culture = System.Globalization.CultureInfo.CurrentCulture;
-            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             try
             {
                 Assert.Equal(line, string.Join(",", data.ToCsvLine()));
@@ -153,7 +154,7 @@ namespace TalmeToTests
             }
             finally
             {
-                System.Globalization.CultureInfo.CurrentCulture = culture;
+                CultureInfo.CurrentCulture = culture;
             }
         }
 
