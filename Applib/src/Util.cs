@@ -461,7 +461,7 @@ namespace Applets
             int k = values.Length - 1;
             char c;
             // A single trailing separator is ignored rather than read as an empty last field.
-            if (line[i] == separator)
+            if (i >= 0 && line[i] == separator)
                 i--;
             // find groups of decimal separator and digits and minus
             while (i >= 0)
@@ -528,9 +528,8 @@ namespace Applets
                     break;
                 try
                 {
-                    // No culture is given here, so the current culture decides how comma and dot
-                    // are read.
-                    values[k] = Convert.ToDouble(line.Substring(i + 1, j));
+                    // A dot is the decimal separator, whatever the current culture.
+                    values[k] = Convert.ToDouble(line.Substring(i + 1, j), CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -1072,9 +1071,9 @@ namespace Applets
 
         public static void WriteCsvLine(System.IO.StreamWriter stream, List<Object> values)
         {
-            // Every value is cast to string, so a non-string entry throws InvalidCastException.
-            // Quoted values are not escaped for embedded quotes.
-            var cellsOfThisLine = values.Select(value => (QuoteNeeded((string)value) ? "\"" + value + "\"" : value));
+            // Every value is written as its invariant text; a value with a quote is quoted, its
+            // quotes doubled.
+            var cellsOfThisLine = values.Select(value => Convert.ToString(value, CultureInfo.InvariantCulture)).Select(value => (value.Contains('"') || QuoteNeeded(value) ? "\"" + value.Replace("\"", "\"\"") + "\"" : value));
             stream.WriteLine(String.Join(",", cellsOfThisLine));
         }
         /// <summary>

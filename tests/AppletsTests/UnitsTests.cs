@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Globalization;
 using System.Net;
+using System.Text;
 using System.Threading.Tasks;
 using System.Threading;
 using Applets;
@@ -104,6 +107,28 @@ namespace AppletsTests
             finally
             {
                 listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void CsvLinesKeepTheirFieldsUnderACultureWithADecimalComma()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                int fieldcount = 0;
+                Assert.Equal(new[] { 12.5, -0.25 }, Util.ParseSamuraiLine("Run,12.5,-0.25", ',', ref fieldcount));
+                fieldcount = 2;
+                Assert.Equal(new[] { double.NaN, double.NaN }, Util.ParseSamuraiLine("", ',', ref fieldcount));
+                var text = new MemoryStream();
+                using (var writer = new StreamWriter(text))
+                    Util.WriteCsvLine(writer, new List<object> { "12\" pipe", 1.5, "a,b" });
+                Assert.Equal("\"12\"\" pipe\",1.5,\"a,b\"" + Environment.NewLine, Encoding.UTF8.GetString(text.ToArray()).TrimStart('\uFEFF'));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
